@@ -1,0 +1,6 @@
+namespace FrontEnd;
+
+/// <summary>
+/// Parameterless notification raised toward the sales screen.
+/// </summary>
+public delegate void SalesScreenTrigger();

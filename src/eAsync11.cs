@@ -1,0 +1,13 @@
+namespace FrontEnd;
+
+/// <summary>
+/// Category names for one background sync group; positional values start at zero.
+/// </summary>
+public enum eAsync11
+{
+	Zout,
+	ServiceHeader,
+	ServiceItem,
+	ServiceObject,
+	Role
+}

@@ -1,0 +1,11 @@
+namespace FrontEnd;
+
+/// <summary>
+/// Category names for one background sync group; positional values start at zero.
+/// </summary>
+public enum eAsync12
+{
+	TransferDetail,
+	TransferDefect,
+	Transfer
+}

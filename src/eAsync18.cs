@@ -1,0 +1,10 @@
+namespace FrontEnd;
+
+/// <summary>
+/// Category names for one background sync group; positional values start at zero.
+/// </summary>
+public enum eAsync18
+{
+	OldCustomer,
+	OldInventory
+}

@@ -1,0 +1,10 @@
+namespace FrontEnd;
+
+/// <summary>
+/// Cancel is zero, so an unset result reads as cancelled.
+/// </summary>
+public enum eWebOrderShip
+{
+	Cancel,
+	Save
+}
