@@ -328,16 +328,6 @@ namespace FrontEnd
             networkCheckTimer.Start();
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            // Designer components are disposed only on an explicit Dispose, not from the finalizer
-            // path.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
     }
 

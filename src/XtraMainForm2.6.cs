@@ -23,7 +23,6 @@ using FrontEnd.ViewModels;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
-using Interop.DSIPDCXLib;
 using MercuryShield;
 using Model;
 using Transaction;

@@ -369,7 +369,6 @@ namespace FrontEnd {
         bool bCalcSales = true;
         bool bCalcSales_SO = true;
         DateTime defaultDate = new DateTime(2009, 1, 1);
-        private static bool allowSave;
         int SaveAttemptsLeft = 5;
         bool journalWriteNew = false;
         int createCustomerTries = 10;

@@ -24,28 +24,6 @@ namespace FrontEnd
 {
     public partial class xSOCreateForm : XtraForm
     {
-        private PersistenceManager  mPersMgr;
-        private EntityList<SOHeader>                      mSOHeader;
-        private EntityList<SODetail>                      mSODetail;
-        private EntityList<SOPayment>                     mSoPayment;
-        private EntityList<Model.CompanyLocation>         mLocation;
-        private EntityList<Model.Barcodes>                mBarcode;
-        private EntityList<Entity> changedEntities;
-
-        private List<FrontEnd.Helper_Classes.cSoHeaderDetailPair> mSoHeaderDetailPair;
-        private SOHeader bHeader;
-        private Inventory mFoundItem;
-        private long aSOId;
-        private string searchBarcode;
-        private List<Inventory> mOrderItems;
-
-        private bool ConsolidateReceiptItems;
-
-        private BindingSource mSOHeaderBS;
-        private BindingSource mSODetailBS;
-        private BindingSource mBarcodeBS;
-
-        private int SaveAttemptsLeft;
 
         /// <summary>
         /// The helper gets the whole list on every pass, so the loop only repeats the same call,

@@ -70,7 +70,6 @@ namespace FrontEnd
 
         public event MainFormTrigger PmReconnect = delegate { };
 
-        private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.BindingSource mSOHeaderBS;
         private System.Windows.Forms.BindingSource mCustomerBS;

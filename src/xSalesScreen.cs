@@ -232,7 +232,6 @@ namespace FrontEnd
 
         private decimal mZeroDecimal = Convert.ToDecimal(0.0);
 
-        public static cSalesScreenResult eResult;
 
         #endregion
 

@@ -29,7 +29,6 @@ namespace FrontEnd
         #region Members
 
         private static bool bResult;
-        public static cSalesScreenResult eResult;
 
         #endregion
 
