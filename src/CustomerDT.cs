@@ -1,10 +1,8 @@
 using IdeaBlade.Persistence;
-using IdeaBlade.Application.Framework;
 using IdeaBlade.Rdb;
 using IdeaBlade.Persistence.Rdb;
 
 using Model;
-using Model.Security;
 
 using FrontEnd.Helper_Classes;
 using FrontEnd.Properties;

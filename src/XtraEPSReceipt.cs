@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.IO;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using FrontEnd.DAO;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;

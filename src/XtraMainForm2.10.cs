@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting.Native;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using IdeaBlade.Persistence;

@@ -3,18 +3,14 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ErrLibrary;
 using FrontEnd.Settings;
 using FrontEnd.UserControls;
 using FrontEnd.ViewModels;
-using GateWayDLL;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
-using MSEnum;
 using FrontEnd.Helper_Classes;
 using System.Linq;
-using FrontEnd.Helper_Classes.Interfaces;
 
 namespace FrontEnd
 {

@@ -14,18 +14,11 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 
 using Model;
-using Model.Transaction;
 using FrontEnd.Helper_Classes;
 using FrontEnd.SalesForms;
-using IO.Norlenia.Print;
 using FrontEnd.Prompts;
 
 using DevExpress.XtraReports.UI;
-using FrontEnd.Account;
-using FrontEnd.Backroom;
-using Model.MercuryShield;
-using FrontEnd.Mercury;
-using FrontEnd.Licensing;
 using FrontEnd.ViewModels;
 
 namespace FrontEnd

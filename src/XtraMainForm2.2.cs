@@ -13,12 +13,8 @@ using IdeaBlade.Util;
 
 using Model;
 using FrontEnd.Settings;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors;
-using FrontEnd.Logging;
 using DevExpress.XtraBars;
-using MSEnum;
-using DevExpress.XtraBars.Ribbon;
 using FrontEnd.Helper_Classes;
 
 namespace FrontEnd

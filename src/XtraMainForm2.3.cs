@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
@@ -12,13 +11,11 @@ using AppHelper;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
-using DevExpress.XtraRichEdit;
 using Model;
 using FrontEnd.Helper_Classes;
 using FrontEnd.ModelHelpers;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;
-using AST = Model.AST;
 using Entity = IdeaBlade.Persistence.Entity;
 
 namespace FrontEnd

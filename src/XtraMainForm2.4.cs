@@ -9,6 +9,7 @@ using IdeaBlade.Util;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using Model;
+using RetailApp;
 
 
 namespace FrontEnd

@@ -8,8 +8,6 @@ using System.Web.Services;
 using System.Windows.Forms;
 using AppHelper;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
-using DevExpress.Printing.Native.Preview;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -26,7 +24,6 @@ using IdeaBlade.Util;
 using MercuryShield;
 using Model;
 using Transaction;
-using Order = Model.Order;
 using System.Transactions;
 
 #endregion

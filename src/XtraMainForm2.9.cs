@@ -10,37 +10,24 @@ using System.Deployment.Application;
 using System.Linq;
 using System.Xml.Linq;
 
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.Utils.Frames;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using System.Net.NetworkInformation;
-using DevExpress.XtraRichEdit.Model.History;
-using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Rows;
 
 using IdeaBlade.Util;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using IdeaBlade.Persistence.Server;
-using IdeaBlade.Application;
 
 using Model;
-using MSEnum;
 
 using FrontEnd.Helper_Classes;
-using FrontEnd.CustomPreview;
-using FrontEnd.Startup;
 using System.Reflection.Emit;
-using DevExpress.XtraRichEdit.Model;
 using FrontEnd.Settings;
 
 namespace FrontEnd {

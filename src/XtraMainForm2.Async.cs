@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DevExpress.XtraCharts;
 using IdeaBlade.Persistence;
 using Model;
 using IdeaBlade.UI;

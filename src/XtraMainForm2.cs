@@ -14,18 +14,12 @@ using IdeaBlade.UI;
 
 // DevExpress
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Drawing;
-using DevExpress.XtraReports.Design;
-using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraReports.UI;
-using DevExpress.Printing.Core.Native;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPivotGrid;
 
-using FrontEnd.Controls;
 using FrontEnd.Settings;
 using FrontEnd.Helper_Classes;
-using FrontEnd.Legacy;
 using Model;
 
 

@@ -1,13 +1,9 @@
 using System.Windows.Forms;
-using DevExpress.Data.Access;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using IdeaBlade.Persistence;
 using Model;
-using Model.Entity;
-using Model.Inventory;
 using System.Collections.Generic;
-using std = IdeaBlade.Util.Std;
 using FrontEnd.Helper_Classes;
 
 namespace FrontEnd

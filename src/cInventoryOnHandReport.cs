@@ -8,7 +8,6 @@ using Model;
 using IdeaBlade;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using DevExpress.XtraRichEdit.API.Native;
 using FrontEnd.Helper_Classes;
 
 namespace FrontEnd
@@ -78,7 +77,7 @@ namespace FrontEnd
 //-----------------------------------------------
         void FilterRecords()
         {
-            ArrayList deptList = FrontEnd.Settings.FilterSettings.Default.mDeptFilter;
+            ArrayList deptList = FilterSettings.Default.mDeptFilter;
 
             Predicate<InvStoreQuantity> match =
                 delegate(InvStoreQuantity pQty)
@@ -120,7 +119,7 @@ namespace FrontEnd
                 // rows.
                 if (!memoList.Contains(qty.ItemNum))
                 {
-                    if (!FrontEnd.Settings.FilterSettings.Default.ShowBelowMin )
+                    if (!FilterSettings.Default.ShowBelowMin )
                         memoList.Add(qty.ItemNum);
                     else
                     {
@@ -159,7 +158,7 @@ namespace FrontEnd
                     // With ShowBelowMin set, a row is kept when on-hand is at or below Min, zero
                     // included; otherwise only rows with a nonzero on-hand quantity are kept. For
                     // example, on-hand 3 with Min 5 is kept only in the below-minimum mode.
-                    if (FrontEnd.Settings.FilterSettings.Default.ShowBelowMin)
+                    if (FilterSettings.Default.ShowBelowMin)
                     {
                         if (qty.LocationOHQty <= qty.Min)
                         {

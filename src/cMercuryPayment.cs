@@ -7,7 +7,6 @@ using FrontEnd.ViewModels;
 using Model;
 using MercuryShield;
 using Transaction;
-using Utility;
 
 namespace FrontEnd
 {

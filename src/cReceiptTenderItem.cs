@@ -2,7 +2,6 @@ using System;
 
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using DevExpress.Data.Filtering;
 
 using FrontEnd.Helper_Classes;
 using AppHelper;

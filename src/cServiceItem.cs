@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Model;
-using Model.Security;
 using FrontEnd.Helper_Classes;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;

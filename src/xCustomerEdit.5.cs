@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using Model;
 using DevExpress.XtraNavBar;
 using Transaction;
-using MSEnum;
 using IdeaBlade.Util;
 using DevExpress.Utils;
 using AppHelper;

@@ -4,7 +4,6 @@ namespace FrontEnd
     using DevExpress.XtraEditors;
     using IdeaBlade.Persistence.Rdb;
     using Model;
-    using Model.NonPersistent;
     using System.Windows.Forms;
 
     /// <summary>

@@ -6,7 +6,6 @@ using IdeaBlade.Util;
 using Model;
 using FrontEnd.Helper_Classes;
 using DevExpress.XtraEditors;
-using FrontEnd.MainFrm;
 
 namespace FrontEnd {
   public partial class xEstimateList : XtraForm {

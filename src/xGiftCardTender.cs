@@ -18,7 +18,6 @@ using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;
 
-using Hps.Exchange.PosGateway.Client;
 
 using Transaction;
 

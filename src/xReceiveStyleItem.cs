@@ -13,8 +13,6 @@ namespace FrontEnd
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraPivotGrid;
-    using DevExpress.XtraPivotGrid.Data;
-    using DevExpress.XtraVerticalGrid.Events;
 
     using IdeaBlade.Persistence;
     using IdeaBlade.Persistence.Rdb;

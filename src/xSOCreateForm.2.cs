@@ -10,7 +10,6 @@ using DevExpress.XtraReports.UI;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;
-using Signature;
 using Model;
 using IdeaBlade.Persistence;
 using System.Linq;

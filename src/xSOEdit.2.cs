@@ -13,7 +13,6 @@ namespace FrontEnd
     using IdeaBlade.Persistence;
     using IdeaBlade.Persistence.Rdb;
     using IdeaBlade.Util;
-    using DevExpress.XtraRichEdit.Location;
     using System.Collections.Generic;
     using FrontEnd.Prompts;
     using System.IO.Compression;
@@ -22,20 +21,12 @@ namespace FrontEnd
     using FrontEnd.ViewModels;
     using System.Net.Mail;
     using DevExpress.XtraGrid.Views.Base;
-    using Hps.Exchange.PosGateway.Client;
     using System.Data.Common;
     using FrontEnd.Settings;
-    using DevExpress.XtraRichEdit;
     using System.IdentityModel.Tokens;
     using System.Xml.Linq;
-    using FrontEnd.Functions;
-    using FrontEnd.Interfaces;
     using FrontEnd.CommentForms;
     using FrontEnd.Reports;
-    using FrontEnd.Emails;
-    using FrontEnd.UserLogin;
-    using FrontEnd.Helpers;
-    using FrontEnd.Interfaces.Devices;
 
     public partial class xSOEdit : DevExpress.XtraEditors.XtraForm
     {

@@ -20,7 +20,6 @@ using IdeaBlade.Util;
 #region Dev Express
 
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 
 #endregion

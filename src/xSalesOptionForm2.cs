@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Registrator;
 using FrontEnd.Helper_Classes;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using System.Diagnostics;
-using Model.Enums;
 
 namespace FrontEnd
 {

@@ -1,9 +1,6 @@
 #region
 
 using System;
-using AuthorizeNet.Api;
-using AuthorizeNet.Api.Controllers;
-using AuthorizeNet.Api.Contracts.V1;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using FrontEnd.Helper_Classes;

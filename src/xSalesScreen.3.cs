@@ -9,22 +9,14 @@ using IdeaBlade.Util;
 using FrontEnd.ViewModels;
 using FrontEnd.Settings;
 using FrontEnd.Helper_Classes;
-using DevExpress.XtraGrid.Views.GridPivot;
-using FrontEnd.BackEndClient;
 using FrontEnd.Prompts;
-using FrontEnd.ReportingClient;
-using AuthorizeNet.APICore;
-using DevExpress.PivotGrid;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraRichEdit;
 using System.Deployment.Application;
 using MercuryShield;
 using DevExpress.XtraNavBar;
-using _ePOSWinRestaurant.Properties;
 
 namespace FrontEnd
 {

@@ -21,9 +21,6 @@ using System.Linq;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraGrid.Registrator;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 

@@ -1,18 +1,13 @@
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraVerticalGrid;
 
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Card;
 
 using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -7,17 +7,10 @@ namespace FrontEnd
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
-    using DevExpress.XtraGrid.Views.Layout.Events;
-    using DevExpress.XtraRichEdit;
-    using FrontEnd.Dtos;
     using FrontEnd.Enums;
     using FrontEnd.Helper_Classes;
-    using FrontEnd.Models.Allocation;
     using FrontEnd.Settings;
-    using FrontEnd.Tools;
     using FrontEnd.UserControls;
     using FrontEnd.ViewModels;
     using IdeaBlade.Persistence;

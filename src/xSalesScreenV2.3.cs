@@ -5,14 +5,10 @@ namespace FrontEnd
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Windows.Forms;
-	using DevExpress.Data.Filtering;
 	using DevExpress.Utils;
 	using DevExpress.XtraBars;
-	using DevExpress.XtraBars.Docking;
-	using DevExpress.XtraBars.Ribbon;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.Controls;
-	using DevExpress.XtraEditors.ViewInfo;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Base;
 	using FrontEnd.Helper_Classes;

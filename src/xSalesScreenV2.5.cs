@@ -12,26 +12,19 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraReports.UI;
-using FrontEnd.CreditCards;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;
-using Hps.Exchange.PosGateway.Client.IssuerClient;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using IdeaBlade.UI;
 using Model;
-using PaymentButtons.Helper_Classes;
-using RealTimePOS.CommonControls;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using Transaction;
-using MSEnum = MercuryShieldEnum;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Views.Grid;
 using MercuryShield;
-using FrontEnd.Controls;
-using CustomDisplayDevices;
 
 namespace FrontEnd
 {

@@ -18,7 +18,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using MercuryShield;
 using Model;
-using SigPlus.Net;
 using DevExpress.XtraReports.UI;
 using System.Transactions;
 

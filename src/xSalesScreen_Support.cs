@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Controls;
 
 using DevExpress.XtraGrid;
@@ -11,8 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraGrid.Views.Layout;
 
 using DevExpress.XtraNavBar;
 using FrontEnd.Helper_Classes;
@@ -22,9 +18,7 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using System;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.Utils;
-using DevExpress.Accessibility;
 
 namespace FrontEnd
 {

@@ -10,10 +10,7 @@ using IdeaBlade.Persistence;
 using FrontEnd.Helper_Classes;
 using FrontEnd.ViewModels;
 using FrontEnd.ServiceOrder;
-using Model.ViewSpecific;
-using Model.Support;
 using FrontEnd.Settings;
-using Manager = IdeaBlade.Persistence.Rdb.RdbPersistenceManager;
 
 namespace FrontEnd
 {

@@ -286,7 +286,7 @@ namespace FrontEnd
             if (msg.Msg == 0x82)
             {
                 //call procedure to reset the icon for the taskbar
-                FrontEnd.Helper_Classes.TaskbarIconHelper.ResetTaskbarIcon(this);
+                FrontEnd.TaskbarIconHelper.ResetTaskbarIcon(this);
             }
 
             //call base function
@@ -553,14 +553,14 @@ namespace FrontEnd
         private void LoadData()
         {
             //load service header and tender
-            FrontEnd.Helper_Classes.cServiceHeader.getModifyDateGreaterThan();
-            FrontEnd.Helper_Classes.cServiceTender.getModifyDateGreaterThan();
+            FrontEnd.cServiceHeader.getModifyDateGreaterThan();
+            FrontEnd.cServiceTender.getModifyDateGreaterThan();
 
             //load inventory
             mInventory.ReplaceRange(FrontEnd.Helper_Classes.cInventory.getActive(QueryStrategy.CacheOnly));
 
             //load service item
-            mServiceItem.ReplaceRange(FrontEnd.Helper_Classes.cServiceItem.getAll());
+            mServiceItem.ReplaceRange(FrontEnd.cServiceItem.getAll());
 
             //load company location
             mCompanyLocation.ReplaceRange(cPersistenceHelper.GetCompanyLocation_Current(QueryStrategy.Normal));

@@ -7,7 +7,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using Model;
-using SigPlusNET;
 using FrontEnd.UserControls;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;

@@ -350,7 +350,7 @@ namespace FrontEnd
             {
                 string locationId = this.bHeader.LocationId;
                 long receiptNum = this.bHeader.ReceiptNum;
-                FrontEnd.Helper_Classes.cFlashItemPromptResult resultFlash = null;
+                FrontEnd.cFlashItemPromptResult resultFlash = null;
                 if (mFoundItem.IsFlashItem == true)
                 {
                     resultFlash = FrontEnd.Helper_Classes.cReceiptDetail.FlashItemPrompt2(mFoundItem);
@@ -360,7 +360,7 @@ namespace FrontEnd
                 decimal attemptedPrice = 0;
                 if (mFoundItem.IsLottoPayout == true)
                 {
-                    FrontEnd.Prompts.cOpenAmountResult resultLotto = FrontEnd.xOpenAmountWindow.ChangePrice(XtraMainForm2.mPersMgr, 0);
+                    FrontEnd.cOpenAmountResult resultLotto = FrontEnd.xOpenAmountWindow.ChangePrice(XtraMainForm2.mPersMgr, 0);
                     if (resultLotto.Accepted)
                         attemptedPrice = resultLotto.Amount;
                     else

@@ -6,12 +6,10 @@ using IdeaBlade.UI.WinForms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using AuthorizeNet;
-using SigPlus;
 using FrontEnd.Helper_Classes;
 
 namespace FrontEnd

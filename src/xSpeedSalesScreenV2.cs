@@ -5,13 +5,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Model;
-using FrontEnd.EventAgg;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Prompts;
-using FrontEnd.Data;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
-using FrontEnd.Security;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;

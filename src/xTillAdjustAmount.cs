@@ -14,7 +14,6 @@ namespace FrontEnd
     using IdeaBlade.Util;
     using Model;
     using System.Xml.Linq;
-    using Hps.Exchange.PosGateway.Client;
 
     public class xTillAdjustAmount : DevExpress.XtraEditors.XtraForm
     {

@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using System.Collections;
 using System.IO;
 using Model;
-using AppExceptions;
-using Hps.Exchange.PosGateway.Client;
 using IdeaBlade.Persistence;
 using IdeaBlade.Util;
-using FrontEnd.QueryFilters;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 

@@ -12,16 +12,11 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Layout.Drawing;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;
-using FrontEnd.Wizards;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
@@ -29,8 +24,6 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using System.Transactions;
 using Model;
-using FrontEnd.Forms.Admin;
-using FrontEnd.Forms;
 
 namespace FrontEnd
 {

@@ -9,6 +9,7 @@ namespace FrontEnd.Helper_Classes
 	using System.Windows.Forms;
 
 	using System.Drawing.Imaging;
+	using RetailApp;
 
     /// <summary>
     /// Turns captured signature data into a bitmap. The data is "x,y" points separated by ':', and

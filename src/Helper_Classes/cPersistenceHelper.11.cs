@@ -8,8 +8,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Util;
 using IdeaBlade.Persistence.Rdb;
 using DevExpress.XtraBars;
-using DevExpress.XtraCharts;
-using MSEnum;
 
 using System.Security.Cryptography;
 

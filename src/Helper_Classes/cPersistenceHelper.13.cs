@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Model;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using cDisplay;
 using System.ComponentModel;
 using System.Transactions;
 using DevExpress.XtraEditors.Repository;

@@ -9,9 +9,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 
 using Model;
-using Model.Commands;
-using Model.Invalid;
-using Model.Support;
 
 using FrontEnd.Helper_Classes;
 

@@ -7,23 +7,16 @@ using Model;
 using System.Windows.Forms;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using IdeaBlade.Validation;
 using IdeaBlade.Util;
-using DevExpress.Printing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports;
-using RealTimePOSRpts.DailyItemSales;
-using IdeaBlade.Persistence.Linq;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using Model.LocalModel;
 using System.Xml.Serialization;
-using IdeaBlade.Application;
 #endregion
 
 namespace FrontEnd.Helper_Classes

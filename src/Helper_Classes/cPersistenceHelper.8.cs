@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Model;
 using DevExpress.XtraEditors;
 using IdeaBlade.Persistence;
-using Utilities_Cs;
 using System.Data;
 using FrontEnd.Concurrency;
 using IdeaBlade.Util;

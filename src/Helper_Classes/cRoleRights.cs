@@ -2,7 +2,6 @@ using Model;
 using IdeaBlade.Util;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
-using DevExpress.Data.Filtering;
 using FrontEnd.ViewModels;
 
 namespace FrontEnd.Helper_Classes

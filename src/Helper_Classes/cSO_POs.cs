@@ -4,7 +4,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using Model;
-using MSEnum;
 using FrontEnd.ModelHelpers;
 using FrontEnd;
 using FrontEnd.ViewModels;

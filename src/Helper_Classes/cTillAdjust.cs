@@ -121,7 +121,7 @@ namespace FrontEnd.Helper_Classes
                     Type.Add("Paid In");
                     Type.Add("Paid Out");
                     Type.Add("Cash Drop");
-                    mReceiptTender.ReplaceRange(Helper_Classes.cReceiptTender.getByWkstDateType(FrontEnd.ViewModels.SessionViewModel.Active.CurrentStoreNumber,
+                    mReceiptTender.ReplaceRange(FrontEnd.cReceiptTender.getByWkstDateType(FrontEnd.ViewModels.SessionViewModel.Active.CurrentStoreNumber,
                         TerminalSettings.Default.mDateFilter1start, TerminalSettings.Default.mDateFilter1end, Type, QueryStrategy.CacheOnly));
 
                     foreach (ReceiptTender row in mReceiptTender)

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using FrontEnd.Helper_Classes;
-using MSEnum;
 using System.Deployment.Application;
 using System.Deployment;
 using Model;
-using DataCapWinFormsExamples;
 
 namespace FrontEnd.LoyaltyForms
 {

@@ -1,4 +1,3 @@
-using MSEnum;
 using Model;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;

@@ -449,7 +449,7 @@ namespace FrontEnd.Prompts
                         // Records are created in XtraMainForm2.mPersMgr, not in the manager passed
                         // to this form.
                         Model.EpsSignature mEpsSig =
-                            Model.EpsSignature.Create(Prompts.XtraMainForm2.mPersMgr,
+                            Model.EpsSignature.Create(XtraMainForm2.mPersMgr,
                                                         Helper_Classes.cCompanyInfo.CompanyCode,
                                                         Helper_Classes.cCompanyInfo.InvGroupId,
                                                         pagex,
@@ -466,7 +466,7 @@ namespace FrontEnd.Prompts
                         base64 = "";
 
                         Model.EpsSignature mEpsSig =
-                            Model.EpsSignature.Create(Prompts.XtraMainForm2.mPersMgr,
+                            Model.EpsSignature.Create(XtraMainForm2.mPersMgr,
                                                         Helper_Classes.cCompanyInfo.CompanyCode,
                                                         Helper_Classes.cCompanyInfo.InvGroupId,
                                                         pagex,

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.Drawing;
 using FrontEnd.Helper_Classes;
 using DevExpress.XtraPrinting;
 

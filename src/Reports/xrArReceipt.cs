@@ -3,11 +3,9 @@ using System.Drawing;
 using System.ComponentModel;
 
 using DevExpress.Data;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using FrontEnd.BusinessLogic.Validators;
 
 namespace FrontEnd.Reports
 {

@@ -7,7 +7,6 @@ namespace FrontEnd.ServiceOrder
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
 
-    using Model.Hydra;
 
     public class xFilterDepositsReport : DevExpress.XtraEditors.XtraForm
     {

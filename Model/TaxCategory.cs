@@ -1,0 +1,30 @@
+// The TaxCategory entity: its columns (TaxCategoryDataRow).
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace Model
+{
+    public abstract partial class TaxCategoryDataRow : IdeaBlade.Persistence.Entity
+    {
+        protected TaxCategoryDataRow(DataRowBuilder rb) : base(rb) { }
+        static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(TaxCategory), name, type, isKey); }
+        public static readonly EntityColumn CategoryCodeEntityColumn = Column("CategoryCode", typeof(string));
+        public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
+        public static readonly EntityColumn IsLuxuryEntityColumn = Column("IsLuxury", typeof(bool?));
+        public static readonly EntityColumn IsTaxableEntityColumn = Column("IsTaxable", typeof(bool?));
+        public static readonly EntityColumn TaxGroupIdEntityColumn = Column("TaxGroupId", typeof(long?));
+        public static readonly EntityColumn UseExemptionEntityColumn = Column("UseExemption", typeof(bool?));
+        public virtual string CategoryCode { get { return GetColumnValue<string>(CategoryCodeEntityColumn); } set { SetColumnValue(CategoryCodeEntityColumn, value); } }
+        public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual bool? IsLuxury { get { return GetColumnValue<bool?>(IsLuxuryEntityColumn); } set { SetColumnValue(IsLuxuryEntityColumn, value); } }
+        public virtual bool? IsTaxable { get { return GetColumnValue<bool?>(IsTaxableEntityColumn); } set { SetColumnValue(IsTaxableEntityColumn, value); } }
+        public virtual long? TaxGroupId { get { return GetColumnValue<long?>(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
+        public virtual bool? UseExemption { get { return GetColumnValue<bool?>(UseExemptionEntityColumn); } set { SetColumnValue(UseExemptionEntityColumn, value); } }
+    }
+
+    public partial class TaxCategory : TaxCategoryDataRow
+    {
+        protected internal TaxCategory(DataRowBuilder rb) : base(rb) { }
+    }
+}

@@ -1,0 +1,24 @@
+// The TenderType entity: its columns (TenderTypeDataRow).
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace Model
+{
+    public abstract partial class TenderTypeDataRow : IdeaBlade.Persistence.Entity
+    {
+        protected TenderTypeDataRow(DataRowBuilder rb) : base(rb) { }
+        static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(TenderType), name, type, isKey); }
+        public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
+        public static readonly EntityColumn TenderIdEntityColumn = Column("TenderId", typeof(long));
+        public static readonly EntityColumn TenderTypeEntityColumn = Column("TenderType", typeof(string));
+        public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual long TenderId { get { return GetColumnValue<long>(TenderIdEntityColumn); } set { SetColumnValue(TenderIdEntityColumn, value); } }
+        public virtual string TenderType { get { return GetColumnValue<string>(TenderTypeEntityColumn); } set { SetColumnValue(TenderTypeEntityColumn, value); } }
+    }
+
+    public partial class TenderType : TenderTypeDataRow
+    {
+        protected internal TenderType(DataRowBuilder rb) : base(rb) { }
+    }
+}

@@ -1,0 +1,22 @@
+// The WkstMothlyTotal entity: its columns (WkstMothlyTotalDataRow).
+using System;
+using System.Data;
+using IdeaBlade.Persistence;
+
+namespace Model
+{
+    public abstract partial class WkstMothlyTotalDataRow : IdeaBlade.Persistence.Entity
+    {
+        protected WkstMothlyTotalDataRow(DataRowBuilder rb) : base(rb) { }
+        static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(WkstMothlyTotal), name, type, isKey); }
+        public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
+        public static readonly EntityColumn MonthStartEntityColumn = Column("MonthStart", typeof(DateTime));
+        public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
+        public virtual DateTime MonthStart { get { return GetColumnValue<DateTime>(MonthStartEntityColumn); } set { SetColumnValue(MonthStartEntityColumn, value); } }
+    }
+
+    public partial class WkstMothlyTotal : WkstMothlyTotalDataRow
+    {
+        protected internal WkstMothlyTotal(DataRowBuilder rb) : base(rb) { }
+    }
+}

@@ -1,0 +1,40 @@
+namespace FrontEnd.Settings {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "15.9.0.0")]
+    internal sealed partial class CacheSettings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static CacheSettings defaultInstance = ((CacheSettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new CacheSettings())));
+        
+        public static CacheSettings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool CloseSalesScreen {
+            get {
+                return ((bool)(this["CloseSalesScreen"]));
+            }
+            set {
+                this["CloseSalesScreen"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool SalesScreenOpen {
+            get {
+                return ((bool)(this["SalesScreenOpen"]));
+            }
+            set {
+                this["SalesScreenOpen"] = value;
+            }
+        }
+    }
+}

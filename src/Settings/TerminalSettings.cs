@@ -1,0 +1,11 @@
+namespace FrontEnd
+{
+    internal sealed partial class TerminalSettings
+    {
+        /// <summary>
+        /// The receipt the sales screen is finishing. Kept in memory only: an entity is not
+        /// written to the settings file when the settings are saved.
+        /// </summary>
+        public Model.ReceiptHeader ReceiptCurrent { get; set; }
+    }
+}

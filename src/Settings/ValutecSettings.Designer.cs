@@ -1,0 +1,34 @@
+namespace FrontEnd.Settings {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "15.9.0.0")]
+    internal sealed partial class ValutecSettings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static ValutecSettings defaultInstance = ((ValutecSettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new ValutecSettings())));
+        
+        public static ValutecSettings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        public string ServiceUrl {
+            get {
+                return ((string)(this["ServiceUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string TerminalId {
+            get {
+                return ((string)(this["TerminalId"]));
+            }
+        }
+    }
+}
