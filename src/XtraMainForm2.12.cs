@@ -18,7 +18,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 
 using AppHelper;
-using SkinProject1;
 using SplashScreen;
 
 using DevExpress.XtraEditors;

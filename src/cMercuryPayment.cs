@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AppHelper.IO;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;

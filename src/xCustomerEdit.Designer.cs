@@ -14,7 +14,6 @@ using Model;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using DevExpress.XtraTab;
-using SkinProject1;
 
 namespace FrontEnd{
 public partial class xCustomerEdit{

@@ -20,7 +20,6 @@ using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using Model;
 using AppHelper;
-using SkinProject1;
 
 #endregion
 

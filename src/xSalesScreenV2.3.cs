@@ -17,8 +17,6 @@ namespace FrontEnd
 	using IdeaBlade.Persistence;
 	using IdeaBlade.Util;
 	using Model;
-	using AppHelper = ApplicationHelper;
-	using Log = ApplicationHelper.LogApp;
 	using EQ = FrontEnd.Helper_Classes.eQueryStrategy;
 	using cConvert = FrontEnd.Helper_Classes.cConvert;
 

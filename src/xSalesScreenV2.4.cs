@@ -13,7 +13,6 @@ using DevExpress.XtraReports.UI;
 using IdeaBlade.Util;
 using FrontEnd.Helper_Classes;
 using FrontEnd.UserControls;
-using AppHelper.customerUpdate;
 using FrontEnd.ViewModels;
 using FrontEnd.Settings;
 using System.Data.SqlTypes;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Windows.Forms;
-using AppHelper.DAL;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraReports.UI;
 using FrontEnd.Helper_Classes;
@@ -40,7 +39,7 @@ namespace FrontEnd
             {
                 // An AR payment needs the persistence manager to be online. It is checked before
                 // the customer test, so offline use always gives the offline message.
-                if (!this.XtraMainForm2.mPersMgr.IsConnected)
+                if (!XtraMainForm2.mPersMgr.IsConnected)
                 {
                     xMessageBox.Show("AR is not allowed while offline." +
                                      Environment.NewLine +
@@ -150,7 +149,7 @@ namespace FrontEnd
                 {
                     // A sub-item's stock is the parent's stock, reduced the same way by the parent
                     // and sibling lines already on the receipt.
-                    var UOMParInvQst = this.mFoundItem.GetStoreQtyRecord(this.XtraMainForm2.mPersMgr, cCompanyInfo.CompanyCode, SalesSettings.Default.CurrentInvGroup);
+                    var UOMParInvQst = this.mFoundItem.GetStoreQtyRecord(XtraMainForm2.mPersMgr, cCompanyInfo.CompanyCode, SalesSettings.Default.CurrentInvGroup);
                     decimal OnHandQty = cConvert.ToDecimal(UOMParInvQst.LocationOHQty);
                     foreach (var detail in this.mReceiptDetail)
                     {
@@ -308,7 +307,7 @@ namespace FrontEnd
 
                     // The form returns the chosen serial numbers. An empty result means the user
                     // chose none, and the scan is refused.
-                    this.mItemSnListTemp.ReplaceRange(xSalesSNForm.ShowForm2(this.XtraMainForm2.mPersMgr, invStoreQuantity[0], aQty, this.bHeader.ReceiptType));
+                    this.mItemSnListTemp.ReplaceRange(xSalesSNForm.ShowForm2(XtraMainForm2.mPersMgr, invStoreQuantity[0], aQty, this.bHeader.ReceiptType));
                     if (this.mItemSnListTemp.Count > 0)
                     {
                         foreach (var sn in this.mItemSnListTemp)
@@ -368,7 +367,7 @@ namespace FrontEnd
                     // Searches only the local cache for lines on this receipt with the same
                     // barcode, so unsaved lines are included. A line whose coupon gives a
                     // percentage discount is left out, so the discounted line stays separate.
-                    tmpReceiptDetail.ReplaceRange(this.XtraMainForm2.mPersMgr.GetEntities<ReceiptDetail>(_RdbQuery, QueryStrategy.CacheOnly));
+                    tmpReceiptDetail.ReplaceRange(XtraMainForm2.mPersMgr.GetEntities<ReceiptDetail>(_RdbQuery, QueryStrategy.CacheOnly));
                     Predicate<ReceiptDetail> match =
                         delegate(ReceiptDetail pDetail)
                             {
@@ -472,7 +471,7 @@ namespace FrontEnd
                                 _RdbQuery.AddClause("IsDefaultItem", EntityQueryOp.EQ, true);
                                 _RdbQuery.AddClause("PackagesGroupId", EntityQueryOp.EQ, group.Id);
                                 _RdbQuery.AddClause(PackagesItem.InactiveEntityColumn, EntityQueryOp.EQ, false);
-                                defaultPackages.ReplaceRange(this.XtraMainForm2.mPersMgr.GetEntities<PackagesItem>(_RdbQuery, QueryStrategy.CacheOnly));
+                                defaultPackages.ReplaceRange(XtraMainForm2.mPersMgr.GetEntities<PackagesItem>(_RdbQuery, QueryStrategy.CacheOnly));
 
                                 if (defaultPackages.Count > 0)
                                 {

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 
 using FrontEnd.ViewModels;
+using FrontEnd.Helper_Classes;
 
 namespace FrontEnd
 {

@@ -78,9 +78,3 @@ namespace AppHelper
         }
     }
 }
-
-// Namespaces of the helper library that the program names in using directives without using a type from them.
-namespace AppHelper.IO { }
-namespace AppHelper.DAL { }
-namespace AppHelper.customerUpdate { }
-namespace ApplicationHelper.LogApp { }

@@ -75,7 +75,8 @@ namespace FrontEnd.Helper_Classes
         public static void log_InvList(string message, DateTime start) { if (DebugSettings.Default.QueryTiming) Write("InvList", Timed(message, start)); }
 
         public static void log_SalesScreen(string message) { if (DebugSettings.Default.SalesScreen) Write("SalesScreen", message); }
-        public static void log_SalesScreen(string message, DateTime start) { log_SalesScreen(Timed(message, start)); }
+        /// <summary>Logs the time since start and returns now, the start of the next timed step.</summary>
+        public static DateTime log_SalesScreen(string message, DateTime start) { log_SalesScreen(Timed(message, start)); return DateTime.Now; }
         public static void log_SalesScreen(string message, TimeSpan span) { log_SalesScreen(message + " Time: " + cConvert.ToTimeDuration(span)); }
         public static void log_SalesScreenV2(string message) { log_SalesScreen(message); }
         public static void log_SalesScreenV2(string message, DateTime start) { log_SalesScreen(Timed(message, start)); }

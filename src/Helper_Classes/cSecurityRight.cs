@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace FrontEnd {
+namespace FrontEnd.Helper_Classes {
     /// <summary>
     /// Names of the security rights, as SecurityRights.RightsDescription carries them
     /// ("FrontEnd - Area - Right"). secRightNames lists every right the program checks; a name

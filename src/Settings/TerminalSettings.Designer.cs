@@ -1195,12 +1195,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool useSpeedMenu {
             get {
                 return ((bool)(this["useSpeedMenu"]));
+            }
+            set {
+                this["useSpeedMenu"] = value;
             }
         }
         

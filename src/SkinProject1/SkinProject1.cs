@@ -9,5 +9,3 @@ namespace DevExpress.UserSkins
     }
 }
 
-// The skin project's own namespace, named by using directives.
-namespace SkinProject1 { }

@@ -68,7 +68,6 @@ namespace SplashScreen
             this.Name = "xWaitForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.TopMost = true;
             this.ResumeLayout(false);
 
         }

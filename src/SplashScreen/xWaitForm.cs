@@ -6,7 +6,7 @@ namespace SplashScreen
 {
     /// <summary>
     /// Base of the wait windows (login, loading, saving, start-up). Each kind of window has at most
-    /// one open instance, shown on top without a border while the caller works, and closed by that
+    /// one open instance, shown while the caller works, and closed by that
     /// kind's CloseForm. Closing a window that is not open does nothing.
     /// </summary>
     public partial class xWaitForm : Form

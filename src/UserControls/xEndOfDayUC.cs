@@ -16,36 +16,43 @@ namespace FrontEnd.UserControls {
         /// breaks that wiring.
         /// </summary>
         private void tileReviewSales_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("ReviewSales", e);
         }
 
         private void tileEpsLog_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("EpsLog", e);
         }
 
         private void tileTillAdjust_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("TillAdjust", e);
         }
 
         private void tileActiveStaff_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("ActiveStaff", e);
         }
 
         private void tileXout_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("Xout", e);
         }
 
         private void tileZout_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("Zout", e);
         }
 
         private void tileZoutPast_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("ZoutPast", e);
         }
 
         private void tileZoutStore_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
-
+            RunTile("ZoutStore", e);
         }
 
+        /// <summary>
+        /// Runs the tile's job on the main window that shows this control.
+        /// </summary>
+        private void RunTile(string pTile, DevExpress.XtraEditors.TileItemEventArgs e) {
+            XtraMainForm2 aMain = FindForm() as XtraMainForm2;
+            if (aMain != null) aMain.EodTileClick(pTile, e);
+        }
     }
 }

@@ -173,6 +173,7 @@ namespace DevExpress.XtraReports.UI
     public class XRSubreport : XRControl
     {
         public XtraReport ReportSource { get; set; }
+        public int Id { get; set; }
         internal override IEnumerable<string> PrintedLines(int columns) => ReportSource == null ? new string[0] : ReportSource.BuildBody();
     }
 }
