@@ -9,10 +9,12 @@ namespace Model
     {
         protected BarcodesDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(Barcodes), name, type, isKey); }
+        public static readonly EntityColumn BarcodeEntityColumn = Column("Barcode", typeof(string));
         public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
         public static readonly EntityColumn ItemNumEntityColumn = Column("ItemNum", typeof(long));
         public static readonly EntityColumn ModifyDateEntityColumn = Column("ModifyDate", typeof(DateTime));
+        public virtual string Barcode { get { return GetColumnValue<string>(BarcodeEntityColumn); } set { SetColumnValue(BarcodeEntityColumn, value); } }
         public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long ItemNum { get { return GetColumnValue<long>(ItemNumEntityColumn); } set { SetColumnValue(ItemNumEntityColumn, value); } }

@@ -10,8 +10,10 @@ namespace Model
     {
         protected DB_UpgradeDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(DB_Upgrade), name, type, isKey); }
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long?));
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
         public static readonly EntityColumn UpgradeScriptEntityColumn = Column("UpgradeScript", typeof(string));
+        public virtual long? CompanyCode { get { return GetColumnValue<long?>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual string UpgradeScript { get { return GetColumnValue<string>(UpgradeScriptEntityColumn); } set { SetColumnValue(UpgradeScriptEntityColumn, value); } }
     }

@@ -32,10 +32,24 @@ namespace Model
         // A new comment on a sales order.
         public static DocComment Create_So(PersistenceManager pManager, long pCompanyCode, long pSoHeaderId, long pEmployeeId, DateTime pTimeStamp)
         {
+            DocComment aEntity = Create(pManager, pCompanyCode, pEmployeeId, pTimeStamp);
+            aEntity.SoHeaderId = pSoHeaderId;
+            return aEntity;
+        }
+
+        // A new comment on a service order.
+        public static DocComment Create_Service(PersistenceManager pManager, long pCompanyCode, long pServiceHeaderId, long pEmployeeId, DateTime pTimeStamp)
+        {
+            DocComment aEntity = Create(pManager, pCompanyCode, pEmployeeId, pTimeStamp);
+            aEntity.ServiceHeaderId = pServiceHeaderId;
+            return aEntity;
+        }
+
+        static DocComment Create(PersistenceManager pManager, long pCompanyCode, long pEmployeeId, DateTime pTimeStamp)
+        {
             DocComment aEntity = pManager.CreateEntity<DocComment>();
             pManager.GenerateId(aEntity, IdEntityColumn);
             aEntity.CompanyCode = pCompanyCode;
-            aEntity.SoHeaderId = pSoHeaderId;
             aEntity.EmployeeId = pEmployeeId;
             aEntity.TimeStamp = pTimeStamp;
             aEntity.Comment = "";

@@ -21,6 +21,7 @@ namespace Model
         public static readonly EntityColumn IsClockedInEntityColumn = Column("IsClockedIn", typeof(bool));
         public static readonly EntityColumn IsFlatCommissionEntityColumn = Column("IsFlatCommission", typeof(bool));
         public static readonly EntityColumn IsSysadminEntityColumn = Column("IsSysadmin", typeof(bool?));
+        public static readonly EntityColumn IsTechnicianEntityColumn = Column("IsTechnician", typeof(bool));
         public static readonly EntityColumn LastName_FirstNameEntityColumn = Column("LastName_FirstName", typeof(string));
         public static readonly EntityColumn ModifyDateEntityColumn = Column("ModifyDate", typeof(DateTime?));
         public static readonly EntityColumn MustChangePasswordEntityColumn = Column("MustChangePassword", typeof(bool));
@@ -38,6 +39,7 @@ namespace Model
         public virtual bool IsClockedIn { get { return GetColumnValue<bool>(IsClockedInEntityColumn); } set { SetColumnValue(IsClockedInEntityColumn, value); } }
         public virtual bool IsFlatCommission { get { return GetColumnValue<bool>(IsFlatCommissionEntityColumn); } set { SetColumnValue(IsFlatCommissionEntityColumn, value); } }
         public virtual bool? IsSysadmin { get { return GetColumnValue<bool?>(IsSysadminEntityColumn); } set { SetColumnValue(IsSysadminEntityColumn, value); } }
+        public virtual bool IsTechnician { get { return GetColumnValue<bool>(IsTechnicianEntityColumn); } set { SetColumnValue(IsTechnicianEntityColumn, value); } }
         public virtual string LastName_FirstName { get { return GetColumnValue<string>(LastName_FirstNameEntityColumn); } set { SetColumnValue(LastName_FirstNameEntityColumn, value); } }
         public virtual DateTime? ModifyDate { get { return GetColumnValue<DateTime?>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual bool MustChangePassword { get { return GetColumnValue<bool>(MustChangePasswordEntityColumn); } set { SetColumnValue(MustChangePasswordEntityColumn, value); } }

@@ -9,8 +9,10 @@ namespace Model
     {
         protected EmployeeCommissionHistoryDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(EmployeeCommissionHistory), name, type, isKey); }
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn EmployeeIdEntityColumn = Column("EmployeeId", typeof(long?));
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long? EmployeeId { get { return GetColumnValue<long?>(EmployeeIdEntityColumn); } set { SetColumnValue(EmployeeIdEntityColumn, value); } }
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_EmployeeCommissionHistory); } }

@@ -15,6 +15,7 @@ namespace Model
         public static readonly EntityColumn InvGroupIdEntityColumn = Column("InvGroupId", typeof(long?));
         public static readonly EntityColumn InvoiceNumEntityColumn = Column("InvoiceNum", typeof(string));
         public static readonly EntityColumn ModifyDateEntityColumn = Column("ModifyDate", typeof(DateTime));
+        public static readonly EntityColumn SaleDateEntityColumn = Column("SaleDate", typeof(DateTime?));
         public static readonly EntityColumn TransIdEntityColumn = Column("TransId", typeof(string));
         public virtual string AuthorizationCode { get { return GetColumnValue<string>(AuthorizationCodeEntityColumn); } set { SetColumnValue(AuthorizationCodeEntityColumn, value); } }
         public virtual long? CompanyCode { get { return GetColumnValue<long?>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
@@ -22,6 +23,7 @@ namespace Model
         public virtual long? InvGroupId { get { return GetColumnValue<long?>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual string InvoiceNum { get { return GetColumnValue<string>(InvoiceNumEntityColumn); } set { SetColumnValue(InvoiceNumEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
+        public virtual DateTime? SaleDate { get { return GetColumnValue<DateTime?>(SaleDateEntityColumn); } set { SetColumnValue(SaleDateEntityColumn, value); } }
         public virtual string TransId { get { return GetColumnValue<string>(TransIdEntityColumn); } set { SetColumnValue(TransIdEntityColumn, value); } }
         public InvGroup InvGroup { get { return GetParent<InvGroup>(EntityRelations.InvGroup_GiftCardHeader); } }
     }

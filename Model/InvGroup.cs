@@ -18,6 +18,7 @@ namespace Model
         public static readonly EntityColumn InvGroupIdEntityColumn = Column("InvGroupId", typeof(long), true);
         public static readonly EntityColumn PhoneEntityColumn = Column("Phone", typeof(string));
         public static readonly EntityColumn ReceiptDisNameEntityColumn = Column("ReceiptDisName", typeof(string));
+        public static readonly EntityColumn ShowMasterItemListEntityColumn = Column("ShowMasterItemList", typeof(bool?));
         public static readonly EntityColumn SpeedMenuIdEntityColumn = Column("SpeedMenuId", typeof(long?));
         public static readonly EntityColumn TaxGroupIdEntityColumn = Column("TaxGroupId", typeof(long?));
         public virtual string Address1 { get { return GetColumnValue<string>(Address1EntityColumn); } set { SetColumnValue(Address1EntityColumn, value); } }
@@ -29,6 +30,7 @@ namespace Model
         public virtual long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
         public virtual string Phone { get { return GetColumnValue<string>(PhoneEntityColumn); } set { SetColumnValue(PhoneEntityColumn, value); } }
         public virtual string ReceiptDisName { get { return GetColumnValue<string>(ReceiptDisNameEntityColumn); } set { SetColumnValue(ReceiptDisNameEntityColumn, value); } }
+        public virtual bool? ShowMasterItemList { get { return GetColumnValue<bool?>(ShowMasterItemListEntityColumn); } set { SetColumnValue(ShowMasterItemListEntityColumn, value); } }
         public virtual long? SpeedMenuId { get { return GetColumnValue<long?>(SpeedMenuIdEntityColumn); } set { SetColumnValue(SpeedMenuIdEntityColumn, value); } }
         public virtual long? TaxGroupId { get { return GetColumnValue<long?>(TaxGroupIdEntityColumn); } set { SetColumnValue(TaxGroupIdEntityColumn, value); } }
         public Addresses Addresses { get { return GetParent<Addresses>(EntityRelations.Addresses_InvGroup); } }

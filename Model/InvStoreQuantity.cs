@@ -17,6 +17,7 @@ namespace Model
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
         public static readonly EntityColumn InactiveEntityColumn = Column("Inactive", typeof(bool?));
         public static readonly EntityColumn InvGroupIdEntityColumn = Column("InvGroupId", typeof(long?));
+        public static readonly EntityColumn IsWebOnlyEntityColumn = Column("IsWebOnly", typeof(bool));
         public static readonly EntityColumn ItemLoc1EntityColumn = Column("ItemLoc1", typeof(string));
         public static readonly EntityColumn ItemLoc2EntityColumn = Column("ItemLoc2", typeof(string));
         public static readonly EntityColumn ItemLoc3EntityColumn = Column("ItemLoc3", typeof(string));
@@ -27,6 +28,7 @@ namespace Model
         public static readonly EntityColumn ItemNumberEntityColumn = Column("ItemNumber", typeof(string));
         public static readonly EntityColumn LastRcvdEntityColumn = Column("LastRcvd", typeof(DateTime?));
         public static readonly EntityColumn LastRcvdQtyEntityColumn = Column("LastRcvdQty", typeof(decimal?));
+        public static readonly EntityColumn LastSoldEntityColumn = Column("LastSold", typeof(DateTime?));
         public static readonly EntityColumn LocationIdEntityColumn = Column("LocationId", typeof(string));
         public static readonly EntityColumn LocationOHQtyEntityColumn = Column("LocationOHQty", typeof(long?));
         public static readonly EntityColumn MaxEntityColumn = Column("Max", typeof(int));
@@ -45,6 +47,7 @@ namespace Model
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual bool? Inactive { get { return GetColumnValue<bool?>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public virtual long? InvGroupId { get { return GetColumnValue<long?>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }
+        public virtual bool IsWebOnly { get { return GetColumnValue<bool>(IsWebOnlyEntityColumn); } set { SetColumnValue(IsWebOnlyEntityColumn, value); } }
         public virtual string ItemLoc1 { get { return GetColumnValue<string>(ItemLoc1EntityColumn); } set { SetColumnValue(ItemLoc1EntityColumn, value); } }
         public virtual string ItemLoc2 { get { return GetColumnValue<string>(ItemLoc2EntityColumn); } set { SetColumnValue(ItemLoc2EntityColumn, value); } }
         public virtual string ItemLoc3 { get { return GetColumnValue<string>(ItemLoc3EntityColumn); } set { SetColumnValue(ItemLoc3EntityColumn, value); } }
@@ -55,6 +58,7 @@ namespace Model
         public virtual string ItemNumber { get { return GetColumnValue<string>(ItemNumberEntityColumn); } set { SetColumnValue(ItemNumberEntityColumn, value); } }
         public virtual DateTime? LastRcvd { get { return GetColumnValue<DateTime?>(LastRcvdEntityColumn); } set { SetColumnValue(LastRcvdEntityColumn, value); } }
         public virtual decimal? LastRcvdQty { get { return GetColumnValue<decimal?>(LastRcvdQtyEntityColumn); } set { SetColumnValue(LastRcvdQtyEntityColumn, value); } }
+        public virtual DateTime? LastSold { get { return GetColumnValue<DateTime?>(LastSoldEntityColumn); } set { SetColumnValue(LastSoldEntityColumn, value); } }
         public virtual string LocationId { get { return GetColumnValue<string>(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual long? LocationOHQty { get { return GetColumnValue<long?>(LocationOHQtyEntityColumn); } set { SetColumnValue(LocationOHQtyEntityColumn, value); } }
         public virtual int Max { get { return GetColumnValue<int>(MaxEntityColumn); } set { SetColumnValue(MaxEntityColumn, value); } }

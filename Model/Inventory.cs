@@ -65,6 +65,7 @@ namespace Model
         public static readonly EntityColumn SizeEntityColumn = Column("Size", typeof(string));
         public static readonly EntityColumn SkuEntityColumn = Column("Sku", typeof(string));
         public static readonly EntityColumn StorePriceTempEntityColumn = Column("StorePriceTemp", typeof(decimal?));
+        public static readonly EntityColumn StyleParentItemNumEntityColumn = Column("StyleParentItemNum", typeof(long?));
         public static readonly EntityColumn SubCategoryIdEntityColumn = Column("SubCategoryId", typeof(long?));
         public static readonly EntityColumn TempQtyEntityColumn = Column("TempQty", typeof(decimal?));
         public static readonly EntityColumn UOMParentItemNumEntityColumn = Column("UOMParentItemNum", typeof(long?));
@@ -135,6 +136,7 @@ namespace Model
         public virtual string Size { get { return GetColumnValue<string>(SizeEntityColumn); } set { SetColumnValue(SizeEntityColumn, value); } }
         public virtual string Sku { get { return GetColumnValue<string>(SkuEntityColumn); } set { SetColumnValue(SkuEntityColumn, value); } }
         public virtual decimal? StorePriceTemp { get { return GetColumnValue<decimal?>(StorePriceTempEntityColumn); } set { SetColumnValue(StorePriceTempEntityColumn, value); } }
+        public virtual long? StyleParentItemNum { get { return GetColumnValue<long?>(StyleParentItemNumEntityColumn); } set { SetColumnValue(StyleParentItemNumEntityColumn, value); } }
         public virtual long? SubCategoryId { get { return GetColumnValue<long?>(SubCategoryIdEntityColumn); } set { SetColumnValue(SubCategoryIdEntityColumn, value); } }
         public virtual decimal? TempQty { get { return GetColumnValue<decimal?>(TempQtyEntityColumn); } set { SetColumnValue(TempQtyEntityColumn, value); } }
         public virtual long? UOMParentItemNum { get { return GetColumnValue<long?>(UOMParentItemNumEntityColumn); } set { SetColumnValue(UOMParentItemNumEntityColumn, value); } }
@@ -157,9 +159,14 @@ namespace Model
         // The item's quantity record in a store group, read through the given manager (the null entity when there is none).
         public InvStoreQuantity GetStoreQtyRecord(PersistenceManager pManager, long pCompanyCode, long pInvGroupId)
         {
+            return StoreQtyRecord(pManager, pCompanyCode, ItemNum, pInvGroupId);
+        }
+
+        internal static InvStoreQuantity StoreQtyRecord(PersistenceManager pManager, long pCompanyCode, long? pItemNum, long pInvGroupId)
+        {
             var query = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(InvStoreQuantity));
             query.AddClause(InvStoreQuantityDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, pCompanyCode);
-            query.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, ItemNum);
+            query.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, pItemNum);
             query.AddClause(InvStoreQuantityDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, pInvGroupId);
             return pManager.GetEntity<InvStoreQuantity>(query);
         }

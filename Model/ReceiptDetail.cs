@@ -39,6 +39,7 @@ namespace Model
         public static readonly EntityColumn IsGCActivationEntityColumn = Column("IsGCActivation", typeof(bool?));
         public static readonly EntityColumn IsGiftItemEntityColumn = Column("IsGiftItem", typeof(bool?));
         public static readonly EntityColumn IsNonInventoryEntityColumn = Column("IsNonInventory", typeof(bool));
+        public static readonly EntityColumn IsPackageEntityColumn = Column("IsPackage", typeof(bool));
         public static readonly EntityColumn IsPriceLevelUsedEntityColumn = Column("IsPriceLevelUsed", typeof(bool));
         public static readonly EntityColumn IsSplitEntityColumn = Column("IsSplit", typeof(bool?));
         public static readonly EntityColumn IsTaxableEntityColumn = Column("IsTaxable", typeof(bool?));
@@ -59,7 +60,7 @@ namespace Model
         public static readonly EntityColumn ReceiptTypeEntityColumn = Column("ReceiptType", typeof(long));
         public static readonly EntityColumn ReturnDetailIdEntityColumn = Column("ReturnDetailId", typeof(long?));
         public static readonly EntityColumn ReturnQtyEntityColumn = Column("ReturnQty", typeof(decimal));
-        public static readonly EntityColumn ReturnSoDetailIdEntityColumn = Column("ReturnSoDetailId", typeof(long));
+        public static readonly EntityColumn ReturnSoDetailIdEntityColumn = Column("ReturnSoDetailId", typeof(long?));
         public static readonly EntityColumn ReturnTypeEntityColumn = Column("ReturnType", typeof(string));
         public static readonly EntityColumn ReturnTypeInt64EntityColumn = Column("ReturnTypeInt64", typeof(long?));
         public static readonly EntityColumn SaleCouponHeaderIdEntityColumn = Column("SaleCouponHeaderId", typeof(long?));
@@ -68,6 +69,7 @@ namespace Model
         public static readonly EntityColumn SizeEntityColumn = Column("Size", typeof(string));
         public static readonly EntityColumn StoreNameEntityColumn = Column("StoreName", typeof(string));
         public static readonly EntityColumn TaxEntityColumn = Column("Tax", typeof(decimal));
+        public static readonly EntityColumn UOMQtyMultiplyerEntityColumn = Column("UOMQtyMultiplyer", typeof(decimal));
         public virtual bool ApplyRestockingFee { get { return GetColumnValue<bool>(ApplyRestockingFeeEntityColumn); } set { SetColumnValue(ApplyRestockingFeeEntityColumn, value); } }
         public virtual string Attribute { get { return GetColumnValue<string>(AttributeEntityColumn); } set { SetColumnValue(AttributeEntityColumn, value); } }
         public virtual string Barcode { get { return GetColumnValue<string>(BarcodeEntityColumn); } set { SetColumnValue(BarcodeEntityColumn, value); } }
@@ -98,6 +100,7 @@ namespace Model
         public virtual bool? IsGCActivation { get { return GetColumnValue<bool?>(IsGCActivationEntityColumn); } set { SetColumnValue(IsGCActivationEntityColumn, value); } }
         public virtual bool? IsGiftItem { get { return GetColumnValue<bool?>(IsGiftItemEntityColumn); } set { SetColumnValue(IsGiftItemEntityColumn, value); } }
         public virtual bool IsNonInventory { get { return GetColumnValue<bool>(IsNonInventoryEntityColumn); } set { SetColumnValue(IsNonInventoryEntityColumn, value); } }
+        public virtual bool IsPackage { get { return GetColumnValue<bool>(IsPackageEntityColumn); } set { SetColumnValue(IsPackageEntityColumn, value); } }
         public virtual bool IsPriceLevelUsed { get { return GetColumnValue<bool>(IsPriceLevelUsedEntityColumn); } set { SetColumnValue(IsPriceLevelUsedEntityColumn, value); } }
         public virtual bool? IsSplit { get { return GetColumnValue<bool?>(IsSplitEntityColumn); } set { SetColumnValue(IsSplitEntityColumn, value); } }
         public virtual bool? IsTaxable { get { return GetColumnValue<bool?>(IsTaxableEntityColumn); } set { SetColumnValue(IsTaxableEntityColumn, value); } }
@@ -118,7 +121,7 @@ namespace Model
         public virtual long ReceiptType { get { return GetColumnValue<long>(ReceiptTypeEntityColumn); } set { SetColumnValue(ReceiptTypeEntityColumn, value); } }
         public virtual long? ReturnDetailId { get { return GetColumnValue<long?>(ReturnDetailIdEntityColumn); } set { SetColumnValue(ReturnDetailIdEntityColumn, value); } }
         public virtual decimal ReturnQty { get { return GetColumnValue<decimal>(ReturnQtyEntityColumn); } set { SetColumnValue(ReturnQtyEntityColumn, value); } }
-        public virtual long ReturnSoDetailId { get { return GetColumnValue<long>(ReturnSoDetailIdEntityColumn); } set { SetColumnValue(ReturnSoDetailIdEntityColumn, value); } }
+        public virtual long? ReturnSoDetailId { get { return GetColumnValue<long?>(ReturnSoDetailIdEntityColumn); } set { SetColumnValue(ReturnSoDetailIdEntityColumn, value); } }
         public virtual string ReturnType { get { return GetColumnValue<string>(ReturnTypeEntityColumn); } set { SetColumnValue(ReturnTypeEntityColumn, value); } }
         public virtual long? ReturnTypeInt64 { get { return GetColumnValue<long?>(ReturnTypeInt64EntityColumn); } set { SetColumnValue(ReturnTypeInt64EntityColumn, value); } }
         public virtual long? SaleCouponHeaderId { get { return GetColumnValue<long?>(SaleCouponHeaderIdEntityColumn); } set { SetColumnValue(SaleCouponHeaderIdEntityColumn, value); } }
@@ -127,6 +130,7 @@ namespace Model
         public virtual string Size { get { return GetColumnValue<string>(SizeEntityColumn); } set { SetColumnValue(SizeEntityColumn, value); } }
         public virtual string StoreName { get { return GetColumnValue<string>(StoreNameEntityColumn); } set { SetColumnValue(StoreNameEntityColumn, value); } }
         public virtual decimal Tax { get { return GetColumnValue<decimal>(TaxEntityColumn); } set { SetColumnValue(TaxEntityColumn, value); } }
+        public virtual decimal UOMQtyMultiplyer { get { return GetColumnValue<decimal>(UOMQtyMultiplyerEntityColumn); } set { SetColumnValue(UOMQtyMultiplyerEntityColumn, value); } }
         public Employee Employee { get { return GetParent<Employee>(EntityRelations.Employee_ReceiptDetail); } }
         public ReadOnlyEntityList<InvSN> InvSNs { get { return GetChildren<InvSN>(EntityRelations.ReceiptDetail_InvSN); } }
         public ReadOnlyEntityList<InvSN> InvSNs_1 { get { return GetChildren<InvSN>(EntityRelations.ReceiptDetail_InvSN_1); } }
@@ -157,6 +161,13 @@ namespace Model
         {
             Price = pPrice;
             ExtPrice = pPrice.GetValueOrDefault() * Quantity.GetValueOrDefault();
+        }
+
+        // The store group's quantity record the line's stock is counted in: a UOM sub-item counts in its parent item's base units.
+        public InvStoreQuantity GetStoreQtyRecord(PersistenceManager pManager, long pCompanyCode, long pInvGroupId)
+        {
+            long? aItemNum = IsUOMSubItem && Inventory.UOMParentItemNum != null ? Inventory.UOMParentItemNum : ItemNum;
+            return Inventory.StoreQtyRecord(pManager, pCompanyCode, aItemNum, pInvGroupId);
         }
     }
 }

@@ -29,6 +29,7 @@ namespace Model
         public static readonly EntityColumn LocationIdEntityColumn = Column("LocationId", typeof(string));
         public static readonly EntityColumn LoyaltyIdEntityColumn = Column("LoyaltyId", typeof(long?));
         public static readonly EntityColumn LoyaltyPointsEarnedEntityColumn = Column("LoyaltyPointsEarned", typeof(decimal));
+        public static readonly EntityColumn LoyaltyPointsRedeemedEntityColumn = Column("LoyaltyPointsRedeemed", typeof(decimal));
         public static readonly EntityColumn ModifyDateEntityColumn = Column("ModifyDate", typeof(DateTime));
         public static readonly EntityColumn Notes1EntityColumn = Column("Notes1", typeof(string));
         public static readonly EntityColumn Notes2EntityColumn = Column("Notes2", typeof(string));
@@ -86,6 +87,7 @@ namespace Model
         public virtual string LocationId { get { return GetColumnValue<string>(LocationIdEntityColumn); } set { SetColumnValue(LocationIdEntityColumn, value); } }
         public virtual long? LoyaltyId { get { return GetColumnValue<long?>(LoyaltyIdEntityColumn); } set { SetColumnValue(LoyaltyIdEntityColumn, value); } }
         public virtual decimal LoyaltyPointsEarned { get { return GetColumnValue<decimal>(LoyaltyPointsEarnedEntityColumn); } set { SetColumnValue(LoyaltyPointsEarnedEntityColumn, value); } }
+        public virtual decimal LoyaltyPointsRedeemed { get { return GetColumnValue<decimal>(LoyaltyPointsRedeemedEntityColumn); } set { SetColumnValue(LoyaltyPointsRedeemedEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual string Notes1 { get { return GetColumnValue<string>(Notes1EntityColumn); } set { SetColumnValue(Notes1EntityColumn, value); } }
         public virtual string Notes2 { get { return GetColumnValue<string>(Notes2EntityColumn); } set { SetColumnValue(Notes2EntityColumn, value); } }

@@ -9,8 +9,10 @@ namespace Model
     {
         protected ReturnTypeDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(ReturnType), name, type, isKey); }
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn DescriptionEntityColumn = Column("Description", typeof(string));
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual string Description { get { return GetColumnValue<string>(DescriptionEntityColumn); } set { SetColumnValue(DescriptionEntityColumn, value); } }
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
     }

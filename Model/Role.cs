@@ -9,10 +9,12 @@ namespace Model
     {
         protected RoleDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(Role), name, type, isKey); }
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
         public static readonly EntityColumn MaxDiscPercEntityColumn = Column("MaxDiscPerc", typeof(decimal?));
         public static readonly EntityColumn NameEntityColumn = Column("Name", typeof(string));
         public static readonly EntityColumn PriorityLevelEntityColumn = Column("PriorityLevel", typeof(int));
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual decimal? MaxDiscPerc { get { return GetColumnValue<decimal?>(MaxDiscPercEntityColumn); } set { SetColumnValue(MaxDiscPercEntityColumn, value); } }
         public virtual string Name { get { return GetColumnValue<string>(NameEntityColumn); } set { SetColumnValue(NameEntityColumn, value); } }

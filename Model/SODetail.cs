@@ -23,6 +23,7 @@ namespace Model
         public static readonly EntityColumn ItemNumberEntityColumn = Column("ItemNumber", typeof(string));
         public static readonly EntityColumn NotesEntityColumn = Column("Notes", typeof(string));
         public static readonly EntityColumn OrderCompleteDateEntityColumn = Column("OrderCompleteDate", typeof(DateTime));
+        public static readonly EntityColumn OrigExtPriceEntityColumn = Column("OrigExtPrice", typeof(decimal?));
         public static readonly EntityColumn OrigPriceEntityColumn = Column("OrigPrice", typeof(decimal?));
         public static readonly EntityColumn PriceEntityColumn = Column("Price", typeof(decimal?));
         public static readonly EntityColumn QtyDeliveredEntityColumn = Column("QtyDelivered", typeof(decimal?));
@@ -47,6 +48,7 @@ namespace Model
         public virtual string ItemNumber { get { return GetColumnValue<string>(ItemNumberEntityColumn); } set { SetColumnValue(ItemNumberEntityColumn, value); } }
         public virtual string Notes { get { return GetColumnValue<string>(NotesEntityColumn); } set { SetColumnValue(NotesEntityColumn, value); } }
         public virtual DateTime OrderCompleteDate { get { return GetColumnValue<DateTime>(OrderCompleteDateEntityColumn); } set { SetColumnValue(OrderCompleteDateEntityColumn, value); } }
+        public virtual decimal? OrigExtPrice { get { return GetColumnValue<decimal?>(OrigExtPriceEntityColumn); } set { SetColumnValue(OrigExtPriceEntityColumn, value); } }
         public virtual decimal? OrigPrice { get { return GetColumnValue<decimal?>(OrigPriceEntityColumn); } set { SetColumnValue(OrigPriceEntityColumn, value); } }
         public virtual decimal? Price { get { return GetColumnValue<decimal?>(PriceEntityColumn); } set { SetColumnValue(PriceEntityColumn, value); } }
         public virtual decimal? QtyDelivered { get { return GetColumnValue<decimal?>(QtyDeliveredEntityColumn); } set { SetColumnValue(QtyDeliveredEntityColumn, value); } }

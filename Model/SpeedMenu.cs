@@ -9,7 +9,9 @@ namespace Model
     {
         protected SpeedMenuDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(SpeedMenu), name, type, isKey); }
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn SpeedMenuIdEntityColumn = Column("SpeedMenuId", typeof(long), true);
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long SpeedMenuId { get { return GetColumnValue<long>(SpeedMenuIdEntityColumn); } set { SetColumnValue(SpeedMenuIdEntityColumn, value); } }
         public ReadOnlyEntityList<SpeedPage> SpeedPages { get { return GetChildren<SpeedPage>(EntityRelations.SpeedMenu_SpeedPage); } }
     }

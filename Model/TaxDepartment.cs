@@ -9,12 +9,14 @@ namespace Model
     {
         protected TaxDepartmentDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(TaxDepartment), name, type, isKey); }
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn DepartmentCodeEntityColumn = Column("DepartmentCode", typeof(long));
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
         public static readonly EntityColumn IsLuxuryEntityColumn = Column("IsLuxury", typeof(bool?));
         public static readonly EntityColumn IsTaxableEntityColumn = Column("IsTaxable", typeof(bool?));
         public static readonly EntityColumn TaxGroupIdEntityColumn = Column("TaxGroupId", typeof(long?));
         public static readonly EntityColumn UseExemptionEntityColumn = Column("UseExemption", typeof(bool?));
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long DepartmentCode { get { return GetColumnValue<long>(DepartmentCodeEntityColumn); } set { SetColumnValue(DepartmentCodeEntityColumn, value); } }
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual bool? IsLuxury { get { return GetColumnValue<bool?>(IsLuxuryEntityColumn); } set { SetColumnValue(IsLuxuryEntityColumn, value); } }

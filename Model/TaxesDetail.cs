@@ -9,7 +9,9 @@ namespace Model
     {
         protected TaxesDetailDataRow(DataRowBuilder rb) : base(rb) { }
         static EntityColumn Column(string name, Type type, bool isKey = false) { return new EntityColumn(typeof(TaxesDetail), name, type, isKey); }
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn TaxIdEntityColumn = Column("TaxId", typeof(long), true);
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual long TaxId { get { return GetColumnValue<long>(TaxIdEntityColumn); } set { SetColumnValue(TaxIdEntityColumn, value); } }
     }
 

@@ -15,7 +15,9 @@ namespace Model
         public static readonly EntityColumn AddressIdEntityColumn = Column("AddressId", typeof(long?));
         public static readonly EntityColumn CityStateZipEntityColumn = Column("CityStateZip", typeof(string));
         public static readonly EntityColumn CompanyEntityColumn = Column("Company", typeof(string));
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn ContactEntityColumn = Column("Contact", typeof(string));
+        public static readonly EntityColumn InactiveEntityColumn = Column("Inactive", typeof(bool));
         public static readonly EntityColumn ModifyDateEntityColumn = Column("ModifyDate", typeof(DateTime));
         public static readonly EntityColumn PhoneEntityColumn = Column("Phone", typeof(string));
         public static readonly EntityColumn VendorAbvNameEntityColumn = Column("VendorAbvName", typeof(string));
@@ -26,7 +28,9 @@ namespace Model
         public virtual long? AddressId { get { return GetColumnValue<long?>(AddressIdEntityColumn); } set { SetColumnValue(AddressIdEntityColumn, value); } }
         public virtual string CityStateZip { get { return GetColumnValue<string>(CityStateZipEntityColumn); } set { SetColumnValue(CityStateZipEntityColumn, value); } }
         public virtual string Company { get { return GetColumnValue<string>(CompanyEntityColumn); } set { SetColumnValue(CompanyEntityColumn, value); } }
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual string Contact { get { return GetColumnValue<string>(ContactEntityColumn); } set { SetColumnValue(ContactEntityColumn, value); } }
+        public virtual bool Inactive { get { return GetColumnValue<bool>(InactiveEntityColumn); } set { SetColumnValue(InactiveEntityColumn, value); } }
         public virtual DateTime ModifyDate { get { return GetColumnValue<DateTime>(ModifyDateEntityColumn); } set { SetColumnValue(ModifyDateEntityColumn, value); } }
         public virtual string Phone { get { return GetColumnValue<string>(PhoneEntityColumn); } set { SetColumnValue(PhoneEntityColumn, value); } }
         public virtual string VendorAbvName { get { return GetColumnValue<string>(VendorAbvNameEntityColumn); } set { SetColumnValue(VendorAbvNameEntityColumn, value); } }

@@ -12,6 +12,7 @@ namespace Model
         public static readonly EntityColumn AmexCountEntityColumn = Column("AmexCount", typeof(int));
         public static readonly EntityColumn AmexTotalEntityColumn = Column("AmexTotal", typeof(decimal));
         public static readonly EntityColumn CashDropEntityColumn = Column("CashDrop", typeof(decimal));
+        public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
         public static readonly EntityColumn CreditOtherCountEntityColumn = Column("CreditOtherCount", typeof(int));
         public static readonly EntityColumn CreditOtherTotalEntityColumn = Column("CreditOtherTotal", typeof(decimal));
         public static readonly EntityColumn DiscoverCountEntityColumn = Column("DiscoverCount", typeof(int));
@@ -30,6 +31,7 @@ namespace Model
         public virtual int AmexCount { get { return GetColumnValue<int>(AmexCountEntityColumn); } set { SetColumnValue(AmexCountEntityColumn, value); } }
         public virtual decimal AmexTotal { get { return GetColumnValue<decimal>(AmexTotalEntityColumn); } set { SetColumnValue(AmexTotalEntityColumn, value); } }
         public virtual decimal CashDrop { get { return GetColumnValue<decimal>(CashDropEntityColumn); } set { SetColumnValue(CashDropEntityColumn, value); } }
+        public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public virtual int CreditOtherCount { get { return GetColumnValue<int>(CreditOtherCountEntityColumn); } set { SetColumnValue(CreditOtherCountEntityColumn, value); } }
         public virtual decimal CreditOtherTotal { get { return GetColumnValue<decimal>(CreditOtherTotalEntityColumn); } set { SetColumnValue(CreditOtherTotalEntityColumn, value); } }
         public virtual int DiscoverCount { get { return GetColumnValue<int>(DiscoverCountEntityColumn); } set { SetColumnValue(DiscoverCountEntityColumn, value); } }

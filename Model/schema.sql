@@ -34,6 +34,7 @@ CREATE TABLE IF NOT EXISTS Addresses (
     CONSTRAINT "PK_Addresses" PRIMARY KEY (AddressId)
 );
 CREATE TABLE IF NOT EXISTS Barcodes (
+    Barcode TEXT,
     CompanyCode INTEGER,
     Id INTEGER,
     ItemNum INTEGER,
@@ -52,12 +53,16 @@ CREATE TABLE IF NOT EXISTS CashDrawerCount (
     CompanyCode INTEGER,
     EmployeeId INTEGER,
     Id INTEGER,
+    LocationId TEXT,
+    TimeStamp DATETIME,
     CONSTRAINT "PK_CashDrawerCount" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS Categories (
     CategoryCode TEXT,
     CompanyCode INTEGER,
+    DepartmentCode INTEGER,
     Description TEXT,
+    Inactive INTEGER,
     CONSTRAINT "PK_Categories" PRIMARY KEY (CategoryCode)
 );
 CREATE TABLE IF NOT EXISTS CommissionLevels (
@@ -72,26 +77,60 @@ CREATE TABLE IF NOT EXISTS CommissionLevels (
 );
 CREATE TABLE IF NOT EXISTS CompanyInfo (
     ActivateCode TEXT,
+    Activated INTEGER,
     Active INTEGER,
     ActiveStores INTEGER,
     AllowCashReturn INTEGER,
     AllowCreditReturn INTEGER,
+    AllowRtLoyalty INTEGER,
     AllowStoreCredit INTEGER,
+    Attribute2Label TEXT,
+    AttributeLabel TEXT,
+    CommissionType TEXT,
     CompanyCode INTEGER,
     CompanyName TEXT,
+    CurrencySymbol TEXT,
+    Description2Label TEXT,
+    Description3Label TEXT,
+    Description4Label TEXT,
     EmpRestrictStore INTEGER,
+    EnableGiftCardMaintenance INTEGER,
+    EnableSalesOrders INTEGER,
     EnableServiceOrders INTEGER,
     IsTesting INTEGER,
+    ItemLoc1Label TEXT,
+    ItemLoc2Label TEXT,
+    ItemLoc3Label TEXT,
+    ItemLoc4Label TEXT,
+    ItemLoc5Label TEXT,
+    ItemLoc6Label TEXT,
     MaxStores NUMERIC,
     MaxWarehouses NUMERIC,
+    PrintBarcodeOnReceipt INTEGER,
+    PrintCompanyNameOnReceipt INTEGER,
+    ReceiptNotes1Label TEXT,
+    ReceiptNotes2Label TEXT,
+    ReceiptNotes3Label TEXT,
+    ReceiptNotes4Label TEXT,
+    ReceiptNotesLongLabel TEXT,
     ReturnRequiresCustomer INTEGER,
     SaleRequiresCustomer INTEGER,
+    ServiceObjectLabel1 TEXT,
+    ServiceObjectLabel2 TEXT,
+    ServiceObjectLabel3 TEXT,
+    ServiceObjectLabel4 TEXT,
+    ServiceStatuses TEXT,
+    ShowAttr2 INTEGER,
+    TaxAfterDiscount INTEGER,
+    UseReserved INTEGER,
     CONSTRAINT "PK_CompanyInfo" PRIMARY KEY (CompanyCode)
 );
 CREATE TABLE IF NOT EXISTS CompanyLocation (
     AddressId INTEGER,
+    AllowPOS INTEGER,
     ClearKey TEXT,
     CompanyCode INTEGER,
+    Inactive INTEGER,
     InvGroupId INTEGER,
     LocationId TEXT,
     Phone TEXT,
@@ -156,23 +195,27 @@ CREATE TABLE IF NOT EXISTS Customer (
 CREATE TABLE IF NOT EXISTS CustomerAddress (
     Address1 TEXT,
     AddressId INTEGER,
+    CompanyCode INTEGER,
     Companycode INTEGER,
     CustomerCode INTEGER,
     Id INTEGER,
     CONSTRAINT "PK_CustomerAddress" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS CustomerDiscLvls (
+    CompanyCode INTEGER,
     CustomerCode INTEGER,
     Id INTEGER,
     ModifyDate DATETIME,
     CONSTRAINT "PK_CustomerDiscLvls" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS DB_Upgrade (
+    CompanyCode INTEGER,
     Id INTEGER,
     UpgradeScript TEXT,
     CONSTRAINT "PK_DB_Upgrade" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS DB_Version (
+    CompanyCode INTEGER,
     Id INTEGER,
     TimeStamp DATETIME,
     Version INTEGER,
@@ -196,8 +239,10 @@ CREATE TABLE IF NOT EXISTS DailySalesStats (
     CONSTRAINT "PK_DailySalesStats" PRIMARY KEY (Date)
 );
 CREATE TABLE IF NOT EXISTS Departments (
+    CompanyCode INTEGER,
     DepartmentCode INTEGER,
     Description TEXT,
+    Inactive INTEGER,
     CONSTRAINT "PK_Departments" PRIMARY KEY (DepartmentCode)
 );
 CREATE TABLE IF NOT EXISTS DiscountLevel (
@@ -227,6 +272,7 @@ CREATE TABLE IF NOT EXISTS Employee (
     IsClockedIn INTEGER,
     IsFlatCommission INTEGER,
     IsSysadmin INTEGER,
+    IsTechnician INTEGER,
     LastName_FirstName TEXT,
     ModifyDate DATETIME,
     MustChangePassword INTEGER,
@@ -238,18 +284,22 @@ CREATE TABLE IF NOT EXISTS Employee (
 );
 CREATE TABLE IF NOT EXISTS EmployeeAddress (
     AddressId INTEGER,
+    CompanyCode INTEGER,
     Id INTEGER,
     CONSTRAINT "PK_EmployeeAddress" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS EmployeeAssignStore (
+    CompanyCode INTEGER,
     EmployeeId INTEGER,
     Id INTEGER,
+    Inactive INTEGER,
     InvGroupId INTEGER,
     ModifyDate DATETIME,
     UserName TEXT,
     CONSTRAINT "PK_EmployeeAssignStore" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS EmployeeCommissionHistory (
+    CompanyCode INTEGER,
     EmployeeId INTEGER,
     Id INTEGER,
     CONSTRAINT "PK_EmployeeCommissionHistory" PRIMARY KEY (Id)
@@ -295,11 +345,26 @@ CREATE TABLE IF NOT EXISTS EstimateHeader (
     EmployeeId INTEGER,
     EmployeeUserName TEXT,
     EstimateDate DATETIME,
+    EstimateNum INTEGER,
     EstimateNum_Full TEXT,
+    EstimateNum_Wkst TEXT,
     ExpireDate DATETIME,
     Id INTEGER,
+    InvGroupId INTEGER,
     IsConverted INTEGER,
+    ItemDescriptor1 TEXT,
+    ItemDescriptor2 TEXT,
+    ItemDescriptor3 TEXT,
+    ItemDescriptor4 TEXT,
+    ItemDescriptor5 TEXT,
+    LocationId TEXT,
     ServiceObjectId INTEGER,
+    StoreName TEXT,
+    SubTotal NUMERIC,
+    Tax NUMERIC,
+    TaxGroupId INTEGER,
+    Total NUMERIC,
+    WkstName TEXT,
     CONSTRAINT "PK_EstimateHeader" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS EstimateWork (
@@ -337,6 +402,7 @@ CREATE TABLE IF NOT EXISTS GiftCardHeader (
     InvGroupId INTEGER,
     InvoiceNum TEXT,
     ModifyDate DATETIME,
+    SaleDate DATETIME,
     TransId TEXT,
     CONSTRAINT "PK_GiftCardHeader" PRIMARY KEY (Id)
 );
@@ -352,9 +418,11 @@ CREATE TABLE IF NOT EXISTS GiftCardTender (
     CONSTRAINT "PK_GiftCardTender" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS InvAvgCost (
+    CompanyCode INTEGER,
     CurQty NUMERIC,
     Id INTEGER,
     InvStoreQtyId INTEGER,
+    ItemNum INTEGER,
     ModifyDate DATETIME,
     CONSTRAINT "PK_InvAvgCost" PRIMARY KEY (Id)
 );
@@ -368,12 +436,17 @@ CREATE TABLE IF NOT EXISTS InvGroup (
     InvGroupId INTEGER,
     Phone TEXT,
     ReceiptDisName TEXT,
+    ShowMasterItemList INTEGER,
     SpeedMenuId INTEGER,
     TaxGroupId INTEGER,
     CONSTRAINT "PK_InvGroup" PRIMARY KEY (InvGroupId)
 );
 CREATE TABLE IF NOT EXISTS InvKitItems (
+    CompanyCode INTEGER,
+    Description TEXT,
     Id INTEGER,
+    ItemNumber TEXT,
+    KitParentItemNum INTEGER,
     ModifyDate DATETIME,
     CONSTRAINT "PK_InvKitItems" PRIMARY KEY (Id)
 );
@@ -424,8 +497,15 @@ CREATE TABLE IF NOT EXISTS InvSN (
     CONSTRAINT "PK_InvSN" PRIMARY KEY (InvSNId)
 );
 CREATE TABLE IF NOT EXISTS InvSnAudit (
+    Action TEXT,
+    CompanyCode INTEGER,
+    CreationPointId TEXT,
+    EmployeeId INTEGER,
     Id INTEGER,
     SnId INTEGER,
+    Source TEXT,
+    TimeStamp DATETIME,
+    UniqueKey TEXT,
     CONSTRAINT "PK_InvSnAudit" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS InvStoreQuantity (
@@ -437,6 +517,7 @@ CREATE TABLE IF NOT EXISTS InvStoreQuantity (
     Id INTEGER,
     Inactive INTEGER,
     InvGroupId INTEGER,
+    IsWebOnly INTEGER,
     ItemLoc1 TEXT,
     ItemLoc2 TEXT,
     ItemLoc3 TEXT,
@@ -447,6 +528,7 @@ CREATE TABLE IF NOT EXISTS InvStoreQuantity (
     ItemNumber TEXT,
     LastRcvd DATETIME,
     LastRcvdQty NUMERIC,
+    LastSold DATETIME,
     LocationId TEXT,
     LocationOHQty INTEGER,
     Max INTEGER,
@@ -530,6 +612,7 @@ CREATE TABLE IF NOT EXISTS Inventory (
     Size TEXT,
     Sku TEXT,
     StorePriceTemp NUMERIC,
+    StyleParentItemNum INTEGER,
     SubCategoryId INTEGER,
     TempQty NUMERIC,
     UOMParentItemNum INTEGER,
@@ -624,15 +707,19 @@ CREATE TABLE IF NOT EXISTS POHeader (
     CONSTRAINT IX_POHeader UNIQUE (LocationId, PONum)
 );
 CREATE TABLE IF NOT EXISTS PackagesGroup (
+    CompanyCode INTEGER,
     Id INTEGER,
     Inactive INTEGER,
+    ItemNum INTEGER,
     ModifyDate DATETIME,
     Quantity NUMERIC,
     CONSTRAINT "PK_PackagesGroup" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS PackagesItem (
+    CompanyCode INTEGER,
     Id INTEGER,
     Inactive INTEGER,
+    IsDefaultItem INTEGER,
     ItemNum INTEGER,
     PackagesGroupId INTEGER,
     CONSTRAINT "PK_PackagesItem" PRIMARY KEY (Id)
@@ -710,6 +797,7 @@ CREATE TABLE IF NOT EXISTS ReceiptDetail (
     IsGCActivation INTEGER,
     IsGiftItem INTEGER,
     IsNonInventory INTEGER,
+    IsPackage INTEGER,
     IsPriceLevelUsed INTEGER,
     IsSplit INTEGER,
     IsTaxable INTEGER,
@@ -739,6 +827,7 @@ CREATE TABLE IF NOT EXISTS ReceiptDetail (
     Size TEXT,
     StoreName TEXT,
     Tax NUMERIC,
+    UOMQtyMultiplyer NUMERIC,
     CONSTRAINT "PK_ReceiptDetail" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS ReceiptGiftCard (
@@ -780,6 +869,7 @@ CREATE TABLE IF NOT EXISTS ReceiptHeader (
     LocationId TEXT,
     LoyaltyId INTEGER,
     LoyaltyPointsEarned NUMERIC,
+    LoyaltyPointsRedeemed NUMERIC,
     ModifyDate DATETIME,
     Notes1 TEXT,
     Notes2 TEXT,
@@ -821,6 +911,7 @@ CREATE TABLE IF NOT EXISTS ReceiptHeader (
     CONSTRAINT IX_ReceiptHeader UNIQUE (LocationId, ReceiptNum)
 );
 CREATE TABLE IF NOT EXISTS ReceiptPackItem (
+    CompanyCode INTEGER,
     Id INTEGER,
     ItemNum INTEGER,
     Quantity NUMERIC,
@@ -900,20 +991,24 @@ CREATE TABLE IF NOT EXISTS ReferalType (
     CONSTRAINT "PK_ReferalType" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS RequestStockDetail (
+    CompanyCode INTEGER,
     Id INTEGER,
     RequestHeaderId INTEGER,
     CONSTRAINT "PK_RequestStockDetail" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS RequestStockHeader (
+    CompanyCode INTEGER,
     Id INTEGER,
     CONSTRAINT "PK_RequestStockHeader" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS ReturnType (
+    CompanyCode INTEGER,
     Description TEXT,
     Id INTEGER,
     CONSTRAINT "PK_ReturnType" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS Role (
+    CompanyCode INTEGER,
     Id INTEGER,
     MaxDiscPerc NUMERIC,
     Name TEXT,
@@ -923,6 +1018,7 @@ CREATE TABLE IF NOT EXISTS Role (
 CREATE TABLE IF NOT EXISTS RoleRights (
     AssignId INTEGER,
     Authorized INTEGER,
+    CompanyCode INTEGER,
     RightsId INTEGER,
     RoleId INTEGER,
     CONSTRAINT "PK_RoleRights" PRIMARY KEY (AssignId)
@@ -942,6 +1038,7 @@ CREATE TABLE IF NOT EXISTS SODetail (
     ItemNumber TEXT,
     Notes TEXT,
     OrderCompleteDate DATETIME,
+    OrigExtPrice NUMERIC,
     OrigPrice NUMERIC,
     Price NUMERIC,
     QtyDelivered NUMERIC,
@@ -958,6 +1055,8 @@ CREATE TABLE IF NOT EXISTS SOHeader (
     BillToAddressId INTEGER,
     CompanyCode INTEGER,
     CreateDate DATETIME,
+    CustNotes TEXT,
+    CustTerms TEXT,
     CustomerAddress1 TEXT,
     CustomerAddress2 TEXT,
     CustomerCode INTEGER,
@@ -965,10 +1064,12 @@ CREATE TABLE IF NOT EXISTS SOHeader (
     CustomerPhone TEXT,
     DropShip INTEGER,
     EmployeeId INTEGER,
+    EmployeeUsername TEXT,
     EstimateHeaderId INTEGER,
     Id INTEGER,
     InvGroupId INTEGER,
     InvGroupName TEXT,
+    IsVoided INTEGER,
     LocationId TEXT,
     ModifyDate DATETIME,
     Notes1 TEXT,
@@ -978,12 +1079,23 @@ CREATE TABLE IF NOT EXISTS SOHeader (
     NotesLong TEXT,
     OrderComplete INTEGER,
     OrderCompleteDate DATETIME,
+    OrderDate DATETIME,
+    OrderDueDate DATETIME,
+    ReceiptDiscAmt NUMERIC,
+    RequestFill INTEGER,
     SONum INTEGER,
+    SaleCouponId INTEGER,
     ShipToAddressId INTEGER,
+    ShipToCustomer INTEGER,
+    SoDiscAmt NUMERIC,
     SoNumFull TEXT,
     SubTotal NUMERIC,
+    SubTotalAdj NUMERIC,
     Tax NUMERIC,
     TaxGroupId INTEGER,
+    Total NUMERIC,
+    TotalDeposits NUMERIC,
+    TotalDue NUMERIC,
     UseReserved INTEGER,
     Workstation TEXT,
     CONSTRAINT "PK_SOHeader" PRIMARY KEY (Id)
@@ -1002,19 +1114,34 @@ CREATE TABLE IF NOT EXISTS SOPayment (
     CONSTRAINT "PK_SOPayment" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS SaleCouponFilter (
+    CompanyCode INTEGER,
     Id INTEGER,
     SaleCouponComboId INTEGER,
     SaleCouponHeaderId INTEGER,
     CONSTRAINT "PK_SaleCouponFilter" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS SaleCouponHeader (
+    AllowFriday INTEGER,
+    AllowMonday INTEGER,
+    AllowPriceLevel1 INTEGER,
+    AllowPriceLevel2 INTEGER,
+    AllowPriceLevel3 INTEGER,
+    AllowPriceLevel4 INTEGER,
+    AllowPriceLevel5 INTEGER,
+    AllowSaturday INTEGER,
+    AllowSunday INTEGER,
+    AllowThursday INTEGER,
+    AllowTuesday INTEGER,
+    AllowWednesday INTEGER,
     AlwaysValid INTEGER,
     Amount NUMERIC,
     ApplyLowFirst INTEGER,
+    Barcode TEXT,
     ComboDiscApplyBase INTEGER,
     ComboDiscQty NUMERIC,
     ComboQtyRemaining NUMERIC,
     ComboUseFilters INTEGER,
+    CompanyCode INTEGER,
     EndDate DATETIME,
     Id INTEGER,
     InvGroupId INTEGER,
@@ -1033,9 +1160,12 @@ CREATE TABLE IF NOT EXISTS SaleCouponHeader (
     TempQtyComboFulfilled NUMERIC,
     TempQtyFulfilled INTEGER,
     UseFilters INTEGER,
+    UseValidation INTEGER,
+    ValidationCode TEXT,
     CONSTRAINT "PK_SaleCouponHeader" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS SaleCouponItems (
+    CompanyCode INTEGER,
     Id INTEGER,
     Inactive INTEGER,
     ItemNum INTEGER,
@@ -1051,6 +1181,7 @@ CREATE TABLE IF NOT EXISTS SaleCouponStore (
     CONSTRAINT "PK_SaleCouponStore" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS SecurityRights (
+    CompanyCode INTEGER,
     RightsDescription TEXT,
     RightsId INTEGER,
     CONSTRAINT "PK_SecurityRights" PRIMARY KEY (RightsId)
@@ -1229,10 +1360,12 @@ CREATE TABLE IF NOT EXISTS ServiceWork (
     CONSTRAINT "PK_ServiceWork" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS SpeedMenu (
+    CompanyCode INTEGER,
     SpeedMenuId INTEGER,
     CONSTRAINT "PK_SpeedMenu" PRIMARY KEY (SpeedMenuId)
 );
 CREATE TABLE IF NOT EXISTS SpeedPage (
+    CompanyCode INTEGER,
     PageId INTEGER,
     SpeedMenuId INTEGER,
     CONSTRAINT "PK_SpeedPage" PRIMARY KEY (PageId)
@@ -1255,6 +1388,7 @@ CREATE TABLE IF NOT EXISTS SubCategory (
 );
 CREATE TABLE IF NOT EXISTS TaxCategory (
     CategoryCode TEXT,
+    CompanyCode INTEGER,
     Id INTEGER,
     IsLuxury INTEGER,
     IsTaxable INTEGER,
@@ -1263,6 +1397,7 @@ CREATE TABLE IF NOT EXISTS TaxCategory (
     CONSTRAINT "PK_TaxCategory" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS TaxDepartment (
+    CompanyCode INTEGER,
     DepartmentCode INTEGER,
     Id INTEGER,
     IsLuxury INTEGER,
@@ -1294,16 +1429,20 @@ CREATE TABLE IF NOT EXISTS TaxGroups (
     CONSTRAINT "PK_TaxGroups" PRIMARY KEY (TaxGroupId)
 );
 CREATE TABLE IF NOT EXISTS TaxesDetail (
+    CompanyCode INTEGER,
     TaxId INTEGER,
     CONSTRAINT "PK_TaxesDetail" PRIMARY KEY (TaxId)
 );
 CREATE TABLE IF NOT EXISTS TenderType (
+    CompanyCode INTEGER,
     Id INTEGER,
+    Inactive INTEGER,
     TenderId INTEGER,
     TenderType TEXT,
     CONSTRAINT "PK_TenderType" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS Tenders (
+    CompanyCode INTEGER,
     Id INTEGER,
     Tender TEXT,
     CONSTRAINT "PK_Tenders" PRIMARY KEY (Id)
@@ -1320,6 +1459,7 @@ CREATE TABLE IF NOT EXISTS TimeClock (
     CONSTRAINT "PK_TimeClock" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS TransferDefectDetail (
+    CompanyCode INTEGER,
     Id INTEGER,
     TDHeaderId INTEGER,
     CONSTRAINT "PK_TransferDefectDetail" PRIMARY KEY (Id)
@@ -1375,7 +1515,9 @@ CREATE TABLE IF NOT EXISTS Vendor (
     AddressId INTEGER,
     CityStateZip TEXT,
     Company TEXT,
+    CompanyCode INTEGER,
     Contact TEXT,
+    Inactive INTEGER,
     ModifyDate DATETIME,
     Phone TEXT,
     VendorAbvName TEXT,
@@ -1383,6 +1525,7 @@ CREATE TABLE IF NOT EXISTS Vendor (
     CONSTRAINT "PK_Vendor" PRIMARY KEY (VendorCode)
 );
 CREATE TABLE IF NOT EXISTS WebOrderDetail (
+    CompanyCode INTEGER,
     Id INTEGER,
     ItemNum INTEGER,
     Quantity NUMERIC,
@@ -1391,15 +1534,19 @@ CREATE TABLE IF NOT EXISTS WebOrderDetail (
 );
 CREATE TABLE IF NOT EXISTS WebOrderHeader (
     BillingAddressId INTEGER,
+    CompanyCode INTEGER,
     CustomerName TEXT,
     Id INTEGER,
     InvGroupId INTEGER,
+    IsAssigned INTEGER,
+    IsShipped INTEGER,
     OrderDate DATETIME,
     OrderNumber TEXT,
     ShippingAddressId INTEGER,
     CONSTRAINT "PK_WebOrderHeader" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS WebShippingMethod (
+    CompanyCode INTEGER,
     Id INTEGER,
     XmlString TEXT,
     CONSTRAINT "PK_WebShippingMethod" PRIMARY KEY (Id)
@@ -1413,16 +1560,19 @@ CREATE TABLE IF NOT EXISTS WkstDailyTotal (
     CONSTRAINT "PK_WkstDailyTotal" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS WkstMothlyTotal (
+    CompanyCode INTEGER,
     Id INTEGER,
     MonthStart DATETIME,
     CONSTRAINT "PK_WkstMothlyTotal" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS WkstWeeklyTotal (
+    CompanyCode INTEGER,
     Id INTEGER,
     WeekStart DATETIME,
     CONSTRAINT "PK_WkstWeeklyTotal" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS ZipCodes (
+    CompanyCode INTEGER,
     Id INTEGER,
     CONSTRAINT "PK_ID Codes" PRIMARY KEY (Id)
 );
@@ -1430,6 +1580,7 @@ CREATE TABLE IF NOT EXISTS Zout (
     AmexCount INTEGER,
     AmexTotal NUMERIC,
     CashDrop NUMERIC,
+    CompanyCode INTEGER,
     CreditOtherCount INTEGER,
     CreditOtherTotal NUMERIC,
     DiscoverCount INTEGER,

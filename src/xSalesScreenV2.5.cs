@@ -47,7 +47,7 @@ namespace FrontEnd
             mARAmount = 0;
 
             //Check for return types
-            if ((long?)mReceiptHeaderBS.Current.ReceiptType == (long)HeaderType.Return)
+            if ((long?)((ReceiptHeader)mReceiptHeaderBS.Current).ReceiptType == (long)HeaderType.Return)
             {
                 #region Check Item Return Types
                 //When an employee's settings are set to require a
@@ -55,7 +55,7 @@ namespace FrontEnd
                 //to check for a customer on Return type tickets.
                 if ((bool?)ViewModels.SessionViewModel.Active.Employee.CompanyInfo.ReturnRequiresCustomer == true)
                 {
-                    if (mReceiptHeaderBS.Current.CustomerCode == null)
+                    if (((ReceiptHeader)mReceiptHeaderBS.Current).CustomerCode == null)
                     {
                         xMessageBox.Show("Returns require a customer to continue." + Environment.NewLine + "Please correct this.");
                         return false;
@@ -66,7 +66,7 @@ namespace FrontEnd
                 //##   Return Orginal   ##
                 //########################
                 //Return types of items are only checked when the receipt has an original receipt.
-                if (mReceiptHeaderBS.Current.OrigRecId != null)
+                if (((ReceiptHeader)mReceiptHeaderBS.Current).OrigRecId != null)
                 {
                     #region Check Return Types When Not Orginated As Return
                     // Current is used as the loop cursor, so it must start at the first row. Every
@@ -78,16 +78,16 @@ namespace FrontEnd
                         //Accumulate the AR Pay amount So it can be subtracted from the tendered amount.
                         //We calculate AR later in the code, but this is just checking to make sure they
                         //have serialized items with the return types set.
-                        if ((bool?)mReceiptDetailBS.Current.IsARPayment == true)
+                        if ((bool?)((ReceiptDetail)mReceiptDetailBS.Current).IsARPayment == true)
                         {
-                            mARAmount += FrontEnd.Helper_Classes.cConvert.ToDecimal(mReceiptDetailBS.Current.ExtPrice);
+                            mARAmount += FrontEnd.Helper_Classes.cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS.Current).ExtPrice);
                         }
-                        else if ((decimal?)mReceiptDetailBS.Current.Quantity < 0)
+                        else if ((decimal?)((ReceiptDetail)mReceiptDetailBS.Current).Quantity < 0)
                         {
-                            if ((decimal?)mReceiptDetailBS.Current.ReturnQty > 0)
+                            if ((decimal?)((ReceiptDetail)mReceiptDetailBS.Current).ReturnQty > 0)
                             {
                                 //The returned quantity can not exceed the returnable quantity.
-                                if ((decimal?)mReceiptDetailBS.Current.Quantity * amb > (decimal?)mReceiptDetailBS.Current.ReturnQty)
+                                if ((decimal?)((ReceiptDetail)mReceiptDetailBS.Current).Quantity * amb > (decimal?)((ReceiptDetail)mReceiptDetailBS.Current).ReturnQty)
                                 {
                                     xMessageBox.Show("Return quantities can not be more than original received quantities." + Environment.NewLine + "Please correct this.", "Quantity error", MessageBoxButtons.OK);
                                     return false;
@@ -96,7 +96,7 @@ namespace FrontEnd
 
                             // This compares against an empty string only. A null ReturnType is not
                             // caught here.
-                            if (mReceiptDetailBS.Current.ReturnType == "")
+                            if (((ReceiptDetail)mReceiptDetailBS.Current).ReturnType == "")
                             {
                                 xMessageBox.Show("One or more items do not have a 'Return Item Type' value set." + Environment.NewLine + "Please set these values.");
                                 return false;
@@ -113,7 +113,7 @@ namespace FrontEnd
             }
 
             //Check that quantities on all items are not over qty in InvStoreQuantity
-            if ((long?)mReceiptHeaderBS.Current.ReceiptType == (long)HeaderType.Sale)
+            if ((long?)((ReceiptHeader)mReceiptHeaderBS.Current).ReceiptType == (long)HeaderType.Sale)
             {
                 // Any exception during the stock lookup turns into a message and a false result,
                 // which blocks the tender.
@@ -122,20 +122,20 @@ namespace FrontEnd
                     mReceiptDetailBS.MoveFirst();
                     for (int i = 0; i < mReceiptDetailBS.Count; i++)
                     {
-                        if ((bool?)mReceiptDetailBS.Current.IsARPayment == true)
+                        if ((bool?)((ReceiptDetail)mReceiptDetailBS.Current).IsARPayment == true)
                         {
-                            mARAmount += FrontEnd.Helper_Classes.cConvert.ToDecimal(mReceiptDetailBS.Current.ExtPrice);
+                            mARAmount += FrontEnd.Helper_Classes.cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS.Current).ExtPrice);
                         }
-                        else if (mReceiptDetailBS.Current.IsNonInventory != true && (bool?)mReceiptDetailBS.Current.IsGCActivation != true)
+                        else if (((ReceiptDetail)mReceiptDetailBS.Current).IsNonInventory != true && (bool?)((ReceiptDetail)mReceiptDetailBS.Current).IsGCActivation != true)
                         {
                             //Process UOM (x6-packs, 2L-bottles)
-                            if (mReceiptDetailBS.Current.IsUOMSubItem == true)
+                            if (((ReceiptDetail)mReceiptDetailBS.Current).IsUOMSubItem == true)
                             {
 
                                 // UOM sub-items check stock against base units. For example, 2
                                 // six-packs times a multiplier of 6 gives 12 units against
                                 // LocationOHQty.
-                                InvStoreQuantity pStoreQty = mReceiptDetailBS.Current.GetStoreQtyRecord(mPersMgr, cCompanyInfo.CompanyCode, TerminalSettings.Default.InvGroupId);
+                                InvStoreQuantity pStoreQty = ((ReceiptDetail)mReceiptDetailBS.Current).GetStoreQtyRecord(mPersMgr, cCompanyInfo.CompanyCode, TerminalSettings.Default.InvGroupId);
                                 // A missing store-quantity record, or one with no company code,
                                 // fails silently with no message. This holds even when selling
                                 // below on-hand is allowed.
@@ -143,7 +143,7 @@ namespace FrontEnd
                                 {
                                     if (pStoreQty.CompanyCode != null)
                                     {
-                                        decimal dQty = cConvert.ToDecimal(mReceiptDetailBS.Current.Quantity) * cConvert.ToDecimal(mReceiptDetailBS.Current.UOMQtyMultiplyer);
+                                        decimal dQty = cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS.Current).Quantity) * cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS.Current).UOMQtyMultiplyer);
                                         if ((decimal?)pStoreQty.LocationOHQty < dQty && cTerminalSettings.AllowSellBelowOnHand == false)
                                         {
                                             string sMessage = "Receipt qty can not be greater than on-hand qty.";
@@ -158,12 +158,12 @@ namespace FrontEnd
                                     return false;
 
                             }
-                            else if (mReceiptDetailBS.Current.IsPackage == true)
+                            else if (((ReceiptDetail)mReceiptDetailBS.Current).IsPackage == true)
                             {
                                 // Only as many packages can be sold as the count CheckPackageItems
                                 // returns.
                                 long lCount = CheckPackageItems();
-                                if ((decimal?)mReceiptDetailBS.Current.Quantity > (decimal)lCount)
+                                if ((decimal?)((ReceiptDetail)mReceiptDetailBS.Current).Quantity > (decimal)lCount)
                                 {
                                     string sMessage = "Not enough of selected package items on hand.";
                                     xMessageBox.Show(sMessage);
@@ -173,14 +173,14 @@ namespace FrontEnd
                             else
                             {
                                 EntityList<InvStoreQuantity> eInvStore = new EntityList<InvStoreQuantity>();
-                                eInvStore.ReplaceRange(cInvStoreQuantity.GetInvStoreQuantity_ItemStore(mReceiptDetailBS.Current.ItemNum, SalesSettings.Default.CurrentInvGroup));
+                                eInvStore.ReplaceRange(cInvStoreQuantity.GetInvStoreQuantity_ItemStore(((ReceiptDetail)mReceiptDetailBS.Current).ItemNum, SalesSettings.Default.CurrentInvGroup));
                                 if (cTerminalSettings.AllowSellBelowOnHand == false)
                                 {
                                     // Without a store-quantity row the item is rejected, but only
                                     // when selling below on-hand is not allowed.
                                     if (eInvStore.Count > 0)
                                     {
-                                        if ((decimal?)eInvStore[0].LocationOHQty < (decimal?)mReceiptDetailBS.Current.Quantity)
+                                        if ((decimal?)eInvStore[0].LocationOHQty < (decimal?)((ReceiptDetail)mReceiptDetailBS.Current).Quantity)
                                         {
                                             string sMessage = "Receipt qty can not be greater than on-hand qty.";
                                             xMessageBox.Show(sMessage + Environment.NewLine + "OnHand Qty is " + eInvStore[0].LocationOHQty, "Qty greater than OnHand", MessageBoxButtons.OK);
@@ -519,7 +519,7 @@ namespace FrontEnd
             {
                 // When there is no header, Current fails and the code falls back to bHeader. A
                 // receipt with items but a zero total still enables Tender.
-                if (mReceiptHeaderBS.Current.Total != 0) bHasTotal = true;
+                if (((ReceiptHeader)mReceiptHeaderBS.Current).Total != 0) bHasTotal = true;
             }
             catch
             {

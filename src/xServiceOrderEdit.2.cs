@@ -390,7 +390,7 @@ namespace FrontEnd
                 else
                 {
                     cDebug.log("Barcode not found", DebugSettings.Default.SOCreateForm);
-                    FrontEnd.xMessageBox.Show("Item Not Found.");
+                    FrontEnd.Helper_Classes.xMessageBox.Show("Item Not Found.");
                 }
             }
         }

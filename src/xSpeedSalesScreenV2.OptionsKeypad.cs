@@ -13,27 +13,27 @@ namespace FrontEnd
             // here is held.
             if (FrontEnd.Helper_Classes.cReceiptHeader.isType_Return(this.bHeader))
             {
-                FrontEnd.xMessageBox.Show("Cannot place a Return Receipt on Hold.");
+                FrontEnd.Helper_Classes.xMessageBox.Show("Cannot place a Return Receipt on Hold.");
             }
             else
             if (this.bHeader.ReceiptType == 4)
             {
-                FrontEnd.xMessageBox.Show("Cannot place a Defective Receipt on Hold.");
+                FrontEnd.Helper_Classes.xMessageBox.Show("Cannot place a Defective Receipt on Hold.");
             }
             else
             if (FrontEnd.Helper_Classes.cReceiptHeader.isType_Demo(this.bHeader))
             {
-                FrontEnd.xMessageBox.Show("Cannot place a Demo Receipt on Hold.");
+                FrontEnd.Helper_Classes.xMessageBox.Show("Cannot place a Demo Receipt on Hold.");
             }
             else
             if (this.bHeader.ReceiptType == 3)
             {
-                FrontEnd.xMessageBox.Show("Cannot place a Voided Receipt on Hold.");
+                FrontEnd.Helper_Classes.xMessageBox.Show("Cannot place a Voided Receipt on Hold.");
             }
             else
             if (this.bHeader.ReceiptType == 2)
             {
-                FrontEnd.xMessageBox.Show("Cannot place a Cancelled Receipt on Hold.");
+                FrontEnd.Helper_Classes.xMessageBox.Show("Cannot place a Cancelled Receipt on Hold.");
             }
             else
             {

@@ -51,9 +51,9 @@ namespace FrontEnd.Helper_Classes
             return pSignature == null ? null : GetSignatureImage(new List<EpsSignature> { pSignature });
         }
 
-        public static Bitmap GetSignatureImage(EntityList<EpsSignature> pSignature)
+        public static Bitmap GetSignatureImage(IEnumerable<EpsSignature> pSignature)
         {
-            return pSignature == null ? null : GetSignatureImage(pSignature.Cast<EpsSignature>().ToList());
+            return pSignature == null ? null : GetSignatureImage(pSignature.ToList());
         }
 
         /// <summary>

@@ -14,6 +14,9 @@ using FrontEnd.Prompts;
 
 namespace FrontEnd.Helper_Classes {
     public class cReceiptHeader {
+        /// <summary>ReceiptHeader.ReceiptType values, as the receipt code compares them.</summary>
+        public enum eReceiptType : long { Sale = 0, Return = 1, Cancelled = 2, Voided = 3, Defective = 4, Hold = 5 }
+
         private static Dictionary<string, int> loyaltyBalance;
         public static Dictionary<string, int> loyaltyEarned;
 

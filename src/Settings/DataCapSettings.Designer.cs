@@ -13,30 +13,39 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool GetSignature {
             get {
                 return ((bool)(this["GetSignature"]));
             }
+            set {
+                this["GetSignature"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Loyalty_isFactor4 {
             get {
                 return ((bool)(this["Loyalty_isFactor4"]));
             }
+            set {
+                this["Loyalty_isFactor4"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string SecureDevice {
             get {
                 return ((string)(this["SecureDevice"]));
+            }
+            set {
+                this["SecureDevice"] = value;
             }
         }
     }

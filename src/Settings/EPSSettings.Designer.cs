@@ -13,75 +13,99 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://127.0.0.1/")]
         public string GatewayUrl {
             get {
                 return ((string)(this["GatewayUrl"]));
             }
+            set {
+                this["GatewayUrl"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool GiftCard_Online {
             get {
                 return ((bool)(this["GiftCard_Online"]));
             }
+            set {
+                this["GiftCard_Online"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("--None")]
         public string GiftCard_Processor {
             get {
                 return ((string)(this["GiftCard_Processor"]));
             }
+            set {
+                this["GiftCard_Processor"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool LoyaltyCard_Online {
             get {
                 return ((bool)(this["LoyaltyCard_Online"]));
             }
+            set {
+                this["LoyaltyCard_Online"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string LoyaltyCard_Processor {
             get {
                 return ((string)(this["LoyaltyCard_Processor"]));
             }
+            set {
+                this["LoyaltyCard_Processor"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("None")]
         public string processor {
             get {
                 return ((string)(this["processor"]));
             }
+            set {
+                this["processor"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("I agree to pay the above total amount according to my card issuer agreement.")]
         public string sigPrompt_Terms {
             get {
                 return ((string)(this["sigPrompt_Terms"]));
             }
+            set {
+                this["sigPrompt_Terms"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string sigPrompt_Terms2 {
             get {
                 return ((string)(this["sigPrompt_Terms2"]));
+            }
+            set {
+                this["sigPrompt_Terms2"] = value;
             }
         }
         
@@ -112,12 +136,15 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string x_login {
             get {
                 return ((string)(this["x_login"]));
+            }
+            set {
+                this["x_login"] = value;
             }
         }
         
@@ -139,21 +166,27 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("TRUE")]
         public string x_test_request {
             get {
                 return ((string)(this["x_test_request"]));
             }
+            set {
+                this["x_test_request"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string x_tran_key {
             get {
                 return ((string)(this["x_tran_key"]));
+            }
+            set {
+                this["x_tran_key"] = value;
             }
         }
     }

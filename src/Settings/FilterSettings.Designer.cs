@@ -37,29 +37,38 @@ namespace FrontEnd.Helper_Classes {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Department")]
         public string FilterBy {
             get {
                 return ((string)(this["FilterBy"]));
             }
+            set {
+                this["FilterBy"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::System.Collections.ArrayList mDeptFilter {
             get {
                 return ((global::System.Collections.ArrayList)(this["mDeptFilter"]));
             }
+            set {
+                this["mDeptFilter"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ShowBelowMin {
             get {
                 return ((bool)(this["ShowBelowMin"]));
+            }
+            set {
+                this["ShowBelowMin"] = value;
             }
         }
         

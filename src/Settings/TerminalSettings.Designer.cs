@@ -103,12 +103,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AutoPrintTimeClockReport {
             get {
                 return ((bool)(this["AutoPrintTimeClockReport"]));
+            }
+            set {
+                this["AutoPrintTimeClockReport"] = value;
             }
         }
         
@@ -169,12 +172,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string CashDrawerCode {
             get {
                 return ((string)(this["CashDrawerCode"]));
+            }
+            set {
+                this["CashDrawerCode"] = value;
             }
         }
         
@@ -246,12 +252,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ConfirmProgramExit {
             get {
                 return ((bool)(this["ConfirmProgramExit"]));
+            }
+            set {
+                this["ConfirmProgramExit"] = value;
             }
         }
         
@@ -701,12 +710,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool LogoutAfterEachSale {
             get {
                 return ((bool)(this["LogoutAfterEachSale"]));
+            }
+            set {
+                this["LogoutAfterEachSale"] = value;
             }
         }
         
@@ -752,21 +764,27 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string mReceiptPrinterName {
             get {
                 return ((string)(this["mReceiptPrinterName"]));
             }
+            set {
+                this["mReceiptPrinterName"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string mReportPrinterName {
             get {
                 return ((string)(this["mReportPrinterName"]));
+            }
+            set {
+                this["mReportPrinterName"] = value;
             }
         }
         
@@ -862,30 +880,39 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PrintItemizedCreditCardSlip {
             get {
                 return ((bool)(this["PrintItemizedCreditCardSlip"]));
             }
+            set {
+                this["PrintItemizedCreditCardSlip"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PrintKitSubitems {
             get {
                 return ((bool)(this["PrintKitSubitems"]));
             }
+            set {
+                this["PrintKitSubitems"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PrintLoyaltyChit {
             get {
                 return ((bool)(this["PrintLoyaltyChit"]));
+            }
+            set {
+                this["PrintLoyaltyChit"] = value;
             }
         }
         
@@ -898,12 +925,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PrintTimeClockChit {
             get {
                 return ((bool)(this["PrintTimeClockChit"]));
+            }
+            set {
+                this["PrintTimeClockChit"] = value;
             }
         }
         
@@ -928,12 +958,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("40 Column")]
         public string ReceiptLayout {
             get {
                 return ((string)(this["ReceiptLayout"]));
+            }
+            set {
+                this["ReceiptLayout"] = value;
             }
         }
         
@@ -955,12 +988,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Letter")]
         public string ReportLayout {
             get {
                 return ((string)(this["ReportLayout"]));
+            }
+            set {
+                this["ReportLayout"] = value;
             }
         }
         
@@ -1096,12 +1132,42 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string SupportEmail {
             get {
                 return ((string)(this["SupportEmail"]));
+            }
+            set {
+                this["SupportEmail"] = value;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
+        public string SmtpServer {
+            get {
+                return ((string)(this["SmtpServer"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("25")]
+        public int SmtpPort {
+            get {
+                return ((int)(this["SmtpPort"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("frontend@localhost")]
+        public string EmailFrom {
+            get {
+                return ((string)(this["EmailFrom"]));
             }
         }
         

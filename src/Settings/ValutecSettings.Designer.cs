@@ -13,21 +13,27 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
         public string ServiceUrl {
             get {
                 return ((string)(this["ServiceUrl"]));
             }
+            set {
+                this["ServiceUrl"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string TerminalId {
             get {
                 return ((string)(this["TerminalId"]));
+            }
+            set {
+                this["TerminalId"] = value;
             }
         }
     }

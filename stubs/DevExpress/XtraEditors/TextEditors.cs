@@ -221,7 +221,8 @@ namespace DevExpress.XtraEditors
             content.Focus();
         }
 
-        protected void ClosePopup() { if (IsPopupOpen) dropDown.Close(ToolStripDropDownCloseReason.ItemClicked); }
+        public void ClosePopup() { if (IsPopupOpen) dropDown.Close(ToolStripDropDownCloseReason.ItemClicked); }
+        public void CancelPopup() { if (IsPopupOpen) dropDown.Close(ToolStripDropDownCloseReason.CloseCalled); }
 
         protected override void OnEditorButtonClick(EditorButton button)
         {

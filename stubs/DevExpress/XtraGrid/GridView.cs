@@ -195,6 +195,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public List<GridSummaryItem> GroupSummary { get; } = new List<GridSummaryItem>();
         public string PreviewFieldName { get; set; }
         public int RowHeight { get; set; } = -1;
+        public int DetailHeight { get; set; } = 350;
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int GroupRowHeight { get; set; } = -1;
         public ScrollStyleFlags ScrollStyle { get; set; }
@@ -202,7 +203,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged, CellValueChanging;
         public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor, HiddenEditor, GotFocus;
+        public event EventHandler ShownEditor, HiddenEditor, GotFocus, Click;
 #pragma warning disable CS0067 // the stand-in grid has no filter panel and no summary footer, so these never fire
         public event EventHandler ColumnFilterChanged;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
@@ -508,6 +509,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 newRowIndex = -1;
                 RowUpdated?.Invoke(this, new RowObjectEventArgs(h == GridControl.NewItemRowHandle ? e.RowIndex : h, row));
             };
+            g.Click += (s, e) => Click?.Invoke(this, e);
             g.CellMouseClick += (s, e) =>
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
