@@ -30,6 +30,7 @@ namespace Model
         public static readonly EntityColumn ComboQtyRemainingEntityColumn = Column("ComboQtyRemaining", typeof(decimal));
         public static readonly EntityColumn ComboUseFiltersEntityColumn = Column("ComboUseFilters", typeof(bool));
         public static readonly EntityColumn CompanyCodeEntityColumn = Column("CompanyCode", typeof(long));
+        public static readonly EntityColumn DisplayNameEntityColumn = Column("DisplayName", typeof(string));
         public static readonly EntityColumn EndDateEntityColumn = Column("EndDate", typeof(DateTime));
         public static readonly EntityColumn IdEntityColumn = Column("Id", typeof(long), true);
         public static readonly EntityColumn InvGroupIdEntityColumn = Column("InvGroupId", typeof(long));
@@ -71,6 +72,7 @@ namespace Model
         public virtual decimal ComboQtyRemaining { get { return GetColumnValue<decimal>(ComboQtyRemainingEntityColumn); } set { SetColumnValue(ComboQtyRemainingEntityColumn, value); } }
         public virtual bool ComboUseFilters { get { return GetColumnValue<bool>(ComboUseFiltersEntityColumn); } set { SetColumnValue(ComboUseFiltersEntityColumn, value); } }
         public virtual long CompanyCode { get { return GetColumnValue<long>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
+        public virtual string DisplayName { get { return GetColumnValue<string>(DisplayNameEntityColumn); } set { SetColumnValue(DisplayNameEntityColumn, value); } }
         public virtual DateTime EndDate { get { return GetColumnValue<DateTime>(EndDateEntityColumn); } set { SetColumnValue(EndDateEntityColumn, value); } }
         public virtual long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public virtual long InvGroupId { get { return GetColumnValue<long>(InvGroupIdEntityColumn); } set { SetColumnValue(InvGroupIdEntityColumn, value); } }

@@ -195,7 +195,6 @@ CREATE TABLE IF NOT EXISTS Customer (
 CREATE TABLE IF NOT EXISTS CustomerAddress (
     Address1 TEXT,
     AddressId INTEGER,
-    CompanyCode INTEGER,
     Companycode INTEGER,
     CustomerCode INTEGER,
     Id INTEGER,
@@ -1114,7 +1113,9 @@ CREATE TABLE IF NOT EXISTS SOPayment (
     CONSTRAINT "PK_SOPayment" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS SaleCouponFilter (
+    CategoryCode TEXT,
     CompanyCode INTEGER,
+    DepartmentCode INTEGER,
     Id INTEGER,
     SaleCouponComboId INTEGER,
     SaleCouponHeaderId INTEGER,
@@ -1142,6 +1143,7 @@ CREATE TABLE IF NOT EXISTS SaleCouponHeader (
     ComboQtyRemaining NUMERIC,
     ComboUseFilters INTEGER,
     CompanyCode INTEGER,
+    DisplayName TEXT,
     EndDate DATETIME,
     Id INTEGER,
     InvGroupId INTEGER,
@@ -1317,6 +1319,11 @@ CREATE TABLE IF NOT EXISTS ServiceObject (
     CompanyCode INTEGER,
     CustomerCode INTEGER,
     Id INTEGER,
+    ItemDescriptor1 TEXT,
+    ItemDescriptor2 TEXT,
+    ItemDescriptor3 TEXT,
+    ItemDescriptor4 TEXT,
+    ItemDescriptor5 TEXT,
     ModifyDate DATETIME,
     CONSTRAINT "PK_ServiceObject" PRIMARY KEY (Id)
 );

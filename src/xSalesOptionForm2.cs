@@ -224,13 +224,12 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// The sales order tile returns the same action as the sales order list tile, so the caller
-        /// cannot tell them apart.
+        /// The sales order tile returns SalesOrder; the sales order list tile returns SalesOrderList.
         /// </summary>
         private void tileSalesOrder_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
             TerminalSettings.Default.autoLogoffOtherFormReset = true;
-            aSelected = SalesOptions.SalesOrderList;
+            aSelected = SalesOptions.SalesOrder;
             Hide();
         }
 

@@ -546,6 +546,9 @@ namespace FrontEnd
             mCompanyListBS.DataSource = mCompanyList;
 
             mWkstList = new EntityList<CompanyLocation>();
+            // The workstation is in the list before the header and item sources are chained to
+            // it, so their members resolve against a row (an empty list gives them nothing to bind).
+            mWkstList.Add(cCompanyInfo.CurrentWkst());
             mWkstListBS.DataSource = mWkstList;
 
             mEmployee = new EntityList<Employee>();
@@ -611,12 +614,12 @@ namespace FrontEnd
 
             mCashDrawerAudit = new EntityList<CashDrawerAudit>();
                        
-            mReceiptHeaderBS.DataMember = "ReceiptHeaders";
             // The receipt header source is bound to the "ReceiptHeaders" member of the workstation
             // list source, so the current header always follows whichever workstation row
-            // mWkstListBS is positioned on. DataMember is set before DataSource so the binding
-            // resolves the member against the new source in one step.
+            // mWkstListBS is positioned on. DataSource is set before DataMember, since the member
+            // can only be resolved against the workstation source.
             mReceiptHeaderBS.DataSource = mWkstListBS;
+            mReceiptHeaderBS.DataMember = "ReceiptHeaders";
 
             // The item source is chained to the "ReceiptDetails" member of the header source,
             // giving the grid a master-detail chain of workstation, then header, then details.

@@ -46,6 +46,14 @@ namespace FrontEnd.Reports
             ReportFooter.HeightF = AddLines(ReportFooter, pFooterLines, 0);
         }
 
+        /// <summary>
+        /// More lines at the end of the document.
+        /// </summary>
+        public void AddFooterLines(IEnumerable<string> pLines)
+        {
+            ReportFooter.HeightF = AddLines(ReportFooter, pLines, ReportFooter.HeightF);
+        }
+
         private float AddLines(Band pBand, IEnumerable<string> pLines, float pTop)
         {
             foreach (string aLine in pLines)

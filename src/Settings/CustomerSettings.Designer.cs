@@ -13,12 +13,15 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public long SelectedCustomer {
             get {
                 return ((long)(this["SelectedCustomer"]));
+            }
+            set {
+                this["SelectedCustomer"] = value;
             }
         }
     }

@@ -25,15 +25,12 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Loyalty_isFactor4 {
             get {
                 return ((bool)(this["Loyalty_isFactor4"]));
-            }
-            set {
-                this["Loyalty_isFactor4"] = value;
             }
         }
         

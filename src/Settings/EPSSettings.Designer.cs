@@ -85,27 +85,21 @@ namespace FrontEnd.Settings {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("I agree to pay the above total amount according to my card issuer agreement.")]
         public string sigPrompt_Terms {
             get {
                 return ((string)(this["sigPrompt_Terms"]));
             }
-            set {
-                this["sigPrompt_Terms"] = value;
-            }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string sigPrompt_Terms2 {
             get {
                 return ((string)(this["sigPrompt_Terms2"]));
-            }
-            set {
-                this["sigPrompt_Terms2"] = value;
             }
         }
         

@@ -48,6 +48,17 @@ namespace FrontEnd.Settings {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public byte[] ServiceOrderEdit {
+            get {
+                return ((byte[])(this["ServiceOrderEdit"]));
+            }
+            set {
+                this["ServiceOrderEdit"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public byte[] SoEdit {
             get {
                 return ((byte[])(this["SoEdit"]));

@@ -163,15 +163,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PrintLabelsOnReceive {
             get {
                 return ((bool)(this["PrintLabelsOnReceive"]));
-            }
-            set {
-                this["PrintLabelsOnReceive"] = value;
             }
         }
         
@@ -199,15 +196,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ReceiptPrintItemCount {
             get {
                 return ((bool)(this["ReceiptPrintItemCount"]));
-            }
-            set {
-                this["ReceiptPrintItemCount"] = value;
             }
         }
         
@@ -247,15 +241,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ReportIsEpson {
             get {
                 return ((bool)(this["ReportIsEpson"]));
-            }
-            set {
-                this["ReportIsEpson"] = value;
             }
         }
         

@@ -103,15 +103,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AutoPrintTimeClockReport {
             get {
                 return ((bool)(this["AutoPrintTimeClockReport"]));
-            }
-            set {
-                this["AutoPrintTimeClockReport"] = value;
             }
         }
         
@@ -252,15 +249,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ConfirmProgramExit {
             get {
                 return ((bool)(this["ConfirmProgramExit"]));
-            }
-            set {
-                this["ConfirmProgramExit"] = value;
             }
         }
         
@@ -509,6 +503,18 @@ namespace FrontEnd {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("frontend@localhost")]
+        public string EmailFrom {
+            get {
+                return ((string)(this["EmailFrom"]));
+            }
+            set {
+                this["EmailFrom"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool EstimateToReceipt {
             get {
@@ -519,12 +525,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public long EstimateToReceiptId {
             get {
                 return ((long)(this["EstimateToReceiptId"]));
+            }
+            set {
+                this["EstimateToReceiptId"] = value;
             }
         }
         
@@ -710,15 +719,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool LogoutAfterEachSale {
             get {
                 return ((bool)(this["LogoutAfterEachSale"]));
-            }
-            set {
-                this["LogoutAfterEachSale"] = value;
             }
         }
         
@@ -788,20 +794,26 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string mReturnLocationId {
             get {
                 return ((string)(this["mReturnLocationId"]));
             }
+            set {
+                this["mReturnLocationId"] = value;
+            }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public global::System.Collections.ArrayList mReturnReceiptNum {
             get {
                 return ((global::System.Collections.ArrayList)(this["mReturnReceiptNum"]));
+            }
+            set {
+                this["mReturnReceiptNum"] = value;
             }
         }
         
@@ -823,12 +835,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public long mTimeEmployeeId {
             get {
                 return ((long)(this["mTimeEmployeeId"]));
+            }
+            set {
+                this["mTimeEmployeeId"] = value;
             }
         }
         
@@ -892,15 +907,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PrintKitSubitems {
             get {
                 return ((bool)(this["PrintKitSubitems"]));
-            }
-            set {
-                this["PrintKitSubitems"] = value;
             }
         }
         
@@ -925,15 +937,12 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PrintTimeClockChit {
             get {
                 return ((bool)(this["PrintTimeClockChit"]));
-            }
-            set {
-                this["PrintTimeClockChit"] = value;
             }
         }
         
@@ -1066,6 +1075,30 @@ namespace FrontEnd {
             }
         }
         
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("25")]
+        public int SmtpPort {
+            get {
+                return ((int)(this["SmtpPort"]));
+            }
+            set {
+                this["SmtpPort"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string SmtpServer {
+            get {
+                return ((string)(this["SmtpServer"]));
+            }
+            set {
+                this["SmtpServer"] = value;
+            }
+        }
+        
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
@@ -1141,33 +1174,6 @@ namespace FrontEnd {
             }
             set {
                 this["SupportEmail"] = value;
-            }
-        }
-        
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
-        public string SmtpServer {
-            get {
-                return ((string)(this["SmtpServer"]));
-            }
-        }
-        
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("25")]
-        public int SmtpPort {
-            get {
-                return ((int)(this["SmtpPort"]));
-            }
-        }
-        
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("frontend@localhost")]
-        public string EmailFrom {
-            get {
-                return ((string)(this["EmailFrom"]));
             }
         }
         

@@ -8,7 +8,7 @@ using System.ComponentModel;
 namespace IdeaBlade.Persistence
 {
     /// <summary>A list of entities that grids can bind to and sort.</summary>
-    public class EntityList<T> : List<T> where T : Entity
+    public class EntityList<T> : List<T>, IBindingList where T : Entity
     {
         public EntityList() { }
         public EntityList(IEnumerable entities) { AddRange(entities); }
@@ -46,6 +46,27 @@ namespace IdeaBlade.Persistence
             Clear();
             base.AddRange(sorted);
         }
+
+        // Binding: a BindingSource over the list can search it (Find) and sort it by a column.
+        int IBindingList.Find(PropertyDescriptor property, object key)
+        {
+            return FindIndex(e => DbValues.Compare(property.GetValue(e), key) == 0);
+        }
+        void IBindingList.ApplySort(PropertyDescriptor property, ListSortDirection direction) { ApplySort(property.Name, direction, false); }
+        bool IBindingList.SupportsSearching { get { return true; } }
+        bool IBindingList.SupportsSorting { get { return true; } }
+        bool IBindingList.SupportsChangeNotification { get { return false; } }
+        bool IBindingList.IsSorted { get { return false; } }
+        PropertyDescriptor IBindingList.SortProperty { get { return null; } }
+        ListSortDirection IBindingList.SortDirection { get { return ListSortDirection.Ascending; } }
+        bool IBindingList.AllowNew { get { return false; } }
+        bool IBindingList.AllowEdit { get { return true; } }
+        bool IBindingList.AllowRemove { get { return true; } }
+        object IBindingList.AddNew() { throw new NotSupportedException(); }
+        void IBindingList.AddIndex(PropertyDescriptor property) { }
+        void IBindingList.RemoveIndex(PropertyDescriptor property) { }
+        void IBindingList.RemoveSort() { }
+        event ListChangedEventHandler IBindingList.ListChanged { add { } remove { } }
     }
 
     public class ReadOnlyEntityList<T> : ReadOnlyCollection<T> where T : Entity

@@ -363,7 +363,7 @@ namespace IdeaBlade.Persistence
                 foreach (Entity r in table.Rows)
                     if (IsLive(r) && r[dc] != DBNull.Value) min = Math.Min(min, Convert.ToInt64(r[dc]));
                 foreach (var kv in mTempIds)
-                    if (kv.Key.Table == table && kv.Key.RowState != DataRowState.Deleted && kv.Value.Any(c => c.ColumnName == column.ColumnName) && kv.Key[dc] != DBNull.Value)
+                    if (kv.Key.Table == table && (kv.Key.RowState & (DataRowState.Deleted | DataRowState.Detached)) == 0 && kv.Value.Any(c => c.ColumnName == column.ColumnName) && kv.Key[dc] != DBNull.Value)
                         min = Math.Min(min, Convert.ToInt64(kv.Key[dc]));
                 entity[dc] = DbValues.FromDb(min - 1, dc.DataType);
                 List<EntityColumn> cols;

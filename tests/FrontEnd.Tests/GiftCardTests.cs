@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Principal;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using FrontEnd.Helper_Classes;
+using FrontEnd.Settings;
+using FrontEnd.ViewModels;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
+using Xunit;
+
+namespace FrontEnd.Tests
+{
+    /// <summary>
+    /// Gift cards at the sales screen behind the licence check, through the program's own gift
+    /// card web-service client: the service is a stand-in on this machine that declines unless
+    /// the test sets it to approve. A declined activation shows the service's message and adds
+    /// nothing; an approved one puts the card on the receipt and prints its chit; the card is then
+    /// topped up, spent, and its rows are stored with the receipt.
+    /// </summary>
+    [Collection("Session")]
+    public class GiftCardTests : FreshDatabaseTest
+    {
+        const string Card = "6000111122223333";
+        readonly SynchronizationContext previousContext = SynchronizationContext.Current;
+        readonly string previousProcessor = EPSSettings.Default.GiftCard_Processor;
+        readonly string previousUrl = ValutecSettings.Default.ServiceUrl;
+        readonly string previousPrinter = TerminalSettings.Default.mReceiptPrinterName;
+        readonly ValutecStandIn service = new ValutecStandIn();
+
+        public GiftCardTests()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            EPSSettings.Default["GiftCard_Processor"] = "Valutec";
+            ValutecSettings.Default["ServiceUrl"] = service.Url;
+            // A named receipt printer: chits are printed (to the report output folder), not previewed.
+            TerminalSettings.Default["mReceiptPrinterName"] = "Receipt";
+        }
+
+        public override void Dispose()
+        {
+            service.Dispose();
+            EPSSettings.Default["GiftCard_Processor"] = previousProcessor;
+            ValutecSettings.Default["ServiceUrl"] = previousUrl;
+            TerminalSettings.Default["mReceiptPrinterName"] = previousPrinter;
+            SynchronizationContext.SetSynchronizationContext(previousContext);
+            base.Dispose();
+        }
+
+        /// <summary>What a passed licence check and a clerk's login leave, over a company with a store and till.</summary>
+        internal static PersistenceManager StartSession(bool pRtLoyalty = false)
+        {
+            var pm = new PersistenceManager(true);
+            var added = new List<Entity>();
+            Add<CompanyInfo>(pm, added, c => { c.CompanyCode = 7; c.CompanyName = "Corner Shop"; c.Active = true; c.CurrencySymbol = "$"; c.AllowRtLoyalty = pRtLoyalty; });
+            Add<InvGroup>(pm, added, g => { g.InvGroupId = 1; g.CompanyCode = 7; g.DisplayName = "Main Street"; g.Address1 = "1 Main Street"; g.Phone = "555-0100"; });
+            Add<CompanyLocation>(pm, added, w => { w.LocationId = "W1"; w.CompanyCode = 7; w.InvGroupId = 1; w.StoreNum = "Till 1"; });
+            Employee clerk = Add<Employee>(pm, added, e => { e.EmployeeId = 5; e.UserName = "ann"; e.CompanyCode = 7; e.IsSysadmin = false; });
+            Assert.True(pm.SaveChanges(added).Ok);
+            SessionViewModel session = SessionViewModel.Active;
+            session.CompanyCode = 7;
+            session.CurrentStoreNumber = "W1";
+            session.Employee = clerk;
+            session.LoggedIn = true;
+            pm.Login(new GenericPrincipal(new GenericIdentity("ann"), new string[0]));
+            XtraMainForm2.mPersMgr = pm;
+            return pm;
+        }
+
+        /// <summary>The clerk keys the amount, then swipes the card.</summary>
+        static ModalDriver AmountAndSwipe(string pAmount)
+        {
+            return new ModalDriver(typeof(global::SplashScreen.xLoadingScreen))
+                .Then<xGiftCardAmount>(f => { ModalDriver.Find<Control>(f, "mAmountTB").Text = pAmount; ModalDriver.Click(f, "mAcceptButton"); })
+                .Then<xSwipeCard>(f => { ModalDriver.Find<Control>(f, "mCardTB").Text = Card; ModalDriver.Click(f, "mOkButton"); });
+        }
+
+        static cReceiptGiftCard Run(PersistenceManager pm, GiftCardTrans pTrans, ReceiptHeader pHeader, ModalDriver pDriver)
+        {
+            using (pDriver)
+            {
+                cReceiptGiftCard card = cGiftCardSale.Process(pm, pTrans, pHeader);
+                Assert.Empty(pDriver.Unexpected);
+                Assert.Equal(0, pDriver.Pending);
+                return card;
+            }
+        }
+
+        [Fact]
+        public void AGiftCardIsDeclinedUntilTheServiceApprovesThenActivatedToppedUpSpentAndStored()
+        {
+            PersistenceManager pm = StartSession();
+            ReceiptHeader header = ReceiptHeader.Create(pm, "W1", 1001, 7, 5);
+
+            // Declined: the service's answer is shown and nothing goes on the receipt.
+            var shown = new List<string>();
+            ModalDriver declined = AmountAndSwipe("25.00");
+            for (int i = 0; i < 2; i++)
+                declined.Then<xMessageBox>(f => { shown.Add(ModalDriver.Find<Control>(f, "mMessageLabel").Text); ModalDriver.Click(f, "mOkButton"); });
+            Assert.Null(Run(pm, GiftCardTrans.GiftActivate, header, declined));
+            Assert.Equal(new[] { "ActivateCard " + Card + " 25.00" }, service.Calls);
+            Assert.Contains(ValutecStandIn.Declined, shown);
+            Assert.Empty(pm.GetEntities<ReceiptDetail>(System.Data.DataRowState.Added));
+
+            // Approved: the card is activated for 25.00, a line is made for it and its chit printed.
+            service.Approve = true;
+            cReceiptGiftCard activated = Run(pm, GiftCardTrans.GiftActivate, header, AmountAndSwipe("25.00"));
+            Assert.NotNull(activated);
+            Assert.Equal(cCompanyConstants.GcActivateString, activated.ReceiptDetail.Barcode);
+            Assert.Equal("Gift Card XXXX3333", activated.ReceiptDetail.Description);
+            Assert.Equal(25m, activated.ReceiptDetail.Price);
+            Assert.Equal(25m, activated.Balance);
+            Assert.Equal("A1", activated.AuthorizationCode);
+            string chit = Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, "Reports")).Select(File.ReadAllText).Single(t => t.Contains("Gift Card Activate"));
+            Assert.Contains("Gift Card Activate", chit);
+            Assert.Contains("Auth Code: A1", chit);
+            Assert.Contains("Corner Shop", chit);
+
+            // Topped up by 10.00.
+            cReceiptGiftCard toppedUp = Run(pm, GiftCardTrans.GiftAddValue, header, AmountAndSwipe("10.00"));
+            Assert.Equal(cCompanyConstants.GcAddValue, toppedUp.ReceiptDetail.Barcode);
+            Assert.Equal(35m, toppedUp.Balance);
+
+            // Spent: 20.00 paid with the card leaves 15.00 on it.
+            cValutecResponse sale = new cValutec().Sale_GiftCard(Card, "20.00");
+            Assert.Equal(20m, sale.CardAmountUsed);
+            Assert.Equal(15m, sale.Balance);
+            Assert.Equal(new[] { "ActivateCard", "ActivateCard", "AddValue", "Sale" }, service.Calls.Select(c => c.Split(' ')[0]));
+
+            // The receipt is stored with its gift card lines and their gift card rows.
+            var rows = new List<Entity> { header, activated.ReceiptDetail, toppedUp.ReceiptDetail };
+            pm.ForceIdFixup();
+            foreach (cReceiptGiftCard card in new[] { activated, toppedUp })
+                rows.Add(ReceiptGiftCard.Create_RD(pm, card.ReceiptDetail.Id, card.AuthorizationCode, card.InvGroupId, card.Balance, 7));
+            Assert.True(pm.SaveChanges(rows).Ok);
+            var stored = new PersistenceManager(true).GetEntities<ReceiptGiftCard>(new RdbQuery(typeof(ReceiptGiftCard)), QueryStrategy.Normal);
+            Assert.Equal(new[] { "A1", "A2" }, stored.Select(r => r.AuthorizationCode).OrderBy(a => a));
+            Assert.Equal(new[] { 25m, 35m }, stored.Select(r => r.Balance).OrderBy(b => b));
+        }
+
+        /// <summary>
+        /// The gift card service on this machine: answers the program's SOAP calls for the card
+        /// operations it is sent, keeps each card's balance, and declines every call until the test
+        /// sets Approve.
+        /// </summary>
+        sealed class ValutecStandIn : IDisposable
+        {
+            public const string Declined = "Card not accepted by the gift card service.";
+            readonly HttpListener listener = new HttpListener();
+            readonly Dictionary<string, decimal> balances = new Dictionary<string, decimal>();
+            int auth;
+            public readonly List<string> Calls = new List<string>();
+            public volatile bool Approve;
+            public readonly string Url;
+
+            public ValutecStandIn()
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                Url = "http://127.0.0.1:" + port + "/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                new Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            static string Value(string pBody, string pName)
+            {
+                Match m = Regex.Match(pBody, "<" + pName + ">([^<]*)</" + pName + ">");
+                return m.Success ? m.Groups[1].Value : "";
+            }
+
+            void Serve()
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); }
+                    catch (Exception) { return; }
+                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    string method = (context.Request.Headers["SOAPAction"] ?? "").Trim('"').Split('/').Last();
+                    string card = Value(body, "CardNumber"), amountText = Value(body, "Amount");
+                    decimal amount = amountText == "" ? 0m : decimal.Parse(amountText, CultureInfo.InvariantCulture);
+                    var result = new StringBuilder("<Authorized>" + (Approve ? "true" : "false") + "</Authorized>");
+                    lock (Calls) Calls.Add((method + " " + card + " " + amountText).Trim());
+                    if (!Approve) result.Append("<ErrorMsg>" + Declined + "</ErrorMsg>");
+                    else
+                    {
+                        decimal balance;
+                        balances.TryGetValue(card, out balance);
+                        if (method == "ActivateCard") balance = amount;
+                        else if (method == "AddValue") balance += amount;
+                        else if (method == "Sale") balance -= amount;
+                        balances[card] = balance;
+                        result.Append("<ErrorMsg></ErrorMsg><AuthorizationCode>A" + (++auth) + "</AuthorizationCode>")
+                            .Append("<Balance>" + balance.ToString("0.00", CultureInfo.InvariantCulture) + "</Balance>")
+                            .Append("<CardAmountUsed>" + amount.ToString("0.00", CultureInfo.InvariantCulture) + "</CardAmountUsed>");
+                    }
+                    string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                        + "<" + method + "Response xmlns=\"https://www.valutec.net/\"><" + method + "Result>" + result + "</" + method + "Result></"
+                        + method + "Response></soap:Body></soap:Envelope>";
+                    byte[] bytes = Encoding.UTF8.GetBytes(xml);
+                    context.Response.ContentType = "text/xml; charset=utf-8";
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+            }
+
+            public void Dispose()
+            {
+                listener.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Principal;
+using FrontEnd.Helper_Classes;
+using FrontEnd.Helper_Classes.InvClasses;
+using FrontEnd.ViewModels;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
+using Xunit;
+
+namespace FrontEnd.Tests
+{
+    /// <summary>
+    /// The inventory jobs behind the licence check, over a fresh database file holding a company,
+    /// two stores, a workstation, a clerk and some items with their stock.
+    /// </summary>
+    [Collection("Session")]
+    public class InventoryJobTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "FrontEndInv_" + Guid.NewGuid().ToString("N"));
+        readonly string previousDir = Environment.CurrentDirectory;
+        readonly PersistenceManager pm;
+        readonly List<Entity> seeded = new List<Entity>();
+
+        public InventoryJobTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            pm = new PersistenceManager(true);
+            Add<CompanyInfo>(c => { c.CompanyCode = 7; c.CompanyName = "Corner Shop"; c.Active = true; });
+            Add<InvGroup>(g => { g.InvGroupId = 1; g.CompanyCode = 7; g.DisplayName = "Main Street"; });
+            Add<InvGroup>(g => { g.InvGroupId = 2; g.CompanyCode = 7; g.DisplayName = "Harbour"; });
+            Add<CompanyLocation>(w => { w.LocationId = "W1"; w.CompanyCode = 7; w.InvGroupId = 1; w.StoreNum = "Till 1"; });
+            Employee clerk = Add<Employee>(e => { e.EmployeeId = 5; e.UserName = "ann"; e.CompanyCode = 7; e.IsSysadmin = true; });
+            Item(101, "SKU-A", "Blue mug", 10, "A1");
+            Item(102, "SKU-B", "Red mug", 4, "A2");
+            Item(103, "SKU-C", "Blue plate", 0, "A1");
+            Add<Vendor>(v => { v.VendorCode = "V1"; v.Company = "Acme Supply"; v.APBalance = 0m; });
+            Add<Inventory>(i => { i.ItemNum = 104; i.CompanyCode = 7; i.Sku = "SKU-D"; i.Description = "Old mug"; i.Inactive = true; });
+            Assert.True(pm.SaveChanges(seeded).Ok);
+
+            SessionViewModel session = SessionViewModel.Active;
+            session.CompanyCode = 7;
+            session.CurrentStoreNumber = "W1";
+            session.Employee = clerk;
+            session.LoggedIn = true;
+            pm.Login(new GenericPrincipal(new GenericIdentity("ann"), new string[0]));
+            XtraMainForm2.mPersMgr = pm;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = previousDir;
+            XtraMainForm2.mPersMgr = null;
+            SessionViewModel.Active.Employee = null;
+            SessionViewModel.Active.LoggedIn = false;
+            try { Directory.Delete(dir, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+        }
+
+        T Add<T>(Action<T> set) where T : Entity
+        {
+            T e = pm.CreateEntity<T>();
+            set(e);
+            e.AddToManager();
+            seeded.Add(e);
+            return e;
+        }
+
+        void Item(long itemNum, string sku, string description, long onHand, string location)
+        {
+            Add<Inventory>(i => { i.ItemNum = itemNum; i.CompanyCode = 7; i.Sku = sku; i.Description = description; i.Inactive = false; i.Price = 5m; i.Cost = 2m; i.AvgCost = 2m; i.VendorCode = "V1"; });
+            Add<InvStoreQuantity>(q => { q.Id = itemNum; q.CompanyCode = 7; q.ItemNum = itemNum; q.InvGroupId = 1; q.LocationOHQty = onHand; q.ItemLoc1 = location; });
+        }
+
+        static InvStoreQuantity StoredRecord(long itemNum, long store = 1)
+        {
+            var fresh = new PersistenceManager(true);
+            var q = new RdbQuery(typeof(InvStoreQuantity));
+            q.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, itemNum);
+            q.AddClause(InvStoreQuantityDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, store);
+            return fresh.GetEntities<InvStoreQuantity>(q).Single();
+        }
+
+        [Fact]
+        public void SeededActiveItemsAreListedAndFoundByTheirWords()
+        {
+            List<cInvSearchItem> items = cInvSearch.getList();
+
+            Assert.Equal(new long[] { 101, 102, 103 }, items.Select(i => i.ItemNum).ToArray());
+            Assert.Equal(new[] { "SKU-A", "SKU-C" }, xInvView.Search(items, "blue").Select(i => i.Sku).ToArray());
+            Assert.Equal(new[] { "SKU-A" }, xInvView.Search(items, "MUG blue").Select(i => i.Sku).ToArray());
+            Assert.Equal(new[] { "SKU-B" }, xInvView.Search(items, "102").Select(i => i.Sku).ToArray());
+            Assert.Equal(3, xInvView.Search(items, "").Count);
+        }
+
+        [Fact]
+        public void ImportedCountsArePostedAsQuantityAuditsOfTheDifferences()
+        {
+            InvPiTemplate template = InvPiTemplate.Create(pm, 7);
+            template.ColNumBarcode = 0;
+            template.ColNumQty = 1;
+            cInvPiImportData imported = xInvPiImport.ReadLines(pm, template, new[] { "SKU-A,3", "SKU-B,5", "NOPE,1", "SKU-A,\"2\"" }, true);
+
+            Assert.Equal("Line 3: NOPE", imported.ItemsNotImported);
+            List<cInvCountItem> lines = cInvPhysCount.FromImport(pm, 1, imported.ImportData);
+            Assert.Equal(new decimal[] { -5, 1 }, lines.OrderBy(l => l.ItemNum).Select(l => l.Difference).ToArray());
+
+            List<InvQtyAudit> audits = cInvPhysCount.Post(pm, 1, lines, "PhysCount: Till 1-1");
+
+            InvStoreQuantity a = StoredRecord(101), b = StoredRecord(102);
+            Assert.Equal(5L, a.LocationOHQty);
+            Assert.Equal(5L, a.PhysCount);
+            Assert.Equal(5L, b.LocationOHQty);
+            InvQtyAudit auditA = audits.Single(x => x.InvQtyId == a.Id), auditB = audits.Single(x => x.InvQtyId == b.Id);
+            Assert.Equal(10m, auditA.QtyOld);
+            Assert.Equal(-5m, auditA.QtyDelta);
+            Assert.Equal(4m, auditB.QtyOld);
+            Assert.Equal(1m, auditB.QtyDelta);
+            Assert.Equal(cQtyUpdateSource.PhysCount, auditB.Source);
+            Assert.Equal("PhysCount: Till 1-1", auditB.DocumentNumFull);
+        }
+
+        [Fact]
+        public void CountSheetOfALocationListsItsItemsAndLeavesUncountedOnesAlone()
+        {
+            var filter = new FrontEnd.Filter_Forms.cStockCountFilter { InvGroupId = 1, ItemLoc1 = "a1", ItemLoc1Use = true };
+            List<cInvCountItem> sheet = cInvPhysCount.LoadItems(pm, filter);
+            Assert.Equal(new[] { "SKU-A", "SKU-C" }, sheet.Select(l => l.Sku).ToArray());
+
+            sheet[1].Counted = 2;
+            List<InvQtyAudit> audits = cInvPhysCount.Post(pm, 1, sheet, "PhysCount: Till 1-2");
+
+            Assert.Single(audits);
+            Assert.Equal(10L, StoredRecord(101).LocationOHQty);
+            Assert.Equal(2L, StoredRecord(103).LocationOHQty);
+        }
+
+        [Fact]
+        public void StockRequestedFromAVendorIsReceivedInPartAndThenInFullAgainstItsOrder()
+        {
+            Inventory mugA = cInventory.getSingle(101), mugB = cInventory.getSingle(102);
+            POHeader order = xRequestStock.CreateHeader(pm, "V1");
+            PODetail lineA = xRequestStock.AddLine(pm, order, mugA, 4), lineB = xRequestStock.AddLine(pm, order, mugB, 2);
+            lineA.Cost = 3m;
+            Assert.True(xRequestStock.Submit(pm, order));
+            Assert.Equal(4m, StoredRecord(101).OnOrderQty);
+            Assert.Contains(order, xPOSelect.OpenOrders(pm));
+
+            var first = xReceivingEditForm.Receive(pm, order, new[] { new xReceivingEditForm.cReceiveLine(lineA, mugA, 1) }, 0m, false);
+
+            InvStoreQuantity a = StoredRecord(101);
+            Assert.Equal(11L, a.LocationOHQty);
+            Assert.Equal(3m, a.OnOrderQty);
+            Assert.Equal(1m, lineA.QtyFullfiled);
+            Assert.Equal(3m, xReceivingEditForm.QtyDue(lineA));
+            Assert.Equal(decimal.Round(23m / 11m, 4), mugA.AvgCost);   // 10 on hand at 2.00 and 1 at 3.00
+            Assert.Equal(3m, mugA.LastCost);
+            Assert.Equal(3m, first.TotalCost);
+            Assert.Equal(10m, first.ReceivingDetails.Single().OldOnHand);
+            Assert.Equal("Open", order.Status);
+
+            var second = xReceivingEditForm.Receive(pm, order, new[] { new xReceivingEditForm.cReceiveLine(lineA, mugA, 3), new xReceivingEditForm.cReceiveLine(lineB, mugB, 2) }, 1.5m, false);
+
+            Assert.Equal(14L, StoredRecord(101).LocationOHQty);
+            Assert.Equal(6L, StoredRecord(102).LocationOHQty);
+            Assert.Equal(0m, StoredRecord(102).OnOrderQty);
+            Assert.Equal(9m + 4m + 1.5m, second.TotalCost);
+            Assert.Equal(first.ReceivingNum + 1, second.ReceivingNum);
+            Assert.Equal("Closed", order.Status);
+            Assert.True(order.Inactive);
+            Assert.Equal(3m + 14.5m, second.Vendor.APBalance);
+            Assert.DoesNotContain(order, xPOSelect.OpenOrders(pm));
+        }
+
+        [Fact]
+        public void TransferLeavesTheSourceAtSendingAndReachesTheDestinationWithItsDifferenceAtReceiving()
+        {
+            Inventory mugA = cInventory.getSingle(101), mugB = cInventory.getSingle(102);
+            TransferHeader transfer = cTransfer.NewHeader(pm, 1, 2);
+            cTransfer.AddLine(pm, transfer, mugA, 3);
+            TransferDetail lineB = cTransfer.AddLine(pm, transfer, mugB, 2);
+            Assert.True(cTransfer.Send(pm, transfer));
+
+            Assert.Equal(7L, StoredRecord(101).LocationOHQty);
+            Assert.Equal(2L, StoredRecord(102).LocationOHQty);
+            Assert.Equal(3m, StoredRecord(101, 2).ComTransferQty);
+            Assert.Equal(0L, StoredRecord(101, 2).LocationOHQty);
+            Assert.Equal(3m, cTransfer.InTransitQuantities(pm).Single(q => q.ItemDescrip.StartsWith("SKU-A")).QtyOut);
+
+            var received = new Dictionary<TransferDetail, decimal> { { transfer.TransferDetails.Single(l => l.ItemNum == 101), 2m } };
+            TransferHeader later = cTransfer.Receive(pm, transfer, received, true);
+
+            InvStoreQuantity destA = StoredRecord(101, 2), destB = StoredRecord(102, 2);
+            Assert.Equal(2L, destA.LocationOHQty);
+            Assert.Equal(2L, destB.LocationOHQty);
+            Assert.Equal(1m, destA.ComTransferQty);     // the missing one ships later
+            Assert.Equal(0m, destB.ComTransferQty);
+            Assert.True(transfer.IsReceived);
+            Assert.Contains("SKU-A shipped 3 received 2", transfer.Comment);
+            Assert.Equal(1m, later.TransferDetails.Single().Quantity);
+            Assert.False(later.IsReceived);
+            Assert.Equal(7L, StoredRecord(101).LocationOHQty);
+            Assert.Equal(new[] { later.TransferNum }, cTransfer.StoreTransfers(pm).Where(t => !t.IsReceived).Select(t => t.TransferNum).ToArray());
+        }
+
+        [Fact]
+        public void DefectiveTransferMovesOnlyDefectiveStock()
+        {
+            InvStoreQuantity source = cInvStoreQuantity.GetInvStoreQuantity_ItemStoreSingle(102, 1L, QueryStrategy.Normal);
+            source.DefectiveQty = 2m;
+            Assert.True(pm.SaveChanges(new Entity[] { source }).Ok);
+            source.TempQty = 5m;
+            List<cTransDefectItem> chosen = xInvListDefect.Chosen(new[] { source });
+            Assert.Equal(2m, chosen.Single().Quantity);
+
+            TransferHeader transfer = cTransfer.CreateDefect(pm, chosen, 2);
+
+            Assert.True(cTransfer.IsDefect(transfer));
+            Assert.Equal(0m, StoredRecord(102).DefectiveQty);
+            Assert.Equal(4L, StoredRecord(102).LocationOHQty);
+            cTransfer.Receive(pm, transfer, new Dictionary<TransferDetail, decimal>(), false);
+            Assert.Equal(2m, StoredRecord(102, 2).DefectiveQty);
+            Assert.Equal(0L, StoredRecord(102, 2).LocationOHQty);
+        }
+    }
+}
