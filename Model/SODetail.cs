@@ -81,6 +81,9 @@ namespace Model
             aEntity.QtyDue = pQuantity;
             aEntity.ReturnQty = 0;
             aEntity.AddToManager();
+            // The line names the item as it is now; a flash description set later overrides it.
+            aEntity.ItemNumber = aEntity.Inventory.Sku;
+            aEntity.Description = aEntity.Inventory.Description;
             return aEntity;
         }
     }

@@ -1564,17 +1564,27 @@ CREATE TABLE IF NOT EXISTS WkstDailyTotal (
     Id INTEGER,
     InvGroupId INTEGER,
     LocationId TEXT,
+    ReceiptCount INTEGER,
+    SalesTotal NUMERIC,
     CONSTRAINT "PK_WkstDailyTotal" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS WkstMothlyTotal (
     CompanyCode INTEGER,
     Id INTEGER,
+    InvGroupId INTEGER,
+    LocationId TEXT,
     MonthStart DATETIME,
+    ReceiptCount INTEGER,
+    SalesTotal NUMERIC,
     CONSTRAINT "PK_WkstMothlyTotal" PRIMARY KEY (Id)
 );
 CREATE TABLE IF NOT EXISTS WkstWeeklyTotal (
     CompanyCode INTEGER,
     Id INTEGER,
+    InvGroupId INTEGER,
+    LocationId TEXT,
+    ReceiptCount INTEGER,
+    SalesTotal NUMERIC,
     WeekStart DATETIME,
     CONSTRAINT "PK_WkstWeeklyTotal" PRIMARY KEY (Id)
 );

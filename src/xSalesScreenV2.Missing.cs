@@ -108,7 +108,7 @@ namespace FrontEnd
 
         /// <summary>
         /// A new sale receipt for this workstation, numbered after the last one, with the session
-        /// employee as its staff.
+        /// employee as its staff; the screen's controls (off while a sale is tendered) come back on.
         /// </summary>
         private void CreateNewReceipt()
         {
@@ -121,6 +121,7 @@ namespace FrontEnd
             mStartNew = false;
             mCustomerTB.Text = "";
             ShowReceipt(aHeader);
+            EnableControls();
             TraceFns.WriteLineIf(TerminalSettings.Default.DebugPerform, "Create Receipt Time: " + cConvert.ToTimeDuration(mStart3, DateTime.Now));
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using FrontEnd.ViewModels;
 using IdeaBlade.Persistence;
 
@@ -18,6 +20,8 @@ namespace FrontEnd.Tests
 
         protected FreshDatabaseTest()
         {
+            // Each test starts with no window left open by an earlier one.
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
         }

@@ -382,7 +382,8 @@ namespace IdeaBlade.Persistence
             {
                 var next = new Dictionary<string, long>();
                 using (var conn = IsConnected ? mStore.Open() : null)
-                    foreach (var kv in mTempIds.ToList())
+                    // in the order the temporary ids were given (-1, -2, ...), not the dictionary's order
+                    foreach (var kv in mTempIds.OrderByDescending(kv => TempId(kv.Key, kv.Value)).ToList())
                     {
                         var e = kv.Key;
                         if (e.RowState != DataRowState.Added) { mTempIds.Remove(e); continue; }
@@ -397,6 +398,12 @@ namespace IdeaBlade.Persistence
                         mTempIds.Remove(e);
                     }
             }
+        }
+
+        static long TempId(Entity e, List<EntityColumn> columns)
+        {
+            object v = e.RowState == DataRowState.Added && columns.Count > 0 ? e[columns[0].ColumnName] : DBNull.Value;
+            return v == DBNull.Value ? 0 : Convert.ToInt64(v);
         }
 
         void FixTempIds(SqliteConnection conn, Entity e, List<EntityColumn> columns, Dictionary<string, long> next)

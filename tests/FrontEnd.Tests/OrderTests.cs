@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Principal;
+using FrontEnd.Helper_Classes;
+using FrontEnd.Settings;
+using FrontEnd.ViewModels;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using Model;
+using Xunit;
+
+namespace FrontEnd.Tests
+{
+    /// <summary>
+    /// Sales orders, estimates and service orders behind the licence check: a fresh database holds
+    /// a store (8% tax), two items with ten in stock, a service, the tender types, a customer and a
+    /// clerk; the session is what a passed check and a login leave.
+    /// </summary>
+    [Collection("Session")]
+    public class OrderTests : IDisposable
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "FrontEndOrders_" + Guid.NewGuid().ToString("N"));
+        readonly string previousDir = Environment.CurrentDirectory;
+        readonly List<Entity> seed = new List<Entity>();
+
+        public OrderTests()
+        {
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = previousDir;
+            XtraMainForm2.mPersMgr = null;
+            SessionViewModel.Active.Employee = null;
+            SessionViewModel.Active.LoggedIn = false;
+            try { Directory.Delete(dir, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+        }
+
+        T Add<T>(PersistenceManager pm, Action<T> set) where T : Entity
+        {
+            T e = pm.CreateEntity<T>();
+            set(e);
+            e.AddToManager();
+            seed.Add(e);
+            return e;
+        }
+
+        PersistenceManager StartSession()
+        {
+            var pm = new PersistenceManager(true);
+            Add<CompanyInfo>(pm, c => { c.CompanyCode = 7; c.CompanyName = "Corner Shop"; c.Active = true; });
+            Add<TaxGroups>(pm, t => { t.TaxGroupId = 1; t.CompanyCode = 7; t.TaxGroup = "State"; });
+            Add<TaxGroupItems>(pm, r => { r.Id = 1; r.TaxGroupId = 1; r.CompanyCode = 7; r.Label = "Sales Tax"; r.Rate = 8m; });
+            Add<InvGroup>(pm, g => { g.InvGroupId = 1; g.CompanyCode = 7; g.DisplayName = "Main Street"; g.TaxGroupId = 1; });
+            Add<CompanyLocation>(pm, w => { w.LocationId = "W1"; w.CompanyCode = 7; w.InvGroupId = 1; w.StoreNum = "Till 1"; });
+            Employee clerk = Add<Employee>(pm, e => { e.EmployeeId = 5; e.UserName = "ann"; e.CompanyCode = 7; e.IsSysadmin = false; });
+            Add<Inventory>(pm, i => { i.ItemNum = 101; i.CompanyCode = 7; i.Sku = "A100"; i.Description = "Apple"; i.Price = 10.00m; i.IsTaxable = true; });
+            Add<Inventory>(pm, i => { i.ItemNum = 102; i.CompanyCode = 7; i.Sku = "B200"; i.Description = "Banana"; i.Price = 2.50m; i.IsTaxable = true; });
+            foreach (long num in new[] { 101L, 102L })
+                Add<InvStoreQuantity>(pm, q => { q.Id = num; q.ItemNum = num; q.InvGroupId = 1; q.LocationId = "W1"; q.CompanyCode = 7; q.LocationOHQty = 10; q.Inactive = false; });
+            Add<ServiceItem>(pm, s => { s.Id = 1; s.CompanyCode = 7; s.ServiceNum = "77"; s.Description = "Tune-up"; s.Price = 30m; s.TempHours = 2m; });
+            string[] tenders = { "Cash", "Check", "Store Credit" };
+            for (int i = 0; i < tenders.Length; i++)
+            {
+                long id = i + 1;
+                Add<TenderType>(pm, t => { t.Id = id; t.TenderId = id; t.TenderType = tenders[id - 1]; t.Inactive = false; });
+            }
+            Add<Customer>(pm, c => { c.CustomerCode = 11; c.CompanyCode = 7; c.FirstName = "Jane"; c.LastName = "Quimby"; c.Last_FirstName = "Quimby, Jane"; c.Phone = "555-0142"; });
+            Assert.True(pm.SaveChanges(seed).Ok);
+
+            SessionViewModel session = SessionViewModel.Active;
+            session.CompanyCode = 7;
+            session.CurrentStoreNumber = "W1";
+            // The store validation of the start names the workstation in the session.
+            session.LocationId = "W1";
+            session.Employee = clerk;
+            session.EmployeePermissions = new ObservableCollection<string>();
+            session.LoggedIn = true;
+            pm.Login(new GenericPrincipal(new GenericIdentity("ann"), new[] { "Clerk" }));
+            XtraMainForm2.mPersMgr = pm;
+            XtraMainForm2.firstLogin = false;
+            TerminalSettings.Default.InvGroupId = 1;
+            TerminalSettings.Default["mTaxGroupId"] = 1L;
+            TerminalSettings.Default["TaxServices"] = false;
+            TerminalSettings.Default.EstimateToSalesOrder = false;
+            return pm;
+        }
+
+        static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethods(Private).Single(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
+        static T Stored<T>(EntityColumn column, object value) where T : Entity
+        {
+            var q = new RdbQuery(typeof(T));
+            q.AddClause(column, EntityQueryOp.EQ, value);
+            return new PersistenceManager(true).GetEntities<T>(q, QueryStrategy.Normal).Single();
+        }
+
+        [Fact]
+        public void OrderTotalsTaxTheDiscountedSubtotalSpareExemptCustomersAndCountTheDeposits()
+        {
+            PersistenceManager pm = StartSession();
+            bool inclusive;
+            Assert.Equal(0.08m, cSOFormHelper.GetTaxRate(1, out inclusive));
+            Assert.False(inclusive);
+
+            SOHeader order = SOHeader.Create(pm, 1, "W1", 1, 7, 5);
+            SODetail apples = SODetail.Create(pm, 101, 2, 7);
+            SODetail banana = SODetail.Create(pm, 102, 1, 7);
+            apples.SOId = order.Id; apples.Price = 10m;
+            banana.SOId = order.Id; banana.Price = 2.50m;
+            order.ReceiptDiscAmt = 2.50m;
+            SOPayment.Create(pm, order.Id, 4m, "Cash", 1);
+            var lines = new[] { apples, banana };
+
+            // 22.50 less 2.50 is taxed at 8%: 1.60; 4.00 paid leaves 17.60.
+            cSOFormHelper.ComputeTotals(order, lines, 0.08m, false);
+            Assert.Equal(20m, apples.ExtPrice);
+            Assert.Equal(new[] { 22.50m, 20.00m, 1.60m, 21.60m, 4m, 17.60m },
+                new[] { order.SubTotal ?? 0, order.SubTotalAdj, order.Tax ?? 0, order.Total ?? 0, order.TotalDeposits, order.TotalDue });
+
+            // Prices that include the tax: 20.00 holds 1.48 of it and is the total.
+            cSOFormHelper.ComputeTotals(order, lines, 0.08m, true);
+            Assert.Equal(new[] { 1.48m, 20.00m }, new[] { order.Tax ?? 0, order.Total ?? 0 });
+
+            // A tax-exempt customer pays none.
+            cCustomer.getSingle(pm, 11, QueryStrategy.CacheOnly).IsTaxExempt = true;
+            order.CustomerCode = 11;
+            cSOFormHelper.ComputeTotals(order, lines, 0.08m, false);
+            Assert.Equal(new[] { 0m, 20.00m }, new[] { order.Tax ?? 0, order.Total ?? 0 });
+        }
+
+        [Fact]
+        public void ASalesOrderWithTwoItemsAndADepositIsSavedThenCompletedIntoAReceipt()
+        {
+            PersistenceManager pm = StartSession();
+            var seen = new Dictionary<string, object>();
+
+            // Created for the customer with an apple and a banana; a 5.00 cash deposit is taken on save.
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xSOCreateForm>(form =>
+                {
+                    foreach (long num in new[] { 101L, 102L })
+                    {
+                        form.GetType().GetField("mFoundItem", Private).SetValue(form, cInventory.getSingle(num));
+                        Call(form, "AddSoItem", num, 1L);
+                    }
+                    Call(form, "ComputeTotal");
+                    Call(form, "CheckAllowSave");
+                    SOHeader order = Field<SOHeader>(form, "bHeader");
+                    seen["order"] = order.Id;
+                    seen["totals"] = new[] { order.SubTotal ?? 0m, order.Tax ?? 0m, order.Total ?? 0m };
+                    ModalDriver.Click(form, "mSaveButton");
+                })
+                .Then<xMessageBox>(ask => ModalDriver.Click(ask, "mOkButton"))
+                .Then<xSOMinDepositForm>(deposit =>
+                {
+                    ModalDriver.Find<DevExpress.XtraEditors.SpinEdit>(deposit, "spinAmount").EditValue = 5m;
+                    ModalDriver.Click(deposit, "buttonCash");
+                    ModalDriver.Click(deposit, "buttonDone");
+                })
+                .Then<xSoPrintPrompt>(print => ModalDriver.Click(print, "buttonNone"));
+                xSOCreateForm.ShowForm(pm, new EntityList<Barcodes>(), 11);
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+
+            // 10.00 + 2.50 = 12.50; 8% tax 1.00; total 13.50, of which 5.00 is paid.
+            Assert.Equal(new[] { 12.50m, 1.00m, 13.50m }, (decimal[])seen["totals"]);
+            SOHeader saved = Stored<SOHeader>(SOHeaderDataRow.IdEntityColumn, seen["order"]);
+            Assert.Equal((long?)11, saved.CustomerCode);
+            Assert.False(saved.OrderComplete);
+            Assert.Equal(5.00m, saved.TotalDeposits);
+            Assert.Equal(8.50m, saved.TotalDue);
+
+            // Found in the list, its pick ticket printed and completed: the balance is confirmed, the
+            // order becomes a receipt.
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xSOList>(list =>
+                    {
+                        var rows = (DevExpress.XtraGrid.Views.Grid.GridView)ModalDriver.Find<DevExpress.XtraGrid.GridControl>(list, "gridControl1").MainView;
+                        seen["listed"] = Enumerable.Range(0, rows.RowCount).Select(i => ((SOHeader)rows.GetRow(i)).Id).ToList();
+                        ModalDriver.Click(list, "buttonOpen");
+                        ModalDriver.Click(list, "buttonClose");
+                    })
+                    .Then<xSOEdit>(edit =>
+                    {
+                        Call(edit, "buttonPickTicket_Click", edit, EventArgs.Empty);
+                        ModalDriver.Click(edit, "mCompleteButton");
+                    })
+                    .Then<System.Windows.Forms.Form>(preview => { seen["pick ticket"] = preview.Controls[0].Text; preview.Close(); })
+                    .Then<xMessageBox>(ask => ModalDriver.Click(ask, "mOkButton"))
+                    .Then<xSoPrintPrompt>(print => ModalDriver.Click(print, "buttonNone"));
+                xSOList.ShowForm(pm);
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+
+            Assert.Equal(new List<long> { saved.Id }, (List<long>)seen["listed"]);
+            Assert.Contains("Banana", (string)seen["pick ticket"]);
+            var fresh = new PersistenceManager(true);
+            SOHeader done = Stored<SOHeader>(SOHeaderDataRow.IdEntityColumn, saved.Id);
+            Assert.True(done.OrderComplete);
+            ReceiptHeader receipt = Stored<ReceiptHeader>(ReceiptHeaderDataRow.OrigSoIdEntityColumn, saved.Id);
+            Assert.Equal(13.50m, receipt.Total);
+            Assert.Equal(5.00m, receipt.TenderAmount);
+            Assert.Equal(2, cReceiptDetail.getByHeader(fresh, receipt, QueryStrategy.Normal).Count());
+            Assert.Equal(9, Stored<InvStoreQuantity>(InvStoreQuantityDataRow.ItemNumEntityColumn, 101L).LocationOHQty);
+        }
+
+        [Fact]
+        public void AnEstimateTotalsItsItemsAndWorkAndIsConvertedIntoAServiceOrder()
+        {
+            PersistenceManager pm = StartSession();
+            var seen = new Dictionary<string, object>();
+
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xEstimateEdit>(form =>
+                {
+                    EstimateHeader estimate = Field<EstimateHeader>(form, "bHeader");
+                    estimate.CustomerCode = 11;
+                    estimate.CustomerLast_FirstName = "Quimby, Jane";
+                    form.AddItem(cInventory.getSingle(101L), 2);
+                    form.AddWork(cServiceItem.getAll().Single());
+                    Call(form, "ComputeTotal");
+                    seen["estimate"] = estimate;
+                    seen["totals"] = new[] { "textSubTotal", "textTax", "textTotal" }.Select(n => decimal.Parse(ModalDriver.Find<System.Windows.Forms.Control>(form, n).Text)).ToArray();
+                    ModalDriver.Click(form, "buttonToServiceOrder");
+                });
+                Assert.Equal(cEstimateEditReturn.ConvertToServiceOrder, xEstimateEdit.ShowForm(pm, null));
+                Assert.Empty(driver.Unexpected);
+            }
+            // The id is read after the save: a new estimate holds a temporary id until then.
+            seen["estimate"] = ((EstimateHeader)seen["estimate"]).Id;
+
+            // Items 2 x 10.00 = 20.00 and work 2 h x 30.00 = 60.00; only items are taxed (1.60).
+            Assert.Equal(new[] { 80.00m, 1.60m, 81.60m }, (decimal[])seen["totals"]);
+            EstimateHeader stored = Stored<EstimateHeader>(EstimateHeaderDataRow.IdEntityColumn, seen["estimate"]);
+            Assert.Equal(81.60m, stored.Total);
+            Assert.Equal((long)seen["estimate"], TerminalSettings.Default.EstimateToReceiptId);
+
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xServiceOrderEdit>(form =>
+                {
+                    ServiceHeader order = Field<ServiceHeader>(form, "bHeader");
+                    seen["lines"] = new[] { order.ServiceDetails.Count, order.ServiceWorks.Count };
+                    ModalDriver.Click(form, "mSaveButton");
+                });
+                Assert.Equal(cEstimateEditReturn.Saved, xServiceOrderEdit.ShowForm_FromEstimate(pm));
+                Assert.Empty(driver.Unexpected);
+            }
+
+            Assert.Equal(new[] { 1, 1 }, (int[])seen["lines"]);
+            ServiceHeader converted = Stored<ServiceHeader>(ServiceHeaderDataRow.EstimateHeaderIdEntityColumn, seen["estimate"]);
+            Assert.Equal((long?)11, converted.CustomerCode);
+            Assert.True(Stored<EstimateHeader>(EstimateHeaderDataRow.IdEntityColumn, seen["estimate"]).IsConverted);
+            Assert.Equal(2m, Stored<ServiceDetail>(ServiceDetailDataRow.ServiceHeaderIdEntityColumn, converted.Id).Quantity);
+        }
+    }
+}
