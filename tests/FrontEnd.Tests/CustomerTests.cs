@@ -18,27 +18,9 @@ namespace FrontEnd.Tests
     /// editor, found again in the lookup by phone and by name, then edited and saved.
     /// </summary>
     [Collection("Session")]
-    public class CustomerTests : IDisposable
+    public class CustomerTests : FreshDatabaseTest
     {
         const string AddCustomerRight = "FrontEnd - Customer - Add New Customer";
-        readonly string dir = Path.Combine(Path.GetTempPath(), "FrontEndCustomers_" + Guid.NewGuid().ToString("N"));
-        readonly string previousDir = Environment.CurrentDirectory;
-
-        public CustomerTests()
-        {
-            // The data source setting names a file relative to the working folder: a new folder gives a new database.
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = previousDir;
-            XtraMainForm2.mPersMgr = null;
-            SessionViewModel.Active.Employee = null;
-            SessionViewModel.Active.LoggedIn = false;
-            try { Directory.Delete(dir, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
-        }
 
         static PersistenceManager StartSession()
         {

@@ -18,17 +18,13 @@ namespace FrontEnd.Tests
     /// two stores, a workstation, a clerk and some items with their stock.
     /// </summary>
     [Collection("Session")]
-    public class InventoryJobTests : IDisposable
+    public class InventoryJobTests : FreshDatabaseTest
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "FrontEndInv_" + Guid.NewGuid().ToString("N"));
-        readonly string previousDir = Environment.CurrentDirectory;
         readonly PersistenceManager pm;
         readonly List<Entity> seeded = new List<Entity>();
 
         public InventoryJobTests()
         {
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
             pm = new PersistenceManager(true);
             Add<CompanyInfo>(c => { c.CompanyCode = 7; c.CompanyName = "Corner Shop"; c.Active = true; });
             Add<InvGroup>(g => { g.InvGroupId = 1; g.CompanyCode = 7; g.DisplayName = "Main Street"; });
@@ -51,22 +47,9 @@ namespace FrontEnd.Tests
             XtraMainForm2.mPersMgr = pm;
         }
 
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = previousDir;
-            XtraMainForm2.mPersMgr = null;
-            SessionViewModel.Active.Employee = null;
-            SessionViewModel.Active.LoggedIn = false;
-            try { Directory.Delete(dir, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
-        }
-
         T Add<T>(Action<T> set) where T : Entity
         {
-            T e = pm.CreateEntity<T>();
-            set(e);
-            e.AddToManager();
-            seeded.Add(e);
-            return e;
+            return Add(pm, seeded, set);
         }
 
         void Item(long itemNum, string sku, string description, long onHand, string location)

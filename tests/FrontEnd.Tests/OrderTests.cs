@@ -21,35 +21,14 @@ namespace FrontEnd.Tests
     /// clerk; the session is what a passed check and a login leave.
     /// </summary>
     [Collection("Session")]
-    public class OrderTests : IDisposable
+    public class OrderTests : FreshDatabaseTest
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-        readonly string dir = Path.Combine(Path.GetTempPath(), "FrontEndOrders_" + Guid.NewGuid().ToString("N"));
-        readonly string previousDir = Environment.CurrentDirectory;
         readonly List<Entity> seed = new List<Entity>();
-
-        public OrderTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = previousDir;
-            XtraMainForm2.mPersMgr = null;
-            SessionViewModel.Active.Employee = null;
-            SessionViewModel.Active.LoggedIn = false;
-            try { Directory.Delete(dir, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
-        }
 
         T Add<T>(PersistenceManager pm, Action<T> set) where T : Entity
         {
-            T e = pm.CreateEntity<T>();
-            set(e);
-            e.AddToManager();
-            seed.Add(e);
-            return e;
+            return Add(pm, seed, set);
         }
 
         PersistenceManager StartSession()

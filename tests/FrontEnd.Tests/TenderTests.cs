@@ -24,35 +24,14 @@ namespace FrontEnd.Tests
     /// tells it to approve.
     /// </summary>
     [Collection("Session")]
-    public class TenderTests : IDisposable
+    public class TenderTests : FreshDatabaseTest
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-        readonly string dir = Path.Combine(Path.GetTempPath(), "FrontEndTender_" + Guid.NewGuid().ToString("N"));
-        readonly string previousDir = Environment.CurrentDirectory;
         readonly List<Entity> seed = new List<Entity>();
-
-        public TenderTests()
-        {
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-        }
-
-        public void Dispose()
-        {
-            Environment.CurrentDirectory = previousDir;
-            XtraMainForm2.mPersMgr = null;
-            SessionViewModel.Active.Employee = null;
-            SessionViewModel.Active.LoggedIn = false;
-            try { Directory.Delete(dir, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
-        }
 
         T Add<T>(PersistenceManager pm, Action<T> set) where T : Entity
         {
-            T e = pm.CreateEntity<T>();
-            set(e);
-            e.AddToManager();
-            seed.Add(e);
-            return e;
+            return Add(pm, seed, set);
         }
 
         PersistenceManager StartSession(params string[] rights)
