@@ -5,6 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using FrontEnd.ViewModels;
 using IdeaBlade.Persistence;
+using Xunit;
+
+// Windows Forms under Mono is not safe to drive from several threads at once, and the tests share
+// the session statics: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FrontEnd.Tests
 {
