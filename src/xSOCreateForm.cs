@@ -168,6 +168,7 @@ namespace FrontEnd
         public xSOCreateForm(PersistenceManager passedin)
         {
             InitializeComponent();
+            mPersMgr = passedin;
             cDebug.log_SOCreateForm("So Initialization Time: " + cConvert.ToTimeDuration(DebugSettings.Default.PerformTimerStart, DateTime.Now));
             aCustId = 0;
             aCustSet = false;
@@ -181,6 +182,7 @@ namespace FrontEnd
         public xSOCreateForm(PersistenceManager passedin, EntityList<Barcodes> aBarcodes)
         {
             InitializeComponent();
+            mPersMgr = passedin;
             aCustId = 0;
             aCustSet = false;
             mBarcode = aBarcodes;
@@ -193,6 +195,7 @@ namespace FrontEnd
         public xSOCreateForm(PersistenceManager passedin, EntityList<Barcodes> aBarcodes, long CustId)
         {
             InitializeComponent();
+            mPersMgr = passedin;
             aCustId = CustId;
             aCustSet = true;
             mBarcode = aBarcodes;

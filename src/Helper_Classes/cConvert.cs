@@ -147,17 +147,18 @@ namespace FrontEnd.Helper_Classes
             return Math.Abs(ToDouble(value));
         }
 
-        /// <summary>Whole numbers are rounded half away from zero, e.g. 2.5 gives 3; out of range gives 0.</summary>
+        /// <summary>Drops the fraction (truncates toward zero), e.g. 2.9 gives 2 and -0.5 gives 0; out of range gives 0.
+        /// Callers round money to cents by adding or taking 0.005 before scaling by 100.</summary>
         public static int ToInt(object value)
         {
-            long v = ToInt64(value);
+            long v = ToInt64_Zero(value);
             return v > int.MaxValue || v < int.MinValue ? 0 : (int)v;
         }
 
         /// <summary>Like ToInt, but a missing value gives int.MaxValue, so it sorts after every real value.</summary>
         public static int ToInt_Max(object value)
         {
-            long? v = ToInt64OrNull(value, MidpointRounding.AwayFromZero, false);
+            long? v = ToInt64OrNull(value, MidpointRounding.AwayFromZero, true);
             return v == null || v > int.MaxValue || v < int.MinValue ? int.MaxValue : (int)v.Value;
         }
 

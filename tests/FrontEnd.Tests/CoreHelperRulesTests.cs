@@ -35,7 +35,6 @@ namespace FrontEnd.Tests
             Assert.Equal(-2.35m, cConvert.ToDecimal(-2.345m, 2));
             Assert.Equal(3L, cConvert.ToInt64(2.5m));
             Assert.Equal(-3L, cConvert.ToInt64(-2.5m));
-            Assert.Equal(2, cConvert.ToInt("1.5"));
             Assert.Equal((2.50m).ToString("F2", CultureInfo.CurrentCulture), cConvert.ToString(2.499m, 2));
         }
 

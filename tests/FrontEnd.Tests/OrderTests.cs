@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Security.Principal;
+using System.Windows.Forms;
+using FrontEnd.CustForms;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;
@@ -40,8 +42,8 @@ namespace FrontEnd.Tests
             Add<InvGroup>(pm, g => { g.InvGroupId = 1; g.CompanyCode = 7; g.DisplayName = "Main Street"; g.TaxGroupId = 1; });
             Add<CompanyLocation>(pm, w => { w.LocationId = "W1"; w.CompanyCode = 7; w.InvGroupId = 1; w.StoreNum = "Till 1"; });
             Employee clerk = Add<Employee>(pm, e => { e.EmployeeId = 5; e.UserName = "ann"; e.CompanyCode = 7; e.IsSysadmin = false; });
-            Add<Inventory>(pm, i => { i.ItemNum = 101; i.CompanyCode = 7; i.Sku = "A100"; i.Description = "Apple"; i.Price = 10.00m; i.IsTaxable = true; });
-            Add<Inventory>(pm, i => { i.ItemNum = 102; i.CompanyCode = 7; i.Sku = "B200"; i.Description = "Banana"; i.Price = 2.50m; i.IsTaxable = true; });
+            Add<Inventory>(pm, i => { i.ItemNum = 101; i.CompanyCode = 7; i.Sku = "A100"; i.Description = "Apple"; i.Price = 10.00m; i.IsTaxable = true; i.Inactive = false; });
+            Add<Inventory>(pm, i => { i.ItemNum = 102; i.CompanyCode = 7; i.Sku = "B200"; i.Description = "Banana"; i.Price = 2.50m; i.IsTaxable = true; i.Inactive = false; });
             foreach (long num in new[] { 101L, 102L })
                 Add<InvStoreQuantity>(pm, q => { q.Id = num; q.ItemNum = num; q.InvGroupId = 1; q.LocationId = "W1"; q.CompanyCode = 7; q.LocationOHQty = 10; q.Inactive = false; });
             Add<ServiceItem>(pm, s => { s.Id = 1; s.CompanyCode = 7; s.ServiceNum = "77"; s.Description = "Tune-up"; s.Price = 30m; s.TempHours = 2m; });
@@ -51,7 +53,7 @@ namespace FrontEnd.Tests
                 long id = i + 1;
                 Add<TenderType>(pm, t => { t.Id = id; t.TenderId = id; t.TenderType = tenders[id - 1]; t.Inactive = false; });
             }
-            Add<Customer>(pm, c => { c.CustomerCode = 11; c.CompanyCode = 7; c.FirstName = "Jane"; c.LastName = "Quimby"; c.Last_FirstName = "Quimby, Jane"; c.Phone = "555-0142"; });
+            Add<Customer>(pm, c => { c.CustomerCode = 11; c.CompanyCode = 7; c.FirstName = "Jane"; c.LastName = "Quimby"; c.Last_FirstName = "Quimby, Jane"; c.Phone = "555-0142"; c.Inactive = false; });
             Assert.True(pm.SaveChanges(seed).Ok);
 
             SessionViewModel session = SessionViewModel.Active;
@@ -60,7 +62,7 @@ namespace FrontEnd.Tests
             // The store validation of the start names the workstation in the session.
             session.LocationId = "W1";
             session.Employee = clerk;
-            session.EmployeePermissions = new ObservableCollection<string>();
+            session.EmployeePermissions = new ObservableCollection<string> { "FrontEnd - Customer - Add New Customer" };
             session.LoggedIn = true;
             pm.Login(new GenericPrincipal(new GenericIdentity("ann"), new[] { "Clerk" }));
             XtraMainForm2.mPersMgr = pm;
@@ -80,6 +82,19 @@ namespace FrontEnd.Tests
         static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
+        static void Press(Form form, Keys key)
+        {
+            Message msg = Message.Create(form.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            form.GetType().GetMethod("ProcessCmdKey", Private).Invoke(form, new object[] { msg, key });
+        }
+
+        static string Text(Form form, string name, string text = null)
+        {
+            Control c = ModalDriver.Find<Control>(form, name);
+            if (text != null) c.Text = text;
+            return c.Text;
         }
 
         static T Stored<T>(EntityColumn column, object value) where T : Entity
@@ -129,23 +144,37 @@ namespace FrontEnd.Tests
             PersistenceManager pm = StartSession();
             var seen = new Dictionary<string, object>();
 
-            // Created for the customer with an apple and a banana; a 5.00 cash deposit is taken on save.
+            // Create Sales Order: F4 finds the customer by name, Set Customer's Add New makes another,
+            // the item list adds an apple and a banana; a 5.00 cash deposit is taken on save.
             using (var driver = new ModalDriver())
             {
                 driver.Then<xSOCreateForm>(form =>
                 {
-                    foreach (long num in new[] { 101L, 102L })
-                    {
-                        form.GetType().GetField("mFoundItem", Private).SetValue(form, cInventory.getSingle(num));
-                        Call(form, "AddSoItem", num, 1L);
-                    }
-                    Call(form, "ComputeTotal");
-                    Call(form, "CheckAllowSave");
-                    SOHeader order = Field<SOHeader>(form, "bHeader");
-                    seen["order"] = order.Id;
-                    seen["totals"] = new[] { order.SubTotal ?? 0m, order.Tax ?? 0m, order.Total ?? 0m };
+                    Press(form, Keys.F4);
+                    seen["found"] = Text(form, "mCustomerName_TE");
+                    ModalDriver.Click(form, "mCustomerButton");
+                    ModalDriver.Click(form, "mItemListButton");
+                    ModalDriver.Click(form, "mItemListButton");
+                    var lines = (DevExpress.XtraGrid.Views.Grid.GridView)ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").MainView;
+                    seen["lines"] = Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellDisplayText(i, lines.Columns["FlashDescription"])).ToArray();
+                    seen["shown"] = new[] { "mCustomerName_TE", "mSubTotalTextEdit", "mTaxTextEdit", "mTotalTextEdit" }.Select(n => Text(form, n)).ToArray();
                     ModalDriver.Click(form, "mSaveButton");
                 })
+                .Then<xCustLookup>(find =>
+                {
+                    Text(find, "textSearch", "Quimby");
+                    ModalDriver.Click(find, "buttonSearch");
+                    ModalDriver.Click(find, "buttonSelect");
+                })
+                .Then<xCustLookup>(find => ModalDriver.Click(find, "buttonNew"))
+                .Then<xCustomerEdit>(edit =>
+                {
+                    Text(edit, "mFirstNameTextEdit", "Otto");
+                    Text(edit, "mLastNameTextEdit", "Brandt");
+                    ModalDriver.Click(edit, "mSaveButton");
+                })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Apple"); ModalDriver.Click(pick, "mAddButton"); })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Banana"); ModalDriver.Click(pick, "mAddButton"); })
                 .Then<xMessageBox>(ask => ModalDriver.Click(ask, "mOkButton"))
                 .Then<xSOMinDepositForm>(deposit =>
                 {
@@ -154,16 +183,19 @@ namespace FrontEnd.Tests
                     ModalDriver.Click(deposit, "buttonDone");
                 })
                 .Then<xSoPrintPrompt>(print => ModalDriver.Click(print, "buttonNone"));
-                xSOCreateForm.ShowForm(pm, new EntityList<Barcodes>(), 11);
+                xSOCreateForm.ShowForm(pm);
                 Assert.Empty(driver.Unexpected);
                 Assert.Equal(0, driver.Pending);
             }
 
-            // 10.00 + 2.50 = 12.50; 8% tax 1.00; total 13.50, of which 5.00 is paid.
-            Assert.Equal(new[] { 12.50m, 1.00m, 13.50m }, (decimal[])seen["totals"]);
-            SOHeader saved = Stored<SOHeader>(SOHeaderDataRow.IdEntityColumn, seen["order"]);
-            Assert.Equal((long?)11, saved.CustomerCode);
+            // 10.00 + 2.50 = 12.50; the store's 8% tax 1.00; total 13.50, of which 5.00 is paid.
+            Assert.Equal("Quimby, Jane", seen["found"]);
+            Assert.Equal(new[] { "Apple", "Banana" }, (string[])seen["lines"]);
+            Assert.Equal(new[] { "Brandt, Otto", "12.50", "1.00", "13.50" }, (string[])seen["shown"]);
+            Customer added = Stored<Customer>(CustomerDataRow.LastNameEntityColumn, "Brandt");
+            SOHeader saved = Stored<SOHeader>(SOHeaderDataRow.CustomerCodeEntityColumn, added.CustomerCode);
             Assert.False(saved.OrderComplete);
+            Assert.Equal(1.00m, saved.Tax);
             Assert.Equal(5.00m, saved.TotalDeposits);
             Assert.Equal(8.50m, saved.TotalDue);
 
@@ -180,6 +212,7 @@ namespace FrontEnd.Tests
                     })
                     .Then<xSOEdit>(edit =>
                     {
+                        seen["edit tax"] = Text(edit, "mTaxTextEdit");
                         Call(edit, "buttonPickTicket_Click", edit, EventArgs.Empty);
                         ModalDriver.Click(edit, "mCompleteButton");
                     })
@@ -193,6 +226,7 @@ namespace FrontEnd.Tests
 
             Assert.Equal(new List<long> { saved.Id }, (List<long>)seen["listed"]);
             Assert.Contains("Banana", (string)seen["pick ticket"]);
+            Assert.Equal(1.00m, decimal.Parse((string)seen["edit tax"]));
             var fresh = new PersistenceManager(true);
             SOHeader done = Stored<SOHeader>(SOHeaderDataRow.IdEntityColumn, saved.Id);
             Assert.True(done.OrderComplete);
@@ -204,54 +238,75 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
-        public void AnEstimateTotalsItsItemsAndWorkAndIsConvertedIntoAServiceOrder()
+        public void AnEstimateTotalsItsItemsAndWorkAndIsConvertedIntoAServiceOrderAndAnEmptyServiceOrderOwesNothing()
         {
             PersistenceManager pm = StartSession();
             var seen = new Dictionary<string, object>();
 
+            // Create Estimate: the customer from the lookup, an apple and a banana from the item list, the tune-up as work.
             using (var driver = new ModalDriver())
             {
                 driver.Then<xEstimateEdit>(form =>
                 {
-                    EstimateHeader estimate = Field<EstimateHeader>(form, "bHeader");
-                    estimate.CustomerCode = 11;
-                    estimate.CustomerLast_FirstName = "Quimby, Jane";
-                    form.AddItem(cInventory.getSingle(101L), 2);
-                    form.AddWork(cServiceItem.getAll().Single());
-                    Call(form, "ComputeTotal");
-                    seen["estimate"] = estimate;
-                    seen["totals"] = new[] { "textSubTotal", "textTax", "textTotal" }.Select(n => decimal.Parse(ModalDriver.Find<System.Windows.Forms.Control>(form, n).Text)).ToArray();
+                    ModalDriver.Click(form, "buttonCustomer");
+                    ModalDriver.Click(form, "buttonAddItem");
+                    ModalDriver.Click(form, "buttonAddItem");
+                    var service = ModalDriver.Find<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboService");
+                    service.EditValue = service.Properties.Items[0];
+                    ModalDriver.Click(form, "buttonAddWork");
+                    seen["estimate"] = Field<EstimateHeader>(form, "bHeader");
+                    seen["shown"] = new[] { "textCustomer", "textSubTotal", "textTax", "textTotal" }.Select(n => Text(form, n)).ToArray();
                     ModalDriver.Click(form, "buttonToServiceOrder");
-                });
+                })
+                .Then<xCustLookup>(find =>
+                {
+                    Text(find, "textSearch", "Quimby");
+                    ModalDriver.Click(find, "buttonSearch");
+                    ModalDriver.Click(find, "buttonSelect");
+                })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Apple"); ModalDriver.Click(pick, "mAddButton"); })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Banana"); ModalDriver.Click(pick, "mAddButton"); });
                 Assert.Equal(cEstimateEditReturn.ConvertToServiceOrder, xEstimateEdit.ShowForm(pm, null));
                 Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
             }
             // The id is read after the save: a new estimate holds a temporary id until then.
             seen["estimate"] = ((EstimateHeader)seen["estimate"]).Id;
 
-            // Items 2 x 10.00 = 20.00 and work 2 h x 30.00 = 60.00; only items are taxed (1.60).
-            Assert.Equal(new[] { 80.00m, 1.60m, 81.60m }, (decimal[])seen["totals"]);
+            // Items 10.00 + 2.50 = 12.50 and work 2 h x 30.00 = 60.00; only items are taxed, 8%: 1.00.
+            Assert.Equal(new[] { "Quimby, Jane", "72.50", "1.00", "73.50" }, (string[])seen["shown"]);
             EstimateHeader stored = Stored<EstimateHeader>(EstimateHeaderDataRow.IdEntityColumn, seen["estimate"]);
-            Assert.Equal(81.60m, stored.Total);
+            Assert.Equal(73.50m, stored.Total);
             Assert.Equal((long)seen["estimate"], TerminalSettings.Default.EstimateToReceiptId);
 
+            // The service order made from it, and a new empty one (Create Service Order).
             using (var driver = new ModalDriver())
             {
                 driver.Then<xServiceOrderEdit>(form =>
                 {
                     ServiceHeader order = Field<ServiceHeader>(form, "bHeader");
                     seen["lines"] = new[] { order.ServiceDetails.Count, order.ServiceWorks.Count };
+                    seen["converted"] = Text(form, "mTax_TE");
                     ModalDriver.Click(form, "mSaveButton");
+                })
+                .Then<xServiceOrderEdit>(form =>
+                {
+                    seen["empty"] = new[] { "mTax_TE", "mTotal_TE", "textTotalDue" }.Select(n => decimal.Parse(Text(form, n))).ToArray();
+                    ModalDriver.Click(form, "mCloseButton");
                 });
                 Assert.Equal(cEstimateEditReturn.Saved, xServiceOrderEdit.ShowForm_FromEstimate(pm));
+                xServiceOrderEdit.ShowForm(pm, null);
                 Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
             }
 
-            Assert.Equal(new[] { 1, 1 }, (int[])seen["lines"]);
+            Assert.Equal(new[] { 2, 1 }, (int[])seen["lines"]);
+            Assert.Equal(1.00m, decimal.Parse((string)seen["converted"]));
+            Assert.Equal(new[] { 0m, 0m, 0m }, (decimal[])seen["empty"]);
             ServiceHeader converted = Stored<ServiceHeader>(ServiceHeaderDataRow.EstimateHeaderIdEntityColumn, seen["estimate"]);
             Assert.Equal((long?)11, converted.CustomerCode);
+            Assert.Equal(new[] { 1.00m, 1.00m }, new[] { converted.TaxActual ?? 0, converted.TaxEstimate });
             Assert.True(Stored<EstimateHeader>(EstimateHeaderDataRow.IdEntityColumn, seen["estimate"]).IsConverted);
-            Assert.Equal(2m, Stored<ServiceDetail>(ServiceDetailDataRow.ServiceHeaderIdEntityColumn, converted.Id).Quantity);
         }
     }
 }
