@@ -15,7 +15,7 @@ namespace FrontEnd.Settings {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/")]
         public string ServiceUrl {
             get {
                 return ((string)(this["ServiceUrl"]));

@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Principal;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Settings;
 using FrontEnd.ViewModels;
+using GiftCardService;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
@@ -22,10 +18,10 @@ namespace FrontEnd.Tests
 {
     /// <summary>
     /// Gift cards at the sales screen behind the licence check, through the program's own gift
-    /// card web-service client: the service is a stand-in on this machine that declines unless
-    /// the test sets it to approve. A declined activation shows the service's message and adds
+    /// card web-service client: the service is the stand-in of stubs/GiftCardService, run in this
+    /// process, which declines unless the test sets it to approve. A declined activation shows the service's message and adds
     /// nothing; an approved one puts the card on the receipt and prints its chit; the card is then
-    /// topped up, spent, and its rows are stored with the receipt.
+    /// topped up, spent down to nothing, and its rows are stored with the receipt.
     /// </summary>
     [Collection("Session")]
     public class GiftCardTests : FreshDatabaseTest
@@ -35,7 +31,7 @@ namespace FrontEnd.Tests
         readonly string previousProcessor = EPSSettings.Default.GiftCard_Processor;
         readonly string previousUrl = ValutecSettings.Default.ServiceUrl;
         readonly string previousPrinter = TerminalSettings.Default.mReceiptPrinterName;
-        readonly ValutecStandIn service = new ValutecStandIn();
+        readonly CardHost service = new CardHost(0);
 
         public GiftCardTests()
         {
@@ -107,8 +103,8 @@ namespace FrontEnd.Tests
             for (int i = 0; i < 2; i++)
                 declined.Then<xMessageBox>(f => { shown.Add(ModalDriver.Find<Control>(f, "mMessageLabel").Text); ModalDriver.Click(f, "mOkButton"); });
             Assert.Null(Run(pm, GiftCardTrans.GiftActivate, header, declined));
-            Assert.Equal(new[] { "ActivateCard " + Card + " 25.00" }, service.Calls);
-            Assert.Contains(ValutecStandIn.Declined, shown);
+            Assert.Equal(new[] { "ActivateCard Gift " + Card + " 25.00" }, service.Calls);
+            Assert.Contains(CardHost.Declined, shown);
             Assert.Empty(pm.GetEntities<ReceiptDetail>(System.Data.DataRowState.Added));
 
             // Approved: the card is activated for 25.00, a line is made for it and its chit printed.
@@ -130,11 +126,22 @@ namespace FrontEnd.Tests
             Assert.Equal(cCompanyConstants.GcAddValue, toppedUp.ReceiptDetail.Barcode);
             Assert.Equal(35m, toppedUp.Balance);
 
-            // Spent: 20.00 paid with the card leaves 15.00 on it.
+            // Spent: 20.00 paid with the card leaves 15.00 on it; 30.00 more takes only those 15.00;
+            // the empty card is then refused with its balance.
             cValutecResponse sale = new cValutec().Sale_GiftCard(Card, "20.00");
             Assert.Equal(20m, sale.CardAmountUsed);
             Assert.Equal(15m, sale.Balance);
-            Assert.Equal(new[] { "ActivateCard", "ActivateCard", "AddValue", "Sale" }, service.Calls.Select(c => c.Split(' ')[0]));
+            cValutecResponse rest = new cValutec().Sale_GiftCard(Card, "30.00");
+            Assert.Equal(15m, rest.CardAmountUsed);
+            Assert.Equal(0m, rest.Balance);
+            shown.Clear();
+            using (var empty = new ModalDriver().Then<xMessageBox>(f => { shown.Add(ModalDriver.Find<Control>(f, "mMessageLabel").Text); ModalDriver.Click(f, "mOkButton"); }))
+            {
+                empty.Then<xMessageBox>(f => ModalDriver.Click(f, "mOkButton"));
+                Assert.Null(new cValutec().Sale_GiftCard(Card, "5.00"));
+            }
+            Assert.Equal(new[] { "Balance is 0.00" }, shown);
+            Assert.Equal(new[] { "ActivateCard", "ActivateCard", "AddValue", "Sale", "Sale", "Sale" }, service.Calls.Select(c => c.Split(' ')[0]));
 
             // The receipt is stored with its gift card lines and their gift card rows.
             var rows = new List<Entity> { header, activated.ReceiptDetail, toppedUp.ReceiptDetail };
@@ -145,81 +152,6 @@ namespace FrontEnd.Tests
             var stored = new PersistenceManager(true).GetEntities<ReceiptGiftCard>(new RdbQuery(typeof(ReceiptGiftCard)), QueryStrategy.Normal);
             Assert.Equal(new[] { "A1", "A2" }, stored.Select(r => r.AuthorizationCode).OrderBy(a => a));
             Assert.Equal(new[] { 25m, 35m }, stored.Select(r => r.Balance).OrderBy(b => b));
-        }
-
-        /// <summary>
-        /// The gift card service on this machine: answers the program's SOAP calls for the card
-        /// operations it is sent, keeps each card's balance, and declines every call until the test
-        /// sets Approve.
-        /// </summary>
-        sealed class ValutecStandIn : IDisposable
-        {
-            public const string Declined = "Card not accepted by the gift card service.";
-            readonly HttpListener listener = new HttpListener();
-            readonly Dictionary<string, decimal> balances = new Dictionary<string, decimal>();
-            int auth;
-            public readonly List<string> Calls = new List<string>();
-            public volatile bool Approve;
-            public readonly string Url;
-
-            public ValutecStandIn()
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                Url = "http://127.0.0.1:" + port + "/";
-                listener.Prefixes.Add(Url);
-                listener.Start();
-                new Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            static string Value(string pBody, string pName)
-            {
-                Match m = Regex.Match(pBody, "<" + pName + ">([^<]*)</" + pName + ">");
-                return m.Success ? m.Groups[1].Value : "";
-            }
-
-            void Serve()
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); }
-                    catch (Exception) { return; }
-                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                    string method = (context.Request.Headers["SOAPAction"] ?? "").Trim('"').Split('/').Last();
-                    string card = Value(body, "CardNumber"), amountText = Value(body, "Amount");
-                    decimal amount = amountText == "" ? 0m : decimal.Parse(amountText, CultureInfo.InvariantCulture);
-                    var result = new StringBuilder("<Authorized>" + (Approve ? "true" : "false") + "</Authorized>");
-                    lock (Calls) Calls.Add((method + " " + card + " " + amountText).Trim());
-                    if (!Approve) result.Append("<ErrorMsg>" + Declined + "</ErrorMsg>");
-                    else
-                    {
-                        decimal balance;
-                        balances.TryGetValue(card, out balance);
-                        if (method == "ActivateCard") balance = amount;
-                        else if (method == "AddValue") balance += amount;
-                        else if (method == "Sale") balance -= amount;
-                        balances[card] = balance;
-                        result.Append("<ErrorMsg></ErrorMsg><AuthorizationCode>A" + (++auth) + "</AuthorizationCode>")
-                            .Append("<Balance>" + balance.ToString("0.00", CultureInfo.InvariantCulture) + "</Balance>")
-                            .Append("<CardAmountUsed>" + amount.ToString("0.00", CultureInfo.InvariantCulture) + "</CardAmountUsed>");
-                    }
-                    string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
-                        + "<" + method + "Response xmlns=\"https://www.valutec.net/\"><" + method + "Result>" + result + "</" + method + "Result></"
-                        + method + "Response></soap:Body></soap:Envelope>";
-                    byte[] bytes = Encoding.UTF8.GetBytes(xml);
-                    context.Response.ContentType = "text/xml; charset=utf-8";
-                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    context.Response.Close();
-                }
-            }
-
-            public void Dispose()
-            {
-                listener.Close();
-            }
         }
     }
 }
