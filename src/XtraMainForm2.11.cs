@@ -897,8 +897,8 @@ namespace FrontEnd
             // would apply the logged-out session's empty permissions.
             ShowLogin();
             RetrievePermissionsSwitch();
-            ChangeButtonSettingsForPermissions();
             CheckSecuritySettings();
+            ChangeButtonSettingsForPermissions();
         }
         #endregion
     }

@@ -340,6 +340,9 @@ namespace FrontEnd
         private void ExitProgram()
         {
             mExiting = true;
+            // Closed during the start (here or by a failed check), the form is disposed before
+            // Application.Run shows it; under Mono only a maximized one still reaches for its handle.
+            if (!mStarted) WindowState = FormWindowState.Normal;
             if (!IsDisposed) Close();
         }
 
@@ -471,11 +474,18 @@ namespace FrontEnd
             }
         }
 
-        /// <summary>This workstation's record: the location the businfo names.</summary>
+        /// <summary>
+        /// This workstation's record: the location the businfo names. Its location and its store
+        /// become the session's and the terminal's, as the offline cache's record makes them in
+        /// ValidateDataServerInfo (a first start has no cache).
+        /// </summary>
         private void LoadStoreLocation()
         {
             QueryStrategy qs = cCompany.StrategyVar(mPersMgr);
             mStoreLocation.ReplaceRange(cPersistenceHelper.GetCompanyLocation(mPersMgr, SessionViewModel.Active.CurrentStoreNumber, qs));
+            if (mStoreLocation.Count == 0) return;
+            SessionViewModel.Active.LocationId = cString.Trim(mStoreLocation[0].LocationId);
+            if (!mStoreLocation[0].InvGroup.IsNullEntity) ConfirmStoreData(mStoreLocation[0].InvGroup);
         }
 
         #endregion

@@ -54,11 +54,15 @@ namespace FrontEnd
             vAddressId = server.Count > 0 ? server[0].AddressId : local.AddressId;
         }
 
-        /// <summary>The server's store record is the one in use: the terminal takes its id and name.</summary>
+        /// <summary>
+        /// The server's store record is the one in use: the terminal takes its id, name and tax
+        /// group (the sales orders and estimates tax by it).
+        /// </summary>
         private void ConfirmStoreData(InvGroup pServerStore)
         {
             TerminalSettings.Default.InvGroupId = pServerStore.InvGroupId;
             TerminalSettings.Default.CurrentStoreName = cString.Trim(pServerStore.DisplayName);
+            TerminalSettings.Default.mTaxGroupId = cConvert.ToInt64(pServerStore.TaxGroupId);
             SessionViewModel.Active.InvGroupId = pServerStore.InvGroupId;
             if (pServerStore.AddressId == null && vAddressId != null)
             {

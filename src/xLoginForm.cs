@@ -202,6 +202,8 @@ namespace FrontEnd
             var message = InputIsValid();
             if (!String.IsNullOrWhiteSpace(message))
             {
+                SplashScreen.xLoginWait.CloseForm();
+                mWaitPanel.Visible = false;
                 XtraMessageBox.Show(message);
                 return false;
             }

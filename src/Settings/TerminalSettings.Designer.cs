@@ -826,12 +826,15 @@ namespace FrontEnd {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public long mTaxGroupId {
             get {
                 return ((long)(this["mTaxGroupId"]));
+            }
+            set {
+                this["mTaxGroupId"] = value;
             }
         }
         

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace FrontEnd.Tests
@@ -57,7 +58,9 @@ namespace FrontEnd.Tests
             }
             else if (!stayOpen.Contains(top.GetType()) && !(top is XtraMainForm2))
             {
-                Unexpected.Add(top.GetType().Name + ": " + string.Join(" | ", top.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != "")));
+                // A message box draws its text itself: it is read from the box.
+                object text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top);
+                Unexpected.Add(top.GetType().Name + ": " + (text ?? string.Join(" | ", top.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != ""))));
                 top.Close();
             }
         }

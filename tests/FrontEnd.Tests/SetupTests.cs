@@ -128,6 +128,10 @@ namespace FrontEnd.Tests
                 TerminalSettings.Default["mReceiptPrinterName"] = "changed in memory only";
                 TerminalSettings.Default.Reload();
                 Assert.Equal("Front Counter", TerminalSettings.Default.mReceiptPrinterName);
+                // The program's own config leaves the user settings' defaults to the settings classes:
+                // under Mono a user setting listed there is not written to user.config, and is lost.
+                string config = new Uri(typeof(XtraMainForm2).Assembly.CodeBase).LocalPath + ".config";
+                Assert.Null(System.Xml.Linq.XDocument.Load(config).Root.Element("userSettings"));
             }
             finally
             {
