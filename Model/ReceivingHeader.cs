@@ -62,6 +62,7 @@ namespace Model
             aEntity.EmployeeId = pEmployeeId;
             aEntity.VendorCode = pVendorCode;
             aEntity.StationName = Environment.MachineName;
+            aEntity.StoreName = aEntity.CompanyLocation.InvGroup.DisplayName;
             aEntity.ReceiveDateTime = DateTime.Now;
             aEntity.ModifyDate = DateTime.Now;
             aEntity.TotalCost = 0;

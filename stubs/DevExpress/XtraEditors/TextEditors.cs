@@ -212,11 +212,8 @@ namespace DevExpress.XtraEditors
             dropDown.Items.Add(new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size });
             var dd = dropDown;
             dd.Closing += (s, e) => { if (!Properties.RaiseQueryCloseUp(this)) e.Cancel = true; };
-            dd.Closed += (s, e) =>
-            {
-                Properties.RaiseClosed(this, e.CloseReason == ToolStripDropDownCloseReason.ItemClicked ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
-                BeginInvoke((Action)dd.Dispose);
-            };
+            // Not disposed when closed: Mono's modal message loop may still reach for a closed drop-down.
+            dd.Closed += (s, e) => Properties.RaiseClosed(this, e.CloseReason == ToolStripDropDownCloseReason.ItemClicked ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
             dd.Show(this, new Point(0, Height));
             content.Focus();
         }
