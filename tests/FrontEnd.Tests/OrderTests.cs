@@ -151,7 +151,7 @@ namespace FrontEnd.Tests
                 driver.Then<xSOCreateForm>(form =>
                 {
                     Press(form, Keys.F4);
-                    seen["found"] = Text(form, "mCustomerName_TE");
+                    Assert.Equal("Quimby, Jane", Text(form, "mCustomerName_TE"));
                     ModalDriver.Click(form, "mCustomerButton");
                     ModalDriver.Click(form, "mItemListButton");
                     ModalDriver.Click(form, "mItemListButton");
@@ -189,7 +189,6 @@ namespace FrontEnd.Tests
             }
 
             // 10.00 + 2.50 = 12.50; the store's 8% tax 1.00; total 13.50, of which 5.00 is paid.
-            Assert.Equal("Quimby, Jane", seen["found"]);
             Assert.Equal(new[] { "Apple", "Banana" }, (string[])seen["lines"]);
             Assert.Equal(new[] { "Brandt, Otto", "12.50", "1.00", "13.50" }, (string[])seen["shown"]);
             Customer added = Stored<Customer>(CustomerDataRow.LastNameEntityColumn, "Brandt");
