@@ -95,7 +95,8 @@ namespace DevExpress.XtraGrid
             {
                 if (row == null || row is DBNull) return null;
                 var dataRow = row is DataRowView v ? v.Row : row as DataRow;
-                var prop = dataRow == null ? TypeDescriptor.GetProperties(row).Find(parts[i], true) : null;
+                // A data row's own column first, else a property (such as an entity's related entity).
+                var prop = dataRow == null || !dataRow.Table.Columns.Contains(parts[i]) ? TypeDescriptor.GetProperties(dataRow ?? row).Find(parts[i], true) : null;
                 if (dataRow != null && dataRow.Table.Columns.Contains(parts[i])) row = dataRow[parts[i]];
                 else if (prop != null) row = prop.GetValue(row);
                 // An unknown leading part (such as a table name before a column) is passed over; an unknown field is null.

@@ -530,7 +530,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var column = ColumnAt(e.ColumnIndex);
                 if (e.RowIndex < 0 || column == null || e.RowIndex == g.NewRowIndex && g.AllowUserToAddRows) return;
                 int h = Handle(e.RowIndex);
-                object value = column.UnboundType != UnboundColumnType.Bound ? GetRowCellValue(h, column) : e.Value;
+                // A dotted path through a related entity is no property of the row, so the inner grid leaves it empty.
+                object value = column.UnboundType != UnboundColumnType.Bound || column.FieldName.Contains(".") ? GetRowCellValue(h, column) : e.Value;
                 if (!(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
                 {
                     e.Value = column.GetDisplayText(value, CustomEdit(h, column));
