@@ -151,6 +151,8 @@ namespace Model
         public virtual string VendorCode { get { return GetColumnValue<string>(VendorCodeEntityColumn); } set { SetColumnValue(VendorCodeEntityColumn, value); } }
         public virtual string VendorCompany { get { return GetColumnValue<string>(VendorCompanyEntityColumn); } set { SetColumnValue(VendorCompanyEntityColumn, value); } }
         public virtual string VendorItemNum { get { return GetColumnValue<string>(VendorItemNumEntityColumn); } set { SetColumnValue(VendorItemNumEntityColumn, value); } }
+        public Categories Categories { get { return GetParent<Categories>(EntityRelations.Categories_Inventory); } }
+        public Departments Departments { get { return GetParent<Departments>(EntityRelations.Departments_Inventory); } }
     }
 
     public partial class Inventory : InventoryDataRow
