@@ -235,6 +235,23 @@ namespace FrontEnd.Tests
             Assert.Equal(81.60m, stored.Total);
             Assert.Equal((long)seen["estimate"], TerminalSettings.Default.EstimateToReceiptId);
 
+            // Review Estimates shows it, and Edit Estimate opens it.
+            using (var form = new XtraMainForm2())
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xEstimateList>(list =>
+                {
+                    seen["listed"] = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(list, "gridControl1")).Select(r => r[2] + " " + r[5]).ToArray();
+                    ModalDriver.Click(list, "mEditButton");
+                    ModalDriver.Click(list, "mCloseButton");
+                });
+                driver.Then<xEstimateEdit>(edit => { seen["opened"] = Field<EstimateHeader>(edit, "bHeader").Id; ModalDriver.Click(edit, "buttonCancel"); });
+                typeof(XtraMainForm2).GetMethod("mEstimateListNav_LinkClicked", Private).Invoke(form, new object[] { form, null });
+                Assert.Empty(driver.Unexpected);
+            }
+            Assert.Equal(new[] { "Quimby, Jane 81.6" }, (string[])seen["listed"]);
+            Assert.Equal(seen["estimate"], seen["opened"]);
+
             using (var driver = new ModalDriver())
             {
                 driver.Then<xServiceOrderEdit>(form =>

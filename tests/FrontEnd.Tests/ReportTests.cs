@@ -253,6 +253,20 @@ namespace FrontEnd.Tests
 
             Assert.Equal(new long[] { 3 }, cInvStock.StockList(pm, 1, true, new ArrayList { "NOV" }).Select(q => q.ItemNum));
             Assert.Equal(new long[] { 1, 3 }, cInvStock.StockList(pm, 1, false, null).Select(q => q.ItemNum));
+            // From the Reports page, by department: each item's line names it and its SKU, under its department.
+            SalesSettings.Default.CurrentInvGroup = 1;
+            using (XtraMainForm2 form = new XtraMainForm2())
+            {
+                string printed = ClickReport(OpenReportsPage(form), "reportInvStockButton", new ModalDriver().Then<xFilterCateg>(filter =>
+                {
+                    ModalDriver.Find<DevExpress.XtraEditors.ComboBoxEdit>(filter, "mOptionCombo").EditValue = "Department";
+                    ModalDriver.Click(filter, "mAllButton");
+                    ModalDriver.Click(filter, "mUseFiltersButton");
+                }));
+                Assert.Contains("Cap", PrintedLine(printed, "SKU1"));
+                Assert.Contains("Novel", PrintedLine(printed, "SKU3"));
+                Assert.True(printed.IndexOf("Apparel") < printed.IndexOf("SKU1") && printed.IndexOf("SKU1") < printed.IndexOf("Books") && printed.IndexOf("Books") < printed.IndexOf("SKU3"));
+            }
             cInvSn sn = Assert.Single(cInvSnReport.AvailableSns(pm, 1));
             Assert.Equal("A100", sn.SN);
             Assert.Equal("Books", sn.DepartmentName);

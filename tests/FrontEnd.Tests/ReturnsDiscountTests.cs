@@ -213,10 +213,8 @@ namespace FrontEnd.Tests
                 });
                 driver.Then<xSaleCouponList>(l =>
                 {
-                    // The clerk picks the coupon's row.
-                    var rows = (BindingSource)typeof(xSaleCouponList).GetField("mSaleCouponBS", Private).GetValue(l);
-                    rows.ResetBindings(false);
-                    rows.Position = 0;
+                    // The list shows the coupon, its row first; the clerk selects it.
+                    seen["coupons shown"] = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(l, "mSaleCouponGrid")).Select(r => r[0]).Distinct().ToArray();
                     ModalDriver.Click(l, "mSelectButton");
                 });
                 driver.Then<xSalesOptionForm2>(f => Tile(f, "tileTaxExempt"));
@@ -245,6 +243,7 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { 12.50m, 1.25m, 1.00m, 12.25m }, (decimal[])seen["discounted"]);
             // 20% off the apple: 8.00; the receipt discount stays as it was given.
             Assert.Equal(new[] { 8.00m, 20m, 8.00m }, (decimal[])seen["coupon line"]);
+            Assert.Equal(new[] { "Apples 20% off" }, (string[])seen["coupons shown"]);
             Assert.Equal((long?)1, seen["coupon id"]);
             Assert.Equal(new[] { 10.50m, 1.25m, 0.84m, 10.09m }, (decimal[])seen["with coupon"]);
             Assert.Equal(new[] { 10.50m, 1.25m, 0m, 9.25m }, (decimal[])seen["exempt"]);

@@ -93,6 +93,20 @@ namespace FrontEnd.Tests
             return (GridView)ModalDriver.Find<GridControl>(screen, "mReceiptItemsGVC").MainView;
         }
 
+        static string[] Shown(Form screen)
+        {
+            return Shown(ModalDriver.Find<GridControl>(screen, "mReceiptItemsGVC")).Select(r => r[0] + " " + r[3]).ToArray();
+        }
+
+        /// <summary>
+        /// What a grid shows: the text of each cell of each row on the screen.
+        /// </summary>
+        internal static string[][] Shown(GridControl grid)
+        {
+            return grid.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray()).ToArray();
+        }
+
         static ReceiptHeader Receipt(Form screen)
         {
             return (ReceiptHeader)typeof(xSalesScreenV2).GetField("bHeader", Private).GetValue(screen);
@@ -118,9 +132,10 @@ namespace FrontEnd.Tests
                     // Two items by scan, one from the item list.
                     Scan(screen, "A100");
                     Scan(screen, "B200");
+                    seen["scanned"] = Shown(screen);
                     ModalDriver.Click(screen, "mItemListButton");
                     WaitForScreen(screen);
-                    seen["lines after adding"] = Lines(screen).RowCount;
+                    seen["lines after adding"] = Shown(screen);
 
                     // Three apples, then the banana taken off.
                     GridView lines = Lines(screen);
@@ -136,19 +151,20 @@ namespace FrontEnd.Tests
                     ReceiptHeader sale = Receipt(screen);
                     seen["sale"] = sale;
                     seen["customer"] = sale.CustomerCode;
-                    seen["items"] = Lines(screen).RowCount;
+                    seen["items"] = Shown(screen);
                     seen["totals"] = Totals(screen);
                     seen["header"] = new[] { sale.SubTotal ?? 0m, sale.Tax, sale.Total };
 
                     // Held: the screen moves on to a new receipt; recalled: the sale is back.
                     ModalDriver.Click(screen, "mHoldRecallSaleButton");
                     seen["after hold"] = Receipt(screen).ReceiptNum;
+                    seen["shown after hold"] = Shown(screen);
                     seen["held"] = cReceiptHeader.isType_Held(sale);
                     ModalDriver.Click(screen, "mHoldRecallSaleButton");
                     WaitForScreen(screen);
                     ReceiptHeader recalled = Receipt(screen);
                     seen["recalled"] = recalled;
-                    seen["recalled items"] = Lines(screen).RowCount;
+                    seen["recalled items"] = Shown(screen);
                     seen["recalled totals"] = Totals(screen);
 
                     ModalDriver.Click(screen, "mCloseButton");
@@ -177,8 +193,10 @@ namespace FrontEnd.Tests
             }
 
             Assert.Equal(cSalesScreenResult.Close, xSalesScreenV2.eResult);
-            Assert.Equal(3, seen["lines after adding"]);
-            Assert.Equal(2, seen["items"]);
+            // The grid shows each line as it is rung up, and not the banana once it is taken off.
+            Assert.Equal(new[] { "A100 1", "B200 1" }, (string[])seen["scanned"]);
+            Assert.Equal(new[] { "A100 1", "B200 1", "C300 1" }, (string[])seen["lines after adding"]);
+            Assert.Equal(new[] { "A100 3", "C300 1" }, (string[])seen["items"]);
             Assert.Equal((long?)11, seen["customer"]);
             // 3 x 10.00 + 4.00 = 34.00; 8% tax 2.72; total 36.72.
             Assert.Equal(new[] { 34.00m, 2.72m, 36.72m }, (decimal[])seen["header"]);
@@ -195,9 +213,10 @@ namespace FrontEnd.Tests
             // Hold started a new receipt; the held one was saved and came back with its lines.
             Assert.NotEqual(sale.ReceiptNum, (long)seen["after hold"]);
             Assert.True((bool)seen["held"]);
+            Assert.Empty((string[])seen["shown after hold"]);
             ReceiptHeader recalled = (ReceiptHeader)seen["recalled"];
             Assert.Equal(sale.ReceiptNum, recalled.ReceiptNum);
-            Assert.Equal(2, seen["recalled items"]);
+            Assert.Equal(new[] { "A100 3", "C300 1" }, (string[])seen["recalled items"]);
             Assert.Equal(new[] { 34.00m, 2.72m, 36.72m }, (decimal[])seen["recalled totals"]);
 
             // In the database the receipt carries both lines and was held once.

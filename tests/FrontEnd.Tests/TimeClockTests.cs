@@ -90,6 +90,29 @@ namespace FrontEnd.Tests
             Assert.Equal(7.25m, row.Hours);
             Assert.Equal(87m, row.Wages);
 
+            // In Active Staff the manager adds the clerk's evening hour that day; the list shows both shifts.
+            string[][] shown = null;
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xTimeClockList>(list =>
+                {
+                    ModalDriver.Click(list, "mAddButton");
+                    shown = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(list, "mGridControl"));
+                    ModalDriver.Click(list, "mCloseButton");
+                });
+                driver.Then<xTimeClockAddEntry>(form =>
+                {
+                    Field<DateEdit>(form, "mCheckInDateDTP").DateTime = day;
+                    Field<TimeEdit>(form, "timeCheckIn").Time = day.AddHours(17);
+                    Field<DateEdit>(form, "mCheckOutDateDTP").DateTime = day;
+                    Field<TimeEdit>(form, "timeCheckOut").Time = day.AddHours(18);
+                    ModalDriver.Click(form, "mSaveButton");
+                });
+                xTimeClockList.ShowForm(pm);
+                Assert.Empty(driver.Unexpected);
+            }
+            Assert.Equal(new[] { "ann 7.25", "ann 1" }, shown.Select(r => r[0] + " " + r[4]));
+
             XtraTimeClockReport report = new XtraTimeClockReport();
             report.SetDataSourceAndBindings(new List<cTimeClockData> { row }, "Time Clock Report", day, day,
                 new List<string> { "Co", "Addr", "City", "Phone", "Wkst" }, true);
