@@ -138,7 +138,8 @@ namespace Model
     public partial class ReceiptHeader : ReceiptHeaderDataRow
     {
         protected internal ReceiptHeader(DataRowBuilder rb) : base(rb) { }
-        // A new, empty sale receipt of a location, numbered by the caller.
+        // A new, empty sale receipt of a location, numbered by the caller: its full number is
+        // "location-number", and it names its cashier (the employee), store and till (the location).
         public static ReceiptHeader Create(PersistenceManager pManager, string pLocationId, long pReceiptNum, long pCompanyCode, long pEmployeeId)
         {
             ReceiptHeader aEntity = pManager.CreateEntity<ReceiptHeader>();
@@ -161,6 +162,10 @@ namespace Model
             aEntity.HasBeenHeld = false;
             aEntity.Archived = false;
             aEntity.AddToManager();
+            aEntity.ReceiptNumFull = pLocationId + "-" + pReceiptNum;
+            aEntity.CashierUserName = aEntity.Employee.UserName?.Trim();
+            aEntity.StoreName = aEntity.CompanyLocation.InvGroup.DisplayName?.Trim();
+            aEntity.WkstName = aEntity.CompanyLocation.StoreNum?.Trim();
             return aEntity;
         }
     }

@@ -70,16 +70,7 @@ namespace FrontEnd
         /// <summary>Enter in the receipt discount box discounts every line by the percent typed.</summary>
         private void mRecDiscTB_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)Keys.Return) return;
-            e.Handled = true;
-            decimal aPerc;
-            if (!decimal.TryParse(mRecDiscTB.Text.Trim().TrimEnd('%'), out aPerc))
-            {
-                xMessageBox.Show("Enter the discount as a percent.");
-                return;
-            }
-            cReceiptHeader.ApplyReceiptDiscount(mPersMgr, bHeader, mReceiptDetail, aPerc);
-            ((ISalesOptionsScreen)this).Recompute();
+            cSalesOptions.GlobalDiscountKey(this, mRecDiscTB, e);
         }
 
         #region Coupons

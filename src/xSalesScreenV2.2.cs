@@ -293,6 +293,7 @@ namespace FrontEnd
                         // A window is always created with zero change, even when it is not shown,
                         // so later code can stop its timer and close it without a null check.
                         xChangeDue xcd = new xChangeDue(0M);
+                        xcd.SalesScreenTrigger += FinishSavedReceipt;
                         if (mCash)
                         {
                             if (SalesSettings.Default.ChangeDue < 0M)
@@ -414,9 +415,9 @@ namespace FrontEnd
 
                         XtraMainForm2.UpdateAsyncOffsetTimes(DateTime.Now.Subtract(start));
 
-                        // Only the alternate path below resets the screen for a new receipt. In
+                        // The alternate path below resets the screen for a new receipt at once. In
                         // the default path, finalizingReceiptSaved is set and the change-due
-                        // window stays up.
+                        // window stays up; FinishSavedReceipt starts the new receipt once it closes.
                         if (!cTestSettings.SalesScreenAltProc)
                         {
                             start = DateTime.Now;

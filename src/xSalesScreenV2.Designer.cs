@@ -1223,6 +1223,7 @@ namespace FrontEnd
             this.mRecDiscTB.Size = new System.Drawing.Size(100, 22);
             this.mRecDiscTB.TabIndex = 11;
             this.mRecDiscTB.Click += new System.EventHandler(this.xSalesScreen_Click);
+            this.mRecDiscTB.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.mRecDiscTB_KeyPress);
             // 
             // labelControl2
             // 

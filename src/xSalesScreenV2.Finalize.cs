@@ -1,4 +1,5 @@
 using FrontEnd.Helper_Classes;
+using FrontEnd.Settings;
 
 namespace FrontEnd
 {
@@ -30,6 +31,29 @@ namespace FrontEnd
                 return;
             CreateNewReceipt();
             IsItemListVisible();
+            UserControls.cPoleDisplaySwitch.Clear_Full();
+            UserControls.cPoleDisplaySwitch.Show_Greeting();
+        }
+
+        /// <summary>
+        /// The rest of a paid sale's finish on the default path: once the receipt is saved and the
+        /// change window is closed (or none was shown), a new receipt begins and the controls come
+        /// back. Called when the change window closes and on each timer tick; it finishes once.
+        /// </summary>
+        private void FinishSavedReceipt()
+        {
+            if (!TempSettings.Default.finalizingReceiptSaved || !TempSettings.Default.xChangeDueClosed) return;
+            TempSettings.Default.finalizingReceiptSaved = false;
+            colReturnTypeColumn.Visible = false;
+            colIsGiftItem.Visible = false;
+            cSaveWait.Close(mStart6);
+            cPersistenceHelper.BeginCheckpoint(mPersMgr);
+            TempSettings.Default.isReturnReceipt = false;
+            CreateNewReceipt();
+            if (TerminalSettings.Default.LogoutAfterEachSale) CloseForm();
+            IsItemListVisible();
+            mReturnReceiptLabel.Visible = false;
+            panelReturnReceipt.Visible = false;
             UserControls.cPoleDisplaySwitch.Clear_Full();
             UserControls.cPoleDisplaySwitch.Show_Greeting();
         }

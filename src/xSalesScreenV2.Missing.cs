@@ -477,12 +477,14 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// The hold/recall button says what F8 will do now.
+        /// The hold/recall button says what F8 will do now; Create Return (F2) follows whether
+        /// the receipt is a blank sale.
         /// </summary>
         private void CheckHoldRecallStatus()
         {
             mHoldRecallSaleButton.Text = cSalesScreenHelper.HoldRecallCaption(mReceiptDetail == null ? 0 : mReceiptDetail.Count);
             CheckHoldRecallEnable();
+            CheckReturnButtonEnabled();
         }
 
         private void CheckHoldRecallEnable()
@@ -509,11 +511,12 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// Returns are started from a blank sale only.
+        /// Returns are started from a blank sale only (CheckBlankReceipt is true when the receipt
+        /// has lines).
         /// </summary>
         private void CheckReturnButtonEnabled()
         {
-            mSalesOrderButton.Enabled = cReceiptHeader.isType_Sale(bHeader) && CheckBlankReceipt();
+            mSalesOrderButton.Enabled = cReceiptHeader.isType_Sale(bHeader) && !CheckBlankReceipt();
         }
 
         /// <summary>
@@ -583,12 +586,14 @@ namespace FrontEnd
         #region Timer and auto-logoff
 
         /// <summary>
-        /// Each tick: the clock, the wait panel let go, another form's activity, a request to
-        /// close from elsewhere, and the idle count that logs off a blank receipt.
+        /// Each tick: a saved sale finished, the clock, the wait panel let go, another form's
+        /// activity, a request to close from elsewhere, and the idle count that logs off a blank
+        /// receipt (CheckBlankReceipt is true when the receipt has lines).
         /// </summary>
         private void mTimer_Tick(object sender, EventArgs e)
         {
-            cSalesScreenIdle.Tick(mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, CheckBlankReceipt, CloseForm);
+            FinishSavedReceipt();
+            cSalesScreenIdle.Tick(mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, () => !CheckBlankReceipt(), CloseForm);
             autoLogoffTestLabel.Text = autoLogoffTimer.ToString();
         }
 

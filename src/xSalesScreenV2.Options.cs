@@ -53,6 +53,7 @@ namespace FrontEnd
                 colReturnTypeColumn.Visible = true;
                 ((ISalesOptionsScreen)this).ShowReceiptType();
                 ((ISalesOptionsScreen)this).Recompute();
+                CheckHoldRecallStatus();
             }
             mReceiptItemsGV.Focus();
             AutoLogoffStart();
@@ -71,6 +72,12 @@ namespace FrontEnd
             else cSaleCouponRules.ApplyItems(aCoupon, mReceiptDetail);
             cSaleCouponRules.CheckApplied(aCoupon, bHeader, mReceiptDetail);
             ((ISalesOptionsScreen)this).Recompute();
+        }
+
+        /// <summary>Enter in the receipt discount box discounts every line by the percent typed.</summary>
+        private void mRecDiscTB_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            cSalesOptions.GlobalDiscountKey(this, mRecDiscTB, e);
         }
 
         private void PromptForReferalType()

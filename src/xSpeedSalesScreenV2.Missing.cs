@@ -96,7 +96,8 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// The page's items as tiles in row and column order; a tile rings up its item.
+        /// The page's items as tiles in row and column order; a tile rings up its item behind the
+        /// wait panel, which the timer lets go afterwards as on the other add paths.
         /// </summary>
         private void ShowSpeedPage(SpeedPage pPage)
         {
@@ -106,7 +107,7 @@ namespace FrontEnd
                 Inventory aItem = cInventory.getSingle(aPageItem.ItemNum);
                 if (cInventory.isNullEntity(aItem)) continue;
                 TileItem aTile = new TileItem { Name = "item" + aPageItem.Id, Tag = aPageItem, Text = aItem.Description };
-                aTile.ItemClick += (s, e) => { AutoLogoffReset(); AddReceiptItem((SpeedPageItem)e.Item.Tag); };
+                aTile.ItemClick += (s, e) => { AutoLogoffReset(); AddReceiptItem((SpeedPageItem)e.Item.Tag); closeSalesScreenWait = true; };
                 tileGroup2.Items.Add(aTile);
             }
         }

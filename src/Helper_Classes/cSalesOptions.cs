@@ -290,6 +290,19 @@ namespace FrontEnd.Helper_Classes {
             pHeader.ReferalName = aResult.ReferalType.ReferalName;
         }
 
+        /// <summary>Enter in a screen's receipt discount box (Global Disc %) discounts every line by the percent typed.</summary>
+        public static void GlobalDiscountKey(ISalesOptionsScreen pScreen, Control pBox, KeyPressEventArgs e) {
+            if (e.KeyChar != (char)Keys.Return) return;
+            e.Handled = true;
+            decimal aPerc;
+            if (!decimal.TryParse(pBox.Text.Trim().TrimEnd('%'), out aPerc)) {
+                xMessageBox.Show("Enter the discount as a percent.");
+                return;
+            }
+            cReceiptHeader.ApplyReceiptDiscount(pScreen.PersMgr, pScreen.Receipt, pScreen.Lines, aPerc);
+            pScreen.Recompute();
+        }
+
         /// <summary>Anything but a plain sale shows its kind (return, defective …) over the receipt.</summary>
         public static void ShowReceiptType(ReceiptHeader pHeader, Control pLabel, Control pPanel) {
             pLabel.Text = cReceiptHeader.GetReceiptTitleLabel(pHeader);

@@ -383,7 +383,9 @@ namespace FrontEnd.Helper_Classes
 
         /// <summary>
         /// A grid edit of quantity, price or discount: a price below the item's minimum goes back
-        /// to the original, a discount sets the price from the original; the line is recomputed.
+        /// to the original; a discount (0 to 100%, as the receipt discount checks it; one outside
+        /// is refused with its message and dropped) sets the price from the original, 0 restoring
+        /// it; the line is recomputed.
         /// </summary>
         public static void ApplyLineEdit(ReceiptDetail pLine, string pField)
         {
@@ -392,7 +394,12 @@ namespace FrontEnd.Helper_Classes
                 xMessageBox.Show("Price can not be below the item's minimum price of " + pLine.MinPrice.ToString("0.00") + ".");
                 cReceiptDetail.Set_Price(pLine, pLine.OrigPrice);
             }
-            if (pField == "DiscPerc" && cConvert.ToDecimal(pLine.DiscPerc) != 0)
+            if (pField == "DiscPerc" && (cConvert.ToDecimal(pLine.DiscPerc) < 0 || cConvert.ToDecimal(pLine.DiscPerc) > 100))
+            {
+                xMessageBox.Show(cConvert.ToDecimal(pLine.DiscPerc) < 0 ? "Discount cannot be negative." : "Discount cannot be greater than 100%");
+                cReceiptDetail.Set_DiscPerc(pLine, 0);
+            }
+            if (pField == "DiscPerc")
                 cReceiptDetail.Set_Price(pLine, decimal.Round(cConvert.ToDecimal(pLine.OrigPrice) * (100 - cConvert.ToDecimal(pLine.DiscPerc)) / 100, 2));
             cReceiptDetail.ComputeExtPrice(pLine);
             cPoleDisplaySwitch.Show_DescAndPrice2(pLine);
