@@ -123,7 +123,8 @@ namespace Model
         public virtual decimal ReturnQty { get { return GetColumnValue<decimal>(ReturnQtyEntityColumn); } set { SetColumnValue(ReturnQtyEntityColumn, value); } }
         public virtual long? ReturnSoDetailId { get { return GetColumnValue<long?>(ReturnSoDetailIdEntityColumn); } set { SetColumnValue(ReturnSoDetailIdEntityColumn, value); } }
         public virtual string ReturnType { get { return GetColumnValue<string>(ReturnTypeEntityColumn); } set { SetColumnValue(ReturnTypeEntityColumn, value); } }
-        public virtual long? ReturnTypeInt64 { get { return GetColumnValue<long?>(ReturnTypeInt64EntityColumn); } set { SetColumnValue(ReturnTypeInt64EntityColumn, value); } }
+        // The return type picked for a returned line (the grid's lookup) is kept in ReturnType, the id as text.
+        public virtual long? ReturnTypeInt64 { get { long aId; return long.TryParse(ReturnType, out aId) ? aId : (long?)null; } set { ReturnType = value == null ? "" : value.ToString(); } }
         public virtual long? SaleCouponHeaderId { get { return GetColumnValue<long?>(SaleCouponHeaderIdEntityColumn); } set { SetColumnValue(SaleCouponHeaderIdEntityColumn, value); } }
         public virtual string SaleCouponName { get { return GetColumnValue<string>(SaleCouponNameEntityColumn); } set { SetColumnValue(SaleCouponNameEntityColumn, value); } }
         public virtual DateTime SaleDate { get { return GetColumnValue<DateTime>(SaleDateEntityColumn); } set { SetColumnValue(SaleDateEntityColumn, value); } }

@@ -510,7 +510,7 @@ namespace FrontEnd
 
         private void mTimer_Tick(object sender, EventArgs e)
         {
-            cSalesScreenIdle.Tick(mTimeLabel, panelWait, ref _closeSalesScreenWait, _lockSalesScreenWait, ref autoLogoffTimer, CheckBlankReceipt, Close);
+            cSalesScreenIdle.Tick(mTimer, mTimeLabel, panelWait, ref _closeSalesScreenWait, _lockSalesScreenWait, ref autoLogoffTimer, CheckBlankReceipt, Close);
         }
 
         private void AutoLogoffStart() { cSalesScreenIdle.Start(ref autoLogoffTimer); }

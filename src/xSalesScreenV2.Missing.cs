@@ -593,7 +593,7 @@ namespace FrontEnd
         private void mTimer_Tick(object sender, EventArgs e)
         {
             FinishSavedReceipt();
-            cSalesScreenIdle.Tick(mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, () => !CheckBlankReceipt(), CloseForm);
+            cSalesScreenIdle.Tick(mTimer, mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, () => !CheckBlankReceipt(), CloseForm);
             autoLogoffTestLabel.Text = autoLogoffTimer.ToString();
         }
 

@@ -326,10 +326,12 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// After a finished sale: the next number is remembered and a fresh receipt started.
+        /// After a finished sale: the next number is remembered and a fresh receipt started, its
+        /// idle wait counted from now (the count ran on through the tender and change windows).
         /// </summary>
         private void CompleteAndStartNewReceipt()
         {
+            AutoLogoffReset();
             UpdateWkstNextReceiptNum();
             CreateNewReceipt();
             ComputeTotal_Check();
@@ -558,7 +560,7 @@ namespace FrontEnd
         /// </summary>
         private void mTimer_Tick(object sender, EventArgs e)
         {
-            cSalesScreenIdle.Tick(mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, CheckBlankReceipt, CloseForm);
+            cSalesScreenIdle.Tick(mTimer, mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, CheckBlankReceipt, CloseForm);
         }
 
         private void AutoLogoffStart()

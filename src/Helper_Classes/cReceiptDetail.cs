@@ -49,6 +49,14 @@ namespace FrontEnd.Helper_Classes {
         }
 
         /// <summary>
+        /// The line's price becomes its original price less its discount percent (rounded to the
+        /// cent): 20% off 10.00 gives 8.00, 0% gives the original price back.
+        /// </summary>
+        public static void PriceFromDiscPerc(ReceiptDetail pDetail) {
+            Set_Price(pDetail, decimal.Round(cConvert.ToDecimal(pDetail.OrigPrice) * (100 - cConvert.ToDecimal(pDetail.DiscPerc)) / 100, 2));
+        }
+
+        /// <summary>
         /// Extended price = price x quantity, rounded to the cent.
         /// </summary>
         public static void ComputeExtPrice(ReceiptDetail pDetail) {

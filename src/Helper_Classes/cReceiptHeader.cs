@@ -139,6 +139,7 @@ namespace FrontEnd.Helper_Classes {
                         else {
                             cReceiptDetail.Set_DiscReason(aData, FrontEnd.Settings.CustomSettings.Default.DiscReason);
                             cReceiptDetail.Set_DiscPerc(aData, aDiscPerc);
+                            cReceiptDetail.PriceFromDiscPerc(aData);
 
                             // If the discounted price falls below a positive MinPrice, the line
                             // goes back to its original price, while the discount percent already

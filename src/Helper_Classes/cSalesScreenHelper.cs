@@ -399,8 +399,7 @@ namespace FrontEnd.Helper_Classes
                 xMessageBox.Show(cConvert.ToDecimal(pLine.DiscPerc) < 0 ? "Discount cannot be negative." : "Discount cannot be greater than 100%");
                 cReceiptDetail.Set_DiscPerc(pLine, 0);
             }
-            if (pField == "DiscPerc")
-                cReceiptDetail.Set_Price(pLine, decimal.Round(cConvert.ToDecimal(pLine.OrigPrice) * (100 - cConvert.ToDecimal(pLine.DiscPerc)) / 100, 2));
+            if (pField == "DiscPerc") cReceiptDetail.PriceFromDiscPerc(pLine);
             cReceiptDetail.ComputeExtPrice(pLine);
             cPoleDisplaySwitch.Show_DescAndPrice2(pLine);
         }

@@ -7,26 +7,27 @@ namespace FrontEnd.Helper_Classes
 {
     /// <summary>
     /// The sales screens' timer tick: the wait panel let go, resets and close requests from other
-    /// forms, and the idle count (ticks of the 500 ms timer; -1 while paused) that logs off a
-    /// blank receipt.
+    /// forms, and the idle count (milliseconds of the screen's timer ticks; -1 while paused) that
+    /// logs off a blank receipt.
     /// </summary>
     public static class cSalesScreenIdle
     {
         /// <summary>
-        /// Idle ticks before a blank receipt logs off: two minutes.
+        /// Idle milliseconds before a blank receipt logs off: two minutes, whatever the interval of
+        /// the screen's timer.
         /// </summary>
-        public const long Limit = 240;
+        public const long Limit = 120000;
 
         /// <summary>
-        /// One tick: the clock, the wait panel let go, another form's activity, and pClose when
-        /// another form asks the screen to close or the idle count logs a blank receipt off.
+        /// One tick of pTimer: the clock, the wait panel let go, another form's activity, and pClose
+        /// when another form asks the screen to close or the idle count logs a blank receipt off.
         /// </summary>
-        public static void Tick(Control pClock, Control pWaitPanel, ref bool pCloseWait, bool pLocked, ref long pTicks, Func<bool> pBlankReceipt, Action pClose)
+        public static void Tick(Timer pTimer, Control pClock, Control pWaitPanel, ref bool pCloseWait, bool pLocked, ref long pTicks, Func<bool> pBlankReceipt, Action pClose)
         {
             pClock.Text = DateTime.Now.ToString("h:mm:ss tt");
             if (TakeWaitRelease(ref pCloseWait, pLocked)) pWaitPanel.Visible = false;
             if (TakeOtherFormReset()) Reset(ref pTicks);
-            if (TakeCloseRequest() || CountIdle(ref pTicks, pBlankReceipt)) pClose();
+            if (TakeCloseRequest() || CountIdle(ref pTicks, pTimer.Interval, pBlankReceipt)) pClose();
         }
 
         /// <summary>
@@ -71,13 +72,13 @@ namespace FrontEnd.Helper_Classes
         }
 
         /// <summary>
-        /// Counts one idle tick; true when the limit is reached, auto logout is allowed and the
-        /// receipt is blank (asked only then). The count then pauses.
+        /// Counts one idle tick of pInterval milliseconds; true when the limit is reached, auto
+        /// logout is allowed and the receipt is blank (asked only then). The count then pauses.
         /// </summary>
-        static bool CountIdle(ref long pTicks, Func<bool> pBlankReceipt)
+        static bool CountIdle(ref long pTicks, int pInterval, Func<bool> pBlankReceipt)
         {
             if (pTicks < 0) return false;
-            pTicks++;
+            pTicks += pInterval;
             if (pTicks < Limit || TerminalSettings.Default.DisableAutoLogout || !pBlankReceipt()) return false;
             pTicks = -1;
             return true;

@@ -152,6 +152,14 @@ namespace FrontEnd.Tests
             return new[] { h.SubTotal ?? 0m, h.ReceiptDiscAmt ?? 0m, h.Tax, h.Total };
         }
 
+        /// <summary>The clerk types pPercent in the apple line's Disc % cell; the line's price and amount as the grid shows them.</summary>
+        static string DiscountApple(Form screen, decimal pPercent)
+        {
+            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)ModalDriver.Find<DevExpress.XtraGrid.GridControl>(screen, "mReceiptItemsGVC").MainView;
+            grid.SetRowCellValue(0, grid.Columns["DiscPerc"], pPercent);
+            return grid.GetRowCellDisplayText(0, grid.Columns["Price"]) + " " + grid.GetRowCellDisplayText(0, grid.Columns["ExtPrice"]);
+        }
+
         [Fact]
         public void OnTheStandardScreenAReturnADiscountACouponAndTaxExemptionChangeTheReceipt()
         {
@@ -164,8 +172,8 @@ namespace FrontEnd.Tests
                 typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
                 driver.Then<xSalesScreenV2>(screen =>
                 {
-                    // Create Return (F2) from yesterday's receipt.
-                    Press(screen, "mSOButton_Click");
+                    // Create Return (F2) from yesterday's receipt, offered on the blank sale.
+                    Press(screen, "scCreateSalesOrder_ItemClick");
                     ReceiptHeader ret = Receipt(screen);
                     seen["return"] = ret;
                     seen["return type"] = ret.ReceiptType;
@@ -174,9 +182,12 @@ namespace FrontEnd.Tests
                     seen["return error"] = cSalesReturn.ReturnError(ret, Lines(screen));
                     ModalDriver.Click(screen, "mCancelReceiptButton");
 
-                    // A sale of an apple and a banana, then 10% off the receipt from the options window.
+                    // A sale of an apple and a banana (no return offered now); 150% off the apple is
+                    // refused, 20% taken, 0 gives the price back. Then 10% off the receipt from the options window.
                     Scan(screen, "A100");
                     Scan(screen, "B200");
+                    seen["return offered"] = ModalDriver.Find<Button>(screen, "mSalesOrderButton").Enabled;
+                    seen["apple discounted"] = new[] { DiscountApple(screen, 150m), DiscountApple(screen, 20m), DiscountApple(screen, 0m) };
                     Press(screen, "scOptions_ItemClick");
                     seen["discounted"] = Totals(Receipt(screen));
 
@@ -194,6 +205,13 @@ namespace FrontEnd.Tests
                     seen["cancelled"] = Totals(Receipt(screen));
                     seen["apple after cancel"] = Lines(screen).Single(d => d.Barcode == "A100").Price;
 
+                    // Global Disc %: 10 and Enter takes 10% off every line.
+                    Control global = ModalDriver.Find<Control>(screen, "mRecDiscTB");
+                    global.Text = "10";
+                    typeof(Control).GetMethod("OnKeyPress", Private).Invoke(global, new object[] { new KeyPressEventArgs('\r') });
+                    seen["global"] = Totals(Receipt(screen));
+                    seen["global prices"] = Lines(screen).Select(d => d.Price).ToArray();
+
                     ModalDriver.Click(screen, "mCloseButton");
                 });
                 driver.Then<xReturnTypePrompt>(p => ModalDriver.Click(p, "buttonComplex"));
@@ -203,6 +221,7 @@ namespace FrontEnd.Tests
                     ModalDriver.Click(p, "buttonContinue");
                 });
                 driver.Then<xMessageBox>(confirm => ModalDriver.Click(confirm, "mOkButton"));
+                driver.Then<xMessageBox>(refused => { seen["refused"] = ModalDriver.Find<Control>(refused, "mMessageLabel").Text; ModalDriver.Click(refused, "mOkButton"); });
                 driver.Then<xSalesOptionForm2>(f => Tile(f, "tileGeneralDiscount"));
                 driver.Then<xGeneralDiscount>(g =>
                 {
@@ -241,6 +260,10 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { -20.25m, 0m, -1.80m, -22.05m }, (decimal[])seen["return totals"]);
             Assert.Contains("Return Item Type", (string)seen["return error"]);
 
+            Assert.Equal(false, seen["return offered"]);
+            Assert.Equal("Discount cannot be greater than 100%", seen["refused"]);
+            Assert.Equal(new[] { "10.00 10.00", "8.00 8.00", "10.00 10.00" }, (string[])seen["apple discounted"]);
+
             // 12.50 less 10% (1.25); the company taxes before the discount: 8% of 12.50.
             Assert.Equal(new[] { 12.50m, 1.25m, 1.00m, 12.25m }, (decimal[])seen["discounted"]);
             // 20% off the apple: 8.00; the receipt discount stays as it was given.
@@ -250,6 +273,9 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { 10.50m, 1.25m, 0m, 9.25m }, (decimal[])seen["exempt"]);
             Assert.Equal(new[] { 12.50m, 0m, 0m, 12.50m }, (decimal[])seen["cancelled"]);
             Assert.Equal(10m, seen["apple after cancel"]);
+            // 10% off the apple (9.00) and the banana (2.25); the tax stays exempt.
+            Assert.Equal(new decimal?[] { 9.00m, 2.25m }, (decimal?[])seen["global prices"]);
+            Assert.Equal(new[] { 11.25m, 0m, 0m, 11.25m }, (decimal[])seen["global"]);
         }
 
         [Fact]

@@ -70,15 +70,14 @@ namespace FrontEnd.Tests
             XtraMainForm2.firstLogin = false;
             TerminalSettings.Default.InvGroupId = 1;
             TerminalSettings.Default.useSpeedMenu = false;
-            TerminalSettings.Default.DisableAutoLogout = true;
             TerminalSettings.Default["mReceiptPrinterName"] = "Receipt";
+            EPSSettings.Default["processor"] = "DataCap";
+            // The rest as the program ships.
+            TerminalSettings.Default.DisableAutoLogout = false;
             TestSettings.Default.SalesScreenV2 = true;
             TestSettings.Default.TenderFullPaymentAutoAccept = false;
-            // The completed sale is closed and a new receipt begun at once (no lingering change window).
-            TestSettings.Default.SalesScreenAltProc = true;
+            TestSettings.Default.SalesScreenAltProc = false;
             TerminalSettings.Default["LogoutAfterEachSale"] = false;
-            PrintingSettings.Default["AutoPrintReceipt"] = true;
-            EPSSettings.Default["processor"] = "DataCap";
             return pm;
         }
 
@@ -148,12 +147,34 @@ namespace FrontEnd.Tests
             ModalDriver.Click(window, "mAcceptButton");
         }
 
+        /// <summary>
+        /// The change shown once the sale is saved; the clerk clicks the window to go on.
+        /// </summary>
+        static void ChangeShown(Form change, Dictionary<string, object> seen, string key)
+        {
+            seen[key] = ModalDriver.Find<Control>(change, "changedueLabel").Text + " | " + ModalDriver.Find<Control>(change, "labelSaving").Text;
+            typeof(Control).GetMethod("OnClick", Private).Invoke(change, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// What the screen shows of the receipt in progress: its number, and whether Exit is offered.
+        /// </summary>
+        static string Shown(Form screen)
+        {
+            return ModalDriver.Find<Control>(screen, "mReceiptNumTextBox").Text + (ModalDriver.Find<Button>(screen, "mCloseButton").Enabled ? " open" : " locked");
+        }
+
+        /// <summary>
+        /// Two sales in a row on the standard screen: the first paid part by check, part in cash
+        /// after the card is declined, the second in cash; each shows its change, then the screen
+        /// starts the next receipt.
+        /// </summary>
         [Fact]
-        public void ASaleIsPaidPartByCheckPartInCashAfterTheCardIsDeclined()
+        public void TwoSalesInARowArePaidAndEachIsKeptWithItsNumberCashierStoreAndTill()
         {
             PersistenceManager pm = StartSession();
             var seen = new Dictionary<string, object>();
-            ReceiptHeader sale = null;
+            ReceiptHeader sale = null, second = null;
 
             using (var form = new XtraMainForm2())
             using (var driver = new ModalDriver(typeof(xSalesScreenV2), typeof(SplashScreen.xLoadingScreen)))
@@ -161,6 +182,7 @@ namespace FrontEnd.Tests
                 typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
                 driver.Then<xSalesScreenV2>(screen =>
                 {
+                    seen["first shown"] = Shown(screen);
                     Scan(screen, "SKU101");
                     Scan(screen, "SKU101");
                     Scan(screen, "SKU102");
@@ -194,7 +216,23 @@ namespace FrontEnd.Tests
                 })
                 .Then<xOpenAmountWindow>(window => Amount(window, "10.00"))
                 .Then<xCashTenderWindowAlt>(window => Amount(window, "20.00"))
-                .Then<xSalesScreenV2>(screen => ModalDriver.Click(screen, "mCloseButton"));
+                .Then<xChangeDue>(change => ChangeShown(change, seen, "first change"))
+                .Then<xSalesScreenV2>(screen =>
+                {
+                    seen["second shown"] = Shown(screen);
+                    Scan(screen, "SKU103");
+                    WaitForScreen(screen);
+                    second = Receipt(screen);
+                    ModalDriver.Click(screen, "mTenderButton");
+                })
+                .Then<xTenderScreen>(tender => { ModalDriver.Click(tender, "mCashButton"); ModalDriver.Click(tender, "mAcceptButton"); })
+                .Then<xCashTenderWindowAlt>(window => Amount(window, "5.00"))
+                .Then<xChangeDue>(change => ChangeShown(change, seen, "second change"))
+                .Then<xSalesScreenV2>(screen =>
+                {
+                    seen["third shown"] = Shown(screen);
+                    ModalDriver.Click(screen, "mCloseButton");
+                });
 
                 typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
                 Assert.True(driver.Pending == 0, string.Join(Environment.NewLine, driver.Unexpected));
@@ -219,13 +257,77 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { "Check 10.00", "Cash 20.00", "Cash -1.38" },
                 stored.ReceiptTenders.OrderBy(t => t.Id).Select(t => t.TenderType + " " + t.Amount.Value.ToString("0.00")).ToArray());
             Assert.Equal(stored.Total, stored.ReceiptTenders.Sum(t => t.Amount));
-            Assert.Equal(new long[] { 8, 9, 9 }, new[] { OnHand(101), OnHand(102), OnHand(103) });
+
+            // Each sale kept its number, shown on the screen while it was rung up, and who, where
+            // and on which till it was sold; the second paid 5.00 for 4.32.
+            ReceiptHeader stored2 = Stored(second.ReceiptNum);
+            Assert.Equal(new[] { 4.32m, 5.00m, 0.68m }, new[] { stored2.Total, stored2.TenderAmount, stored2.ChangeDue });
+            Assert.NotEqual(stored.ReceiptNum, stored2.ReceiptNum);
+            foreach (ReceiptHeader kept in new[] { stored, stored2 })
+                Assert.Equal(new[] { "W1-" + kept.ReceiptNum, "ann", "Main Street", "Till 1" }, new[] { kept.ReceiptNumFull, kept.CashierUserName, kept.StoreName, kept.WkstName });
+            Assert.Equal(new[] { stored.ReceiptNumFull + " open", stored2.ReceiptNumFull + " open" }, new[] { seen["first shown"], seen["second shown"] });
+            Assert.Equal("W1-" + (stored2.ReceiptNum + 1) + " open", seen["third shown"]);
+            Assert.Equal("1.38 | Click Anywhere to Continue.", seen["first change"]);
+            Assert.Equal("0.68 | Click Anywhere to Continue.", seen["second change"]);
+            Assert.Equal(new long[] { 8, 9, 8 }, new[] { OnHand(101), OnHand(102), OnHand(103) });
 
             string receipt = Printed("Cherry");
             Assert.Contains("Apple", receipt);
             Assert.Contains("Banana", receipt);
             Assert.Contains("26.50", receipt);
             Assert.Contains("28.62", receipt);
+        }
+
+        /// <summary>
+        /// A workstation whose store has a speed menu sells from its tiles: a tile rings up its
+        /// item and the sale is paid in cash.
+        /// </summary>
+        [Fact]
+        public void ASpeedMenuTileRingsUpItsItemAndTheSaleIsPaid()
+        {
+            PersistenceManager pm = StartSession();
+            var menu = new List<Entity>();
+            Add<SpeedMenu>(pm, menu, m => { m.SpeedMenuId = 1; m.CompanyCode = 7; });
+            Add<SpeedPage>(pm, menu, p => { p.PageId = 1; p.SpeedMenuId = 1; p.CompanyCode = 7; });
+            Add<SpeedPageItem>(pm, menu, i => { i.Id = 1; i.PageId = 1; i.ItemNum = 102; i.Row = 0; i.Col = 0; i.AffectsInv = true; i.CompanyCode = 7; });
+            InvGroup store = pm.GetEntities<InvGroup>(new RdbQuery(typeof(InvGroup)), QueryStrategy.Normal).Single();
+            store.SpeedMenuId = 1;
+            menu.Add(store);
+            Assert.True(pm.SaveChanges(menu).Ok);
+            // The workstation is set to use its store's menu.
+            TerminalSettings.Default.useSpeedMenu = true;
+            var seen = new Dictionary<string, object>();
+
+            using (var form = new XtraMainForm2())
+            using (var driver = new ModalDriver(typeof(xSpeedSalesScreenV2), typeof(SplashScreen.xLoadingScreen)))
+            {
+                typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
+                driver.Then<xSpeedSalesScreenV2>(screen =>
+                {
+                    var tiles = (DevExpress.XtraEditors.TileGroup)typeof(xSpeedSalesScreenV2).GetField("tileGroup2", Private).GetValue(screen);
+                    typeof(DevExpress.XtraEditors.TileItem).GetMethod("RaiseItemClick", Private).Invoke(tiles.Items.Single(t => t.Text == "Banana"), null);
+                    WaitForScreen(screen);
+                    seen["total"] = ModalDriver.Find<Control>(screen, "mTotalTextBox").Text;
+                    ModalDriver.Click(screen, "mTenderButton");
+                })
+                .Then<xTenderScreen>(tender => { ModalDriver.Click(tender, "mCashButton"); ModalDriver.Click(tender, "mAcceptButton"); })
+                .Then<xCashTenderWindowAlt>(window => Amount(window, "5.00"))
+                .Then<xChangeDue>(change => ChangeShown(change, seen, "change"))
+                .Then<xSpeedSalesScreenV2>(screen => ModalDriver.Click(screen, "mCloseButton"));
+
+                typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
+                // The sale saved the terminal's settings (speed menu on) for the runs after it.
+                TerminalSettings.Default.useSpeedMenu = false;
+                TerminalSettings.Default.Save();
+                Assert.True(driver.Pending == 0, string.Join(Environment.NewLine, driver.Unexpected));
+            }
+
+            // 2.50 and 8% tax: 2.70; 5.00 paid, 2.30 back.
+            Assert.Equal("2.70", seen["total"]);
+            Assert.Equal("2.30 | Click Anywhere to Continue.", seen["change"]);
+            ReceiptHeader stored = new PersistenceManager(true).GetEntities<ReceiptHeader>(new RdbQuery(typeof(ReceiptHeader)), QueryStrategy.Normal).Single();
+            Assert.Equal(new[] { 2.70m, 5.00m, 2.30m }, new[] { stored.Total, stored.TenderAmount, stored.ChangeDue });
+            Assert.Equal(9, OnHand(102));
         }
 
         /// <summary>
