@@ -96,7 +96,8 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// The page's items as tiles in row and column order; a tile rings up its item and lets the wait panel go.
+        /// The page's items as tiles in row and column order; a tile rings up its item behind the
+        /// wait panel, which the timer lets go afterwards as on the other add paths.
         /// </summary>
         private void ShowSpeedPage(SpeedPage pPage)
         {
@@ -325,10 +326,12 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// After a finished sale: the next number is remembered and a fresh receipt started.
+        /// After a finished sale: the next number is remembered and a fresh receipt started, its
+        /// idle wait counted from now (the count ran on through the tender and change windows).
         /// </summary>
         private void CompleteAndStartNewReceipt()
         {
+            AutoLogoffReset();
             UpdateWkstNextReceiptNum();
             CreateNewReceipt();
             ComputeTotal_Check();
@@ -557,7 +560,7 @@ namespace FrontEnd
         /// </summary>
         private void mTimer_Tick(object sender, EventArgs e)
         {
-            cSalesScreenIdle.Tick(mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, CheckBlankReceipt, CloseForm);
+            cSalesScreenIdle.Tick(mTimer, mTimeLabel, panelWait, ref closeSalesScreenWait, lockSalesScreenWait, ref autoLogoffTimer, CheckBlankReceipt, CloseForm);
         }
 
         private void AutoLogoffStart()
