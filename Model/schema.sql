@@ -1474,6 +1474,7 @@ CREATE TABLE IF NOT EXISTS TransferDefectDetail (
 CREATE TABLE IF NOT EXISTS TransferDefectHeader (
     CompanyCode INTEGER,
     Id INTEGER,
+    LocationId TEXT,
     ModifyDate DATETIME,
     CONSTRAINT "PK_TransferDefectHeader" PRIMARY KEY (Id)
 );

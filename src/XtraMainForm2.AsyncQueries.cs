@@ -222,7 +222,11 @@ namespace FrontEnd
         private void RunAsyncReceiveQuery()
         {
             mAsyncReceiveToken = "asyncReceive";
-            RdbQuery q = ChangedSince(typeof(ReceivingHeader), ReceivingHeaderDataRow.ModifyDateEntityColumn, mAsyncReceiveCutoff);
+            // A receiving header has no company code: it is the workstations' by location, as LoadReceiving reads it.
+            RdbQuery q = new RdbQuery(typeof(ReceivingHeader));
+            q.AddClause("LocationId", EntityQueryOp.In, TerminalSettings.Default.WkstNums);
+            q.AddClause(ReceivingHeaderDataRow.ModifyDateEntityColumn, EntityQueryOp.GT, mAsyncReceiveCutoff != mAsyncCutoffDefault ? mAsyncReceiveCutoff : GetCutoffTime());
+            q.AddOrderBy(ReceivingHeaderDataRow.ModifyDateEntityColumn, ListSortDirection.Descending);
             q.AddSpan(EntityRelations.ReceivingHeader_ReceivingDetail);
             RunAsync<ReceivingHeader>(asyncPersMgr07, q, mAsyncReceiveToken);
         }
