@@ -155,8 +155,7 @@ namespace FrontEnd.Tests
                     ModalDriver.Click(form, "mCustomerButton");
                     ModalDriver.Click(form, "mItemListButton");
                     ModalDriver.Click(form, "mItemListButton");
-                    var lines = (DevExpress.XtraGrid.Views.Grid.GridView)ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").MainView;
-                    seen["lines"] = Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellDisplayText(i, lines.Columns["FlashDescription"])).ToArray();
+                    seen["lines"] = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1")).Select(r => r[1] + " " + r[4]).ToArray();
                     seen["shown"] = new[] { "mCustomerName_TE", "mSubTotalTextEdit", "mTaxTextEdit", "mTotalTextEdit" }.Select(n => Text(form, n)).ToArray();
                     ModalDriver.Click(form, "mSaveButton");
                 })
@@ -189,7 +188,7 @@ namespace FrontEnd.Tests
             }
 
             // 10.00 + 2.50 = 12.50; the store's 8% tax 1.00; total 13.50, of which 5.00 is paid.
-            Assert.Equal(new[] { "Apple", "Banana" }, (string[])seen["lines"]);
+            Assert.Equal(new[] { "Apple 10", "Banana 2.5" }, (string[])seen["lines"]);
             Assert.Equal(new[] { "Brandt, Otto", "12.50", "1.00", "13.50" }, (string[])seen["shown"]);
             Customer added = Stored<Customer>(CustomerDataRow.LastNameEntityColumn, "Brandt");
             SOHeader saved = Stored<SOHeader>(SOHeaderDataRow.CustomerCodeEntityColumn, added.CustomerCode);
@@ -277,6 +276,23 @@ namespace FrontEnd.Tests
             EstimateHeader stored = Stored<EstimateHeader>(EstimateHeaderDataRow.IdEntityColumn, seen["estimate"]);
             Assert.Equal(73.50m, stored.Total);
             Assert.Equal((long)seen["estimate"], TerminalSettings.Default.EstimateToReceiptId);
+
+            // Review Estimates shows it, and Edit Estimate opens it.
+            using (var form = new XtraMainForm2())
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xEstimateList>(list =>
+                {
+                    seen["listed"] = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(list, "gridControl1")).Select(r => r[2] + " " + r[5]).ToArray();
+                    ModalDriver.Click(list, "mEditButton");
+                    ModalDriver.Click(list, "mCloseButton");
+                });
+                driver.Then<xEstimateEdit>(edit => { seen["opened"] = Field<EstimateHeader>(edit, "bHeader").Id; ModalDriver.Click(edit, "buttonCancel"); });
+                typeof(XtraMainForm2).GetMethod("mEstimateListNav_LinkClicked", Private).Invoke(form, new object[] { form, null });
+                Assert.Empty(driver.Unexpected);
+            }
+            Assert.Equal(new[] { "Quimby, Jane 73.5" }, (string[])seen["listed"]);
+            Assert.Equal(seen["estimate"], seen["opened"]);
 
             // The service order made from it, and a new empty one (Create Service Order).
             using (var driver = new ModalDriver())
