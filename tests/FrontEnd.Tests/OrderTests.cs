@@ -40,7 +40,7 @@ namespace FrontEnd.Tests
             Add<TaxGroups>(pm, t => { t.TaxGroupId = 1; t.CompanyCode = 7; t.TaxGroup = "State"; });
             Add<TaxGroupItems>(pm, r => { r.Id = 1; r.TaxGroupId = 1; r.CompanyCode = 7; r.Label = "Sales Tax"; r.Rate = 8m; });
             Add<InvGroup>(pm, g => { g.InvGroupId = 1; g.CompanyCode = 7; g.DisplayName = "Main Street"; g.TaxGroupId = 1; });
-            Add<CompanyLocation>(pm, w => { w.LocationId = "W1"; w.CompanyCode = 7; w.InvGroupId = 1; w.StoreNum = "Till 1"; });
+            Add<CompanyLocation>(pm, w => { w.LocationId = "W1"; w.CompanyCode = 7; w.InvGroupId = 1; w.StoreNum = "Till 1"; w.Inactive = false; });
             Employee clerk = Add<Employee>(pm, e => { e.EmployeeId = 5; e.UserName = "ann"; e.CompanyCode = 7; e.IsSysadmin = false; });
             Add<Inventory>(pm, i => { i.ItemNum = 101; i.CompanyCode = 7; i.Sku = "A100"; i.Description = "Apple"; i.Price = 10.00m; i.IsTaxable = true; i.Inactive = false; });
             Add<Inventory>(pm, i => { i.ItemNum = 102; i.CompanyCode = 7; i.Sku = "B200"; i.Description = "Banana"; i.Price = 2.50m; i.IsTaxable = true; i.Inactive = false; });
@@ -59,16 +59,14 @@ namespace FrontEnd.Tests
             SessionViewModel session = SessionViewModel.Active;
             session.CompanyCode = 7;
             session.CurrentStoreNumber = "W1";
-            // The store validation of the start names the workstation in the session.
-            session.LocationId = "W1";
             session.Employee = clerk;
             session.EmployeePermissions = new ObservableCollection<string> { "FrontEnd - Customer - Add New Customer" };
             session.LoggedIn = true;
             pm.Login(new GenericPrincipal(new GenericIdentity("ann"), new[] { "Clerk" }));
             XtraMainForm2.mPersMgr = pm;
             XtraMainForm2.firstLogin = false;
-            TerminalSettings.Default.InvGroupId = 1;
-            TerminalSettings.Default["mTaxGroupId"] = 1L;
+            // The start names the workstation's location, store and tax group.
+            using (var main = new XtraMainForm2()) Call(main, "LoadStoreLocation");
             TerminalSettings.Default["TaxServices"] = false;
             TerminalSettings.Default.EstimateToSalesOrder = false;
             return pm;

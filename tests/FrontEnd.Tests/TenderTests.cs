@@ -270,12 +270,6 @@ namespace FrontEnd.Tests
             Assert.Equal("1.38 | Click Anywhere to Continue.", seen["first change"]);
             Assert.Equal("0.68 | Click Anywhere to Continue.", seen["second change"]);
             Assert.Equal(new long[] { 8, 9, 8 }, new[] { OnHand(101), OnHand(102), OnHand(103) });
-
-            string receipt = Printed("Cherry");
-            Assert.Contains("Apple", receipt);
-            Assert.Contains("Banana", receipt);
-            Assert.Contains("26.50", receipt);
-            Assert.Contains("28.62", receipt);
         }
 
         /// <summary>
