@@ -95,10 +95,10 @@ namespace DevExpress.XtraGrid
             {
                 if (row == null || row is DBNull) return null;
                 var dataRow = row is DataRowView v ? v.Row : row as DataRow;
-                // A data row's own column first, else a property (such as an entity's related entity).
-                var prop = dataRow == null || !dataRow.Table.Columns.Contains(parts[i]) ? TypeDescriptor.GetProperties(dataRow ?? row).Find(parts[i], true) : null;
+                PropertyDescriptor prop;
                 if (dataRow != null && dataRow.Table.Columns.Contains(parts[i])) row = dataRow[parts[i]];
-                else if (prop != null) row = prop.GetValue(row);
+                // Else a property (such as an entity's related entity), of the row itself rather than its view.
+                else if ((prop = TypeDescriptor.GetProperties(dataRow ?? row).Find(parts[i], true)) != null) row = prop.GetValue(dataRow ?? row);
                 // An unknown leading part (such as a table name before a column) is passed over; an unknown field is null.
                 else if (i == parts.Length - 1) return null;
             }
