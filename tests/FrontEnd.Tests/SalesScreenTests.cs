@@ -228,6 +228,40 @@ namespace FrontEnd.Tests
             Assert.Equal(2, cReceiptDetail.getByHeader(fresh, stored, QueryStrategy.Normal).Count(d => d.Quantity != 0));
         }
 
+        /// <summary>
+        /// With the legacy screen chosen, the clerk types each code on the receipt grid and ends it
+        /// with Enter: the grid's view passes each key once to the hidden lookup box.
+        /// </summary>
+        [Fact]
+        public void OnTheLegacyScreenCodesTypedOnTheGridRingUpTheItems()
+        {
+            StartSession();
+            TestSettings.Default.SalesScreenV2 = false;
+            var seen = new Dictionary<string, object>();
+
+            using (var form = new XtraMainForm2())
+            using (var driver = new ModalDriver(typeof(SplashScreen.xLoadingScreen), typeof(xSalesScreen)))
+            {
+                typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
+                driver.Then<xSalesScreen>(screen =>
+                {
+                    DataGridView grid = ModalDriver.Find<GridControl>(screen, "mReceiptItemsGVC").Controls.OfType<DataGridView>().Single();
+                    foreach (char key in "A100\rB200\r")
+                        typeof(Control).GetMethod("OnKeyPress", Private).Invoke(grid, new object[] { new KeyPressEventArgs(key) });
+                    seen["typed"] = Shown(screen);
+                    ModalDriver.Click(screen, "mCloseButton");
+                });
+                driver.Then<xMessageBox>(confirm => ModalDriver.Click(confirm, "mOkButton"));
+
+                typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
+                TestSettings.Default.SalesScreenV2 = true;
+
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+            Assert.Equal(new[] { "A100 1", "B200 1" }, (string[])seen["typed"]);
+        }
+
         [Fact]
         public void LinesConsolidateAndHoldCancelAndNumberingFollowTheReceiptRules()
         {

@@ -140,7 +140,7 @@ namespace DevExpress.XtraGrid
             Grid.MouseMove += (s, e) => OnMouseMove(e);
             Grid.MouseLeave += (s, e) => OnMouseLeave(e);
             Grid.KeyDown += (s, e) => OnKeyDown(e);
-            Grid.KeyPress += (s, e) => OnKeyPress(e);
+            Grid.KeyPress += (s, e) => { (mainView as GridView)?.OnKeyPress(e); if (!e.Handled) OnKeyPress(e); };
             Grid.Paint += (s, e) => OnPaint(e);
             Controls.Add(Grid);
             Size = new Size(400, 200);

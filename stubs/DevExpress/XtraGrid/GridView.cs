@@ -378,6 +378,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         internal void OnColumnsChanged() { if (initializing == 0 && updating == 0) BuildColumns(); }
+        /// <summary>A key typed in the grid goes to the focused view first; the grid control gets it only when the view left it unhandled.</summary>
+        internal void OnKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
 
         /// <summary>Binds the grid control's inner DataGridView to the data source with this view's visible columns.</summary>
         internal void BindGrid(DataGridView g, object dataSource, string dataMember)
@@ -456,7 +458,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CurrentCellChanged += (s, e) => UpdateFocus();
             g.GotFocus += (s, e) => GotFocus?.Invoke(this, e);
             g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
-            g.KeyPress += (s, e) => KeyPress?.Invoke(this, e);
             g.UserAddedRow += (s, e) => newRowIndex = e.Row.Index - 1;
             g.CellBeginEdit += (s, e) =>
             {
