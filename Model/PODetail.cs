@@ -64,6 +64,8 @@ namespace Model
     public partial class PODetail : PODetailDataRow
     {
         protected internal PODetail(DataRowBuilder rb) : base(rb) { }
+        // What is still due on the line: the ordered quantity less what has been received, never below none.
+        public decimal QtyDue { get { return Math.Max(0, Quantity - QtyFullfiled); } }
         // A new purchase order line: the item, its costs and the ordered quantity.
         public static PODetail Create(PersistenceManager pManager, string pLocationId, long pPONum, long pItemNum, string pDescription, decimal pCost, decimal pLastCost,
             decimal pAvgCost, decimal pQuantity, long pPOId, long pInvGroupId)

@@ -194,7 +194,7 @@ namespace FrontEnd
 
         public static decimal QtyDue(PODetail pLine)
         {
-            return Math.Max(0, pLine.Quantity - pLine.QtyFullfiled);
+            return pLine.QtyDue;
         }
 
         #endregion

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Principal;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using FrontEnd.Helper_Classes;
 using FrontEnd.Helper_Classes.InvClasses;
 using FrontEnd.ViewModels;
@@ -67,6 +70,32 @@ namespace FrontEnd.Tests
             return fresh.GetEntities<InvStoreQuantity>(q).Single();
         }
 
+        /// <summary>
+        /// What a grid shows in the column of that caption, row by row.
+        /// </summary>
+        static string[] Shown(GridControl grid, string caption)
+        {
+            return SalesScreenTests.Shown(grid).Select(r => r[Column(grid, caption)]).ToArray();
+        }
+
+        static int Column(GridControl grid, string caption)
+        {
+            return grid.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == caption).Index;
+        }
+
+        /// <summary>
+        /// Types into a cell as a clerk does; Enter ends the edit.
+        /// </summary>
+        static void TypeIn(GridControl grid, int row, string caption, string text, bool enter)
+        {
+            DataGridView inner = grid.Controls.OfType<DataGridView>().Single();
+            inner.CurrentCell = inner.Rows[row].Cells[Column(grid, caption)];
+            inner.BeginEdit(true);
+            inner.EditingControl.Text = text;
+            inner.NotifyCurrentCellDirty(true);
+            if (enter) inner.EndEdit();
+        }
+
         [Fact]
         public void SeededActiveItemsAreListedAndFoundByTheirWords()
         {
@@ -77,6 +106,19 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { "SKU-A" }, xInvView.Search(items, "MUG blue").Select(i => i.Sku).ToArray());
             Assert.Equal(new[] { "SKU-B" }, xInvView.Search(items, "102").Select(i => i.Sku).ToArray());
             Assert.Equal(3, xInvView.Search(items, "").Count);
+
+            // View Inventory shows the first item's stock in each store.
+            string[][] stores = null;
+            using (var driver = new ModalDriver().Then<xInvView>(f =>
+            {
+                stores = SalesScreenTests.Shown(ModalDriver.Find<GridControl>(f, "gridControl2"));
+                ModalDriver.Click(f, "mCloseButton");
+            }))
+            {
+                xInvView.ShowForm(pm);
+                Assert.Empty(driver.Unexpected);
+            }
+            Assert.Equal(new[] { "Main Street", "10", "0", "0", "0", "", "A1" }, stores.Single());
         }
 
         [Fact]
@@ -107,16 +149,45 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
-        public void CountSheetOfALocationListsItsItemsAndLeavesUncountedOnesAlone()
+        public void CountSheetOfALocationListsItsItemsRefusesABadCountAndLeavesUncountedOnesAlone()
         {
-            var filter = new FrontEnd.Filter_Forms.cStockCountFilter { InvGroupId = 1, ItemLoc1 = "a1", ItemLoc1Use = true };
-            List<cInvCountItem> sheet = cInvPhysCount.LoadItems(pm, filter);
-            Assert.Equal(new[] { "SKU-A", "SKU-C" }, sheet.Select(l => l.Sku).ToArray());
+            // Physical Count of location a1: "abc" is refused, once ended with Enter and once left in the
+            // cell while the counts are posted; the count of 2 is posted.
+            string[] skus = null, counted = null, countedAfter = null, onHand = null;
+            var messages = new List<string>();
+            Type box = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+            Action<Form> answer = f =>
+            {
+                messages.Add((string)box.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                f.Controls.OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick();
+            };
+            using (var driver = new ModalDriver().Then<xInvPhysCount>(f =>
+            {
+                ModalDriver.Find<Control>(f, "textLocation").Text = "a1";
+                ModalDriver.Click(f, "mLoadButton");
+                GridControl grid = ModalDriver.Find<GridControl>(f, "gridControl1");
+                skus = Shown(grid, "Sku");
+                TypeIn(grid, 1, "Counted", "2", true);
+                TypeIn(grid, 0, "Counted", "abc", true);
+                counted = Shown(grid, "Counted");
+                TypeIn(grid, 0, "Counted", "abc", false);
+                ModalDriver.Click(f, "mPostButton");
+                countedAfter = Shown(grid, "Counted");
+                onHand = Shown(grid, "On Hand");
+                ModalDriver.Click(f, "mCloseButton");
+            }).Then(box, answer).Then(box, answer).Then(box, answer).Then(box, answer))
+            {
+                xInvPhysCount.ShowForm(pm);
+                Assert.Empty(driver.Unexpected);
+            }
 
-            sheet[1].Counted = 2;
-            List<InvQtyAudit> audits = cInvPhysCount.Post(pm, 1, sheet, "PhysCount: Till 1-2");
-
-            Assert.Single(audits);
+            Assert.Equal(new[] { "SKU-A", "SKU-C" }, skus);
+            Assert.Equal(new[] { "", "2" }, counted);
+            Assert.Equal(2, messages.Count(m => m == "Invalid value: abc"));
+            Assert.Contains("Post the counts of 1 items?", messages);
+            Assert.Equal("Counts posted. 1 item quantities changed.", messages.Last());
+            Assert.Equal(new[] { "", "" }, countedAfter);
+            Assert.Equal(new[] { "10", "2" }, onHand);
             Assert.Equal(10L, StoredRecord(101).LocationOHQty);
             Assert.Equal(2L, StoredRecord(103).LocationOHQty);
         }
@@ -138,7 +209,22 @@ namespace FrontEnd.Tests
             Assert.Equal(11L, a.LocationOHQty);
             Assert.Equal(3m, a.OnOrderQty);
             Assert.Equal(1m, lineA.QtyFullfiled);
-            Assert.Equal(3m, xReceivingEditForm.QtyDue(lineA));
+            // Receive w/PO shows what is still due on each line, and Receive Due takes it to receive.
+            string[] due = null, toReceive = null;
+            using (var driver = new ModalDriver().Then<xReceivingEditForm>(f =>
+            {
+                GridControl grid = ModalDriver.Find<GridControl>(f, "gridControl1");
+                due = Shown(grid, "Quantity Due");
+                ModalDriver.Click(f, "mReceiveDueButton");
+                toReceive = Shown(grid, "Receive Qty");
+                ModalDriver.Click(f, "mCloseButton");
+            }))
+            {
+                xReceivingEditForm.ShowForm(pm, order);
+                Assert.Empty(driver.Unexpected);
+            }
+            Assert.Equal(new[] { "3", "2" }, due);
+            Assert.Equal(new[] { "3", "2" }, toReceive);
             Assert.Equal(decimal.Round(23m / 11m, 4), mugA.AvgCost);   // 10 on hand at 2.00 and 1 at 3.00
             Assert.Equal(3m, mugA.LastCost);
             Assert.Equal(3m, first.TotalCost);

@@ -39,6 +39,15 @@ namespace FrontEnd.Tests
             return this;
         }
 
+        /// <summary>
+        /// A step on a window of a type the test can't name (a message box).
+        /// </summary>
+        public ModalDriver Then(Type pType, Action<Form> pStep)
+        {
+            expected.Add(new KeyValuePair<Type, Action<Form>>(pType, pStep));
+            return this;
+        }
+
         void Idle(object sender, EventArgs e)
         {
             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.IsHandleCreated && !busy.Contains(f));

@@ -179,6 +179,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         DataGridView grid;
         int initializing, updating, lastFocused = GridControl.InvalidRowHandle, focused, newRowIndex = -1;
         bool rowDirty, rebuilding;
+        CurrencyManager watched;
+        string boundShape;
         readonly Dictionary<object, Dictionary<string, object>> unbound = new Dictionary<object, Dictionary<string, object>>();
 
         public GridView() { Columns = new GridColumnCollection(this); OptionsView = new GridOptionsView(this); }
@@ -391,10 +393,28 @@ namespace DevExpress.XtraGrid.Views.Grid
             newRowIndex = -1;
             g.DataSource = null;
             g.DataMember = dataMember ?? "";
+            // Watched before the inner grid binds, so a reset of the data reaches the view first.
+            if (watched != null) watched.ListChanged -= DataListChanged;
+            watched = dataSource == null ? null : g.BindingContext?[dataSource, dataMember ?? ""] as CurrencyManager;
+            if (watched != null) watched.ListChanged += DataListChanged;
+            boundShape = Shape();
             g.DataSource = dataSource;
             ApplyOptions();
             UpdateFocus();
         }
+
+        /// <summary>
+        /// As the real grid, a reset of the data first closes the open editor, posting its value (the inner grid
+        /// can't reset under an open editor); rows of another shape are bound anew (the inner grid keeps the fields
+        /// it found when bound).
+        /// </summary>
+        void DataListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.Reset && e.ListChangedType != ListChangedType.PropertyDescriptorChanged) return;
+            if (grid.IsCurrentCellInEditMode) grid.EndEdit();
+            if (Shape() != boundShape) GridControl?.Rebind();
+        }
+        string Shape() => string.Join(",", ItemProperties().Cast<PropertyDescriptor>().Select(p => p.Name + " " + p.PropertyType));
 
         /// <summary>The fields of the data source's rows (empty without a data source).</summary>
         PropertyDescriptorCollection ItemProperties() => List == null ? PropertyDescriptorCollection.Empty : ListBindingHelper.GetListItemProperties(List);
@@ -452,7 +472,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void Wire(DataGridView g)
         {
-            g.DataError += (s, e) => e.ThrowException = false;
+            g.DataError += (s, e) =>
+            {
+                e.ThrowException = false;
+                if ((e.Context & DataGridViewDataErrorContexts.Commit) == 0 || !g.IsCurrentCellInEditMode) return;
+                // As the real grid's editor, a value the field can't take is refused with a message and not kept.
+                string text = Convert.ToString(g.CurrentCell.EditedFormattedValue);
+                g.CancelEdit();
+                MessageBox.Show(g.FindForm(), string.Format("Invalid value: {0}", text), ColumnAt(e.ColumnIndex)?.ToString());
+            };
             g.CurrentCellChanged += (s, e) => UpdateFocus();
             g.GotFocus += (s, e) => GotFocus?.Invoke(this, e);
             g.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
