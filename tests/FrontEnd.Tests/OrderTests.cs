@@ -82,10 +82,35 @@ namespace FrontEnd.Tests
             return (T)form.GetType().GetField(name, Private).GetValue(form);
         }
 
-        static void Press(Form form, Keys key)
+        /// <summary>Presses a key as the keyboard does: a key message processed by the control (of pWithin) that holds the focus.</summary>
+        static void Press(Control pWithin, Keys key)
         {
-            Message msg = Message.Create(form.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            form.GetType().GetMethod("ProcessCmdKey", Private).Invoke(form, new object[] { msg, key });
+            Control focused = FocusedIn(pWithin);
+            Assert.NotNull(focused);
+            Message msg = Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            Assert.True(focused.PreProcessMessage(ref msg));
+        }
+
+        static Control FocusedIn(Control c)
+        {
+            return c.Focused ? c : c.Controls.Cast<Control>().Select(FocusedIn).FirstOrDefault(f => f != null);
+        }
+
+        /// <summary>Double-clicks a cell as the mouse does: the button messages to the grid on the screen.</summary>
+        static void DoubleClick(DevExpress.XtraGrid.GridControl grid, int row, int column)
+        {
+            DataGridView shown = grid.Controls.OfType<DataGridView>().Single();
+            System.Drawing.Point at = shown.GetCellDisplayRectangle(column, row, false).Location;
+            var where = (IntPtr)((at.Y + 5) << 16 | (at.X + 5));
+            foreach (int button in new[] { 0x201, 0x202, 0x203, 0x202 })
+                typeof(Control).GetMethod("WndProc", Private).Invoke(shown, new object[] { Message.Create(shown.Handle, button, (IntPtr)(button == 0x202 ? 0 : 1), where) });
+        }
+
+        /// <summary>The column headings a grid shows.</summary>
+        static string Headings(Form form, string grid)
+        {
+            DataGridView shown = ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, grid).Controls.OfType<DataGridView>().Single();
+            return string.Join(",", shown.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
         }
 
         static string Text(Form form, string name, string text = null)
@@ -142,21 +167,24 @@ namespace FrontEnd.Tests
             PersistenceManager pm = StartSession();
             var seen = new Dictionary<string, object>();
 
-            // Create Sales Order: F4 finds the customer by name, Set Customer's Add New makes another,
-            // the item list adds an apple and a banana; a 5.00 cash deposit is taken on save.
+            // Create Sales Order: the item list adds an apple, F4 with the line grid in focus finds the
+            // customer by name, Set Customer's Add New makes another, a double click in the item list
+            // picks a banana; F9 saves, taking a 5.00 cash deposit.
             using (var driver = new ModalDriver())
             {
                 driver.Then<xSOCreateForm>(form =>
                 {
-                    Press(form, Keys.F4);
+                    var lines = ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+                    ModalDriver.Click(form, "mItemListButton");
+                    Press(lines, Keys.F4);
                     Assert.Equal("Quimby, Jane", Text(form, "mCustomerName_TE"));
                     ModalDriver.Click(form, "mCustomerButton");
                     ModalDriver.Click(form, "mItemListButton");
-                    ModalDriver.Click(form, "mItemListButton");
-                    seen["lines"] = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1")).Select(r => r[1] + " " + r[4]).ToArray();
+                    seen["lines"] = SalesScreenTests.Shown(lines).Select(r => r[1] + " " + r[4]).ToArray();
                     seen["shown"] = new[] { "mCustomerName_TE", "mSubTotalTextEdit", "mTaxTextEdit", "mTotalTextEdit" }.Select(n => Text(form, n)).ToArray();
-                    ModalDriver.Click(form, "mSaveButton");
+                    Press(lines, Keys.F9);
                 })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Apple"); ModalDriver.Click(pick, "mAddButton"); })
                 .Then<xCustLookup>(find =>
                 {
                     Text(find, "textSearch", "Quimby");
@@ -170,8 +198,14 @@ namespace FrontEnd.Tests
                     Text(edit, "mLastNameTextEdit", "Brandt");
                     ModalDriver.Click(edit, "mSaveButton");
                 })
-                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Apple"); ModalDriver.Click(pick, "mAddButton"); })
-                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Banana"); ModalDriver.Click(pick, "mAddButton"); })
+                .Then<xInvListSimple>(pick =>
+                {
+                    Text(pick, "textDescription", "Banana");
+                    var items = ModalDriver.Find<DevExpress.XtraGrid.GridControl>(pick, "mInventoryGrid");
+                    DoubleClick(items, 0, 1);
+                    seen["picked"] = SalesScreenTests.Shown(items).Select(r => r[0] + " " + r.Last()).ToArray();
+                    ModalDriver.Click(pick, "mAddButton");
+                })
                 .Then<xMessageBox>(ask => ModalDriver.Click(ask, "mOkButton"))
                 .Then<xSOMinDepositForm>(deposit =>
                 {
@@ -186,6 +220,7 @@ namespace FrontEnd.Tests
             }
 
             // 10.00 + 2.50 = 12.50; the store's 8% tax 1.00; total 13.50, of which 5.00 is paid.
+            Assert.Equal(new[] { "B200 1" }, (string[])seen["picked"]);
             Assert.Equal(new[] { "Apple 10", "Banana 2.5" }, (string[])seen["lines"]);
             Assert.Equal(new[] { "Brandt, Otto", "12.50", "1.00", "13.50" }, (string[])seen["shown"]);
             Customer added = Stored<Customer>(CustomerDataRow.LastNameEntityColumn, "Brandt");
@@ -201,6 +236,7 @@ namespace FrontEnd.Tests
             {
                 driver.Then<xSOList>(list =>
                     {
+                        seen["list columns"] = Headings(list, "gridControl1");
                         var rows = (DevExpress.XtraGrid.Views.Grid.GridView)ModalDriver.Find<DevExpress.XtraGrid.GridControl>(list, "gridControl1").MainView;
                         seen["listed"] = Enumerable.Range(0, rows.RowCount).Select(i => ((SOHeader)rows.GetRow(i)).Id).ToList();
                         ModalDriver.Click(list, "buttonOpen");
@@ -220,6 +256,7 @@ namespace FrontEnd.Tests
                 Assert.Equal(0, driver.Pending);
             }
 
+            Assert.Equal("SO Number,Order Date,Due Date,Customer,Total,Deposits,Due,Complete", seen["list columns"]);
             Assert.Equal(new List<long> { saved.Id }, (List<long>)seen["listed"]);
             Assert.Contains("Banana", (string)seen["pick ticket"]);
             Assert.Equal(1.00m, decimal.Parse((string)seen["edit tax"]));
@@ -251,6 +288,7 @@ namespace FrontEnd.Tests
                     service.EditValue = service.Properties.Items[0];
                     ModalDriver.Click(form, "buttonAddWork");
                     seen["estimate"] = Field<EstimateHeader>(form, "bHeader");
+                    seen["estimate columns"] = new[] { Headings(form, "gridDetails"), Headings(form, "gridWork") };
                     seen["shown"] = new[] { "textCustomer", "textSubTotal", "textTax", "textTotal" }.Select(n => Text(form, n)).ToArray();
                     ModalDriver.Click(form, "buttonToServiceOrder");
                 })
@@ -271,6 +309,7 @@ namespace FrontEnd.Tests
 
             // Items 10.00 + 2.50 = 12.50 and work 2 h x 30.00 = 60.00; only items are taxed, 8%: 1.00.
             Assert.Equal(new[] { "Quimby, Jane", "72.50", "1.00", "73.50" }, (string[])seen["shown"]);
+            Assert.Equal(new[] { "Item,Description,Qty,Price,Ext Price", "Service,Description,Hours,Rate,Ext Price" }, (string[])seen["estimate columns"]);
             EstimateHeader stored = Stored<EstimateHeader>(EstimateHeaderDataRow.IdEntityColumn, seen["estimate"]);
             Assert.Equal(73.50m, stored.Total);
             Assert.Equal((long)seen["estimate"], TerminalSettings.Default.EstimateToReceiptId);
@@ -300,6 +339,7 @@ namespace FrontEnd.Tests
                     ServiceHeader order = Field<ServiceHeader>(form, "bHeader");
                     seen["lines"] = new[] { order.ServiceDetails.Count, order.ServiceWorks.Count };
                     seen["converted"] = Text(form, "mTax_TE");
+                    seen["service columns"] = new[] { Headings(form, "gridControl1"), Headings(form, "gridControl2") };
                     ModalDriver.Click(form, "mSaveButton");
                 })
                 .Then<xServiceOrderEdit>(form =>
@@ -314,6 +354,8 @@ namespace FrontEnd.Tests
             }
 
             Assert.Equal(new[] { 2, 1 }, (int[])seen["lines"]);
+            Assert.Equal(new[] { "Item,Description,Item Number,Qty,Price,Orig Price,Ext Price,Comments", "Service,Description,Hours,Rate,Est Rate,Ext Price,Comments,Completed" },
+                (string[])seen["service columns"]);
             Assert.Equal(1.00m, decimal.Parse((string)seen["converted"]));
             Assert.Equal(new[] { 0m, 0m, 0m }, (decimal[])seen["empty"]);
             ServiceHeader converted = Stored<ServiceHeader>(ServiceHeaderDataRow.EstimateHeaderIdEntityColumn, seen["estimate"]);

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -30,6 +31,17 @@ namespace DevExpress.XtraEditors
         {
             foreach (var m in BarManagers) if (m.ProcessShortcut(keyData)) return true;
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
+        /// Enabled again as a modal dialog over it closes, the form on top gives the keyboard focus back to its active
+        /// control, as the system's activation of the owner does (under X only a window manager activates it).
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (Enabled && Visible && ActiveControl != null && !ContainsFocus && Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible) == this)
+                ActiveControl.Focus();
         }
     }
 

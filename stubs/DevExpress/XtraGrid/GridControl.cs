@@ -181,6 +181,13 @@ namespace DevExpress.XtraGrid
             if (initializing == 0) (mainView as GridView)?.BindGrid(Grid, dataSource, dataMember);
         }
 
+        /// <summary>A main view still without columns is bound again once the grid is created, so it gets a column per field.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if ((mainView as GridView)?.Columns.Count == 0) Rebind();
+        }
+
         protected override void OnBindingContextChanged(EventArgs e)
         {
             base.OnBindingContextChanged(e);

@@ -384,7 +384,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (initializing > 0) return;
             if (grid != g) { grid = g; Wire(g); }
-            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && dataSource != null)
+            // A view left without columns gets a column per field once its grid is created (shown), not while
+            // the designer is still adding the designed columns.
+            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && dataSource != null && GridControl?.IsHandleCreated == true)
                 foreach (PropertyDescriptor p in ItemProperties())
                     Columns.Add(new GridColumn { Name = "col" + p.Name, FieldName = p.Name, Caption = p.DisplayName, Visible = true });
             BuildColumns();
@@ -510,7 +512,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowUpdated?.Invoke(this, new RowObjectEventArgs(h == GridControl.NewItemRowHandle ? e.RowIndex : h, row));
             };
             g.Click += (s, e) => Click?.Invoke(this, e);
-            g.CellMouseClick += (s, e) =>
+            DataGridViewCellMouseEventHandler cellClick = (s, e) =>
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 int h = Handle(e.RowIndex);
@@ -518,6 +520,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var me = new MouseEventArgs(e.Button, e.Clicks, location.X + e.X, location.Y + e.Y, e.Delta);
                 RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, h, ColumnAt(e.ColumnIndex), GetRowCellValue(h, ColumnAt(e.ColumnIndex))));
             };
+            g.CellMouseClick += cellClick;
+            // The second click of a double click comes as a double click: it is a cell click too, with its count of two.
+            g.CellMouseDoubleClick += cellClick;
             g.MouseUp += (s, e) =>
             {
                 if (e.Button != MouseButtons.Right || PopupMenuShowing == null) return;
