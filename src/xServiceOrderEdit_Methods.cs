@@ -352,12 +352,11 @@ namespace FrontEnd
                 {
                     taxAmnt = withTaxTotal * taxRate;
                     int tempCalc;
-                    // Positive amounts skip the 0.005 offset and are only truncated to cents, e.g.
-                    // 7.499 becomes 7.49, while negative amounts get the offset. Positive and
-                    // negative results can therefore round differently by one cent.
+                    // Rounds half away from zero to whole cents by shifting 0.005 toward the sign
+                    // before cents truncate to int, e.g. 1.1192 becomes 1.12 and -1.1192 becomes -1.12.
                     decimal tempOffset = new decimal(5, 0, 0, false, 3); //0.005
                     if (taxAmnt > decimal.Zero)
-                        tempCalc = cConvert.ToInt(taxAmnt * 100);
+                        tempCalc = cConvert.ToInt((taxAmnt + tempOffset) * 100);
                     else
                         tempCalc = cConvert.ToInt((taxAmnt - tempOffset) * 100);
                     taxAmnt = tempCalc / 100M;
