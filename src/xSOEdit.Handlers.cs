@@ -98,6 +98,7 @@ namespace FrontEnd
             mShipToCustomer_CE.Checked = bSOHeader.ShipToCustomer;
             mShipToAddress_LUE.EditValue = bSOHeader.ShipToAddressId;
             lookupBillTo.EditValue = bSOHeader.BillToAddressId;
+            UpdateBillToShipToAddresses();
             textCustTerms.Text = bSOHeader.CustTerms;
             textCustNotes.Text = bSOHeader.CustNotes;
             LoadTaxes();
