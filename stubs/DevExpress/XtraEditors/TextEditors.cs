@@ -193,7 +193,20 @@ namespace DevExpress.XtraEditors
     /// <summary>A button edit whose drop-down button (or F4 / Alt+Down) opens a pop-up below it.</summary>
     public abstract class PopupBaseEdit : ButtonEdit
     {
-        ToolStripDropDown dropDown;
+        PopupDropDown dropDown;
+
+        /// <summary>
+        /// The pop-up. Closed from code, it lets go of the keyboard as a click on one of its items
+        /// does: Mono's Close alone leaves it holding the keys, and typing goes nowhere until a click.
+        /// </summary>
+        class PopupDropDown : ToolStripDropDown
+        {
+            public void CloseFromCode(ToolStripDropDownCloseReason pReason)
+            {
+                Close(pReason);
+                if (!Visible) OnItemClicked(new ToolStripItemClickedEventArgs(Items[0]));
+            }
+        }
 
         protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
@@ -208,18 +221,23 @@ namespace DevExpress.XtraEditors
             var content = CreatePopupControl();
             var min = Properties.PopupFormMinSize;
             content.Size = new Size(Math.Max(Math.Max(content.Width, Width), min.Width), Math.Max(content.Height, min.Height));
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown = new PopupDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size });
             var dd = dropDown;
             dd.Closing += (s, e) => { if (!Properties.RaiseQueryCloseUp(this)) e.Cancel = true; };
             // Not disposed when closed: Mono's modal message loop may still reach for a closed drop-down.
-            dd.Closed += (s, e) => Properties.RaiseClosed(this, e.CloseReason == ToolStripDropDownCloseReason.ItemClicked ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
+            // The focus comes back to the editor, unless the code has put it elsewhere meanwhile.
+            dd.Closed += (s, e) =>
+            {
+                Properties.RaiseClosed(this, e.CloseReason == ToolStripDropDownCloseReason.ItemClicked ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
+                if (content.ContainsFocus) Focus();
+            };
             dd.Show(this, new Point(0, Height));
             content.Focus();
         }
 
-        public void ClosePopup() { if (IsPopupOpen) dropDown.Close(ToolStripDropDownCloseReason.ItemClicked); }
-        public void CancelPopup() { if (IsPopupOpen) dropDown.Close(ToolStripDropDownCloseReason.CloseCalled); }
+        public void ClosePopup() { if (IsPopupOpen) dropDown.CloseFromCode(ToolStripDropDownCloseReason.ItemClicked); }
+        public void CancelPopup() { if (IsPopupOpen) dropDown.CloseFromCode(ToolStripDropDownCloseReason.CloseCalled); }
 
         protected override void OnEditorButtonClick(EditorButton button)
         {
@@ -243,7 +261,9 @@ namespace DevExpress.XtraEditors
         protected Control CreateListPopup(IList texts, int selected, Action<int> choose)
         {
             var lb = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.FixedSingle };
-            if (Properties.AppearanceDropDown.Options.UseFont) lb.Font = Properties.AppearanceDropDown.Font;
+            // Sized below by its font, so it keeps the editor's (or the drop-down's own): left unset it
+            // takes the pop-up's larger font once shown, no whole row fits, and a click on it throws.
+            lb.Font = Properties.AppearanceDropDown.Options.UseFont ? Properties.AppearanceDropDown.Font : Font;
             foreach (var t in texts) lb.Items.Add(t ?? "");
             lb.SelectedIndex = selected < lb.Items.Count ? selected : -1;
             lb.Height = Math.Max(1, Math.Min(lb.Items.Count, 10)) * lb.ItemHeight + 4;
