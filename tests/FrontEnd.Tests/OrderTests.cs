@@ -19,8 +19,8 @@ namespace FrontEnd.Tests
 {
     /// <summary>
     /// Sales orders, estimates and service orders behind the licence check: a fresh database holds
-    /// a store (8% tax), two items with ten in stock, a service, the tender types, a customer and a
-    /// clerk; the session is what a passed check and a login leave.
+    /// a store (8% tax), three items with ten in stock, a service, the tender types, a customer and
+    /// a clerk; the session is what a passed check and a login leave.
     /// </summary>
     [Collection("Session")]
     public class OrderTests : FreshDatabaseTest
@@ -44,7 +44,8 @@ namespace FrontEnd.Tests
             Employee clerk = Add<Employee>(pm, e => { e.EmployeeId = 5; e.UserName = "ann"; e.CompanyCode = 7; e.IsSysadmin = false; });
             Add<Inventory>(pm, i => { i.ItemNum = 101; i.CompanyCode = 7; i.Sku = "A100"; i.Description = "Apple"; i.Price = 10.00m; i.IsTaxable = true; i.Inactive = false; });
             Add<Inventory>(pm, i => { i.ItemNum = 102; i.CompanyCode = 7; i.Sku = "B200"; i.Description = "Banana"; i.Price = 2.50m; i.IsTaxable = true; i.Inactive = false; });
-            foreach (long num in new[] { 101L, 102L })
+            Add<Inventory>(pm, i => { i.ItemNum = 104; i.CompanyCode = 7; i.Sku = "D400"; i.Description = "Dates"; i.Price = 3.99m; i.IsTaxable = true; i.Inactive = false; });
+            foreach (long num in new[] { 101L, 102L, 104L })
                 Add<InvStoreQuantity>(pm, q => { q.Id = num; q.ItemNum = num; q.InvGroupId = 1; q.LocationId = "W1"; q.CompanyCode = 7; q.LocationOHQty = 10; q.Inactive = false; });
             Add<ServiceItem>(pm, s => { s.Id = 1; s.CompanyCode = 7; s.ServiceNum = "77"; s.Description = "Tune-up"; s.Price = 30m; s.TempHours = 2m; });
             string[] tenders = { "Cash", "Check", "Store Credit" };
@@ -142,26 +143,21 @@ namespace FrontEnd.Tests
             PersistenceManager pm = StartSession();
             var seen = new Dictionary<string, object>();
 
-            // Create Sales Order: F4 finds the customer by name, Set Customer's Add New makes another,
-            // the item list adds an apple and a banana; a 5.00 cash deposit is taken on save.
+            // Create Sales Order: Set Customer's Add New makes a customer, F4 then finds another by name
+            // (one without an address), the item list adds an apple and a banana; a 5.00 cash deposit
+            // is taken on save.
             using (var driver = new ModalDriver())
             {
                 driver.Then<xSOCreateForm>(form =>
                 {
+                    ModalDriver.Click(form, "mCustomerButton");
                     Press(form, Keys.F4);
                     Assert.Equal("Quimby, Jane", Text(form, "mCustomerName_TE"));
-                    ModalDriver.Click(form, "mCustomerButton");
                     ModalDriver.Click(form, "mItemListButton");
                     ModalDriver.Click(form, "mItemListButton");
                     seen["lines"] = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1")).Select(r => r[1] + " " + r[4]).ToArray();
                     seen["shown"] = new[] { "mCustomerName_TE", "mSubTotalTextEdit", "mTaxTextEdit", "mTotalTextEdit" }.Select(n => Text(form, n)).ToArray();
                     ModalDriver.Click(form, "mSaveButton");
-                })
-                .Then<xCustLookup>(find =>
-                {
-                    Text(find, "textSearch", "Quimby");
-                    ModalDriver.Click(find, "buttonSearch");
-                    ModalDriver.Click(find, "buttonSelect");
                 })
                 .Then<xCustLookup>(find => ModalDriver.Click(find, "buttonNew"))
                 .Then<xCustomerEdit>(edit =>
@@ -169,6 +165,12 @@ namespace FrontEnd.Tests
                     Text(edit, "mFirstNameTextEdit", "Otto");
                     Text(edit, "mLastNameTextEdit", "Brandt");
                     ModalDriver.Click(edit, "mSaveButton");
+                })
+                .Then<xCustLookup>(find =>
+                {
+                    Text(find, "textSearch", "Quimby");
+                    ModalDriver.Click(find, "buttonSearch");
+                    ModalDriver.Click(find, "buttonSelect");
                 })
                 .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Apple"); ModalDriver.Click(pick, "mAddButton"); })
                 .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Banana"); ModalDriver.Click(pick, "mAddButton"); })
@@ -187,9 +189,9 @@ namespace FrontEnd.Tests
 
             // 10.00 + 2.50 = 12.50; the store's 8% tax 1.00; total 13.50, of which 5.00 is paid.
             Assert.Equal(new[] { "Apple 10", "Banana 2.5" }, (string[])seen["lines"]);
-            Assert.Equal(new[] { "Brandt, Otto", "12.50", "1.00", "13.50" }, (string[])seen["shown"]);
-            Customer added = Stored<Customer>(CustomerDataRow.LastNameEntityColumn, "Brandt");
-            SOHeader saved = Stored<SOHeader>(SOHeaderDataRow.CustomerCodeEntityColumn, added.CustomerCode);
+            Assert.Equal(new[] { "Quimby, Jane", "12.50", "1.00", "13.50" }, (string[])seen["shown"]);
+            Assert.Equal("Otto", Stored<Customer>(CustomerDataRow.LastNameEntityColumn, "Brandt").FirstName);
+            SOHeader saved = Stored<SOHeader>(SOHeaderDataRow.CustomerCodeEntityColumn, 11L);
             Assert.False(saved.OrderComplete);
             Assert.Equal(1.00m, saved.Tax);
             Assert.Equal(5.00m, saved.TotalDeposits);
@@ -209,6 +211,7 @@ namespace FrontEnd.Tests
                     .Then<xSOEdit>(edit =>
                     {
                         seen["edit tax"] = Text(edit, "mTaxTextEdit");
+                        seen["bill to"] = Text(edit, "labelBillTo");
                         Call(edit, "buttonPickTicket_Click", edit, EventArgs.Empty);
                         ModalDriver.Click(edit, "mCompleteButton");
                     })
@@ -223,6 +226,7 @@ namespace FrontEnd.Tests
             Assert.Equal(new List<long> { saved.Id }, (List<long>)seen["listed"]);
             Assert.Contains("Banana", (string)seen["pick ticket"]);
             Assert.Equal(1.00m, decimal.Parse((string)seen["edit tax"]));
+            Assert.Equal("", (string)seen["bill to"]);
             var fresh = new PersistenceManager(true);
             SOHeader done = Stored<SOHeader>(SOHeaderDataRow.IdEntityColumn, saved.Id);
             Assert.True(done.OrderComplete);
@@ -292,7 +296,8 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { "Quimby, Jane 73.5" }, (string[])seen["listed"]);
             Assert.Equal(seen["estimate"], seen["opened"]);
 
-            // The service order made from it, and a new empty one (Create Service Order).
+            // The service order made from it, and a new empty one (Create Service Order): its customer
+            // picked first with a click in its drop-down, then Apple and Dates from the item list.
             using (var driver = new ModalDriver())
             {
                 driver.Then<xServiceOrderEdit>(form =>
@@ -305,8 +310,23 @@ namespace FrontEnd.Tests
                 .Then<xServiceOrderEdit>(form =>
                 {
                     seen["empty"] = new[] { "mTax_TE", "mTotal_TE", "textTotalDue" }.Select(n => decimal.Parse(Text(form, n))).ToArray();
-                    ModalDriver.Click(form, "mCloseButton");
-                });
+                    Control customer = ModalDriver.Find<Control>(form, "mCustomer_LE");
+                    customer.Controls.OfType<Button>().First().PerformClick();
+                    var drop = (ToolStripDropDown)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("dropDown", Private).GetValue(customer);
+                    Control list = ((ToolStripControlHost)drop.Items[0]).Control;
+                    // A mouse click on the pop-up list's first row.
+                    foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(Control).GetMethod(m, Private).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    seen["picked"] = customer.Text + (customer.Focused ? " (focused)" : "");
+                    ModalDriver.Click(form, "mItemListButton");
+                    ModalDriver.Click(form, "mItemListButton");
+                    seen["added"] = SalesScreenTests.Shown(ModalDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1")).Select(r => r.First(c => c == "Apple" || c == "Dates")).ToArray();
+                    seen["added tax"] = Text(form, "mTax_TE");
+                    seen["new"] = Field<ServiceHeader>(form, "bHeader");
+                    ModalDriver.Click(form, "mSaveButton");
+                })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Apple"); ModalDriver.Click(pick, "mAddButton"); })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Dates"); ModalDriver.Click(pick, "mAddButton"); });
                 Assert.Equal(cEstimateEditReturn.Saved, xServiceOrderEdit.ShowForm_FromEstimate(pm));
                 xServiceOrderEdit.ShowForm(pm, null);
                 Assert.Empty(driver.Unexpected);
@@ -320,6 +340,13 @@ namespace FrontEnd.Tests
             Assert.Equal((long?)11, converted.CustomerCode);
             Assert.Equal(new[] { 1.00m, 1.00m }, new[] { converted.TaxActual ?? 0, converted.TaxEstimate });
             Assert.True(Stored<EstimateHeader>(EstimateHeaderDataRow.IdEntityColumn, seen["estimate"]).IsConverted);
+            Assert.Equal("Quimby, Jane (focused)", (string)seen["picked"]);
+            Assert.Equal(new[] { "Apple", "Dates" }, (string[])seen["added"]);
+            // 10.00 + 3.99 = 13.99, taxed 8%: 1.1192 rounds to 1.12, shown and saved alike.
+            Assert.Equal(1.12m, decimal.Parse((string)seen["added tax"]));
+            ServiceHeader created = Stored<ServiceHeader>(ServiceHeaderDataRow.IdEntityColumn, ((ServiceHeader)seen["new"]).Id);
+            Assert.Equal((long?)11, created.CustomerCode);
+            Assert.Equal(new[] { 1.12m, 1.12m }, new[] { created.TaxActual ?? 0, created.TaxEstimate });
         }
     }
 }
