@@ -51,14 +51,13 @@ namespace FrontEnd
         private static void SetupGrid(DevExpress.XtraGrid.GridControl pGrid, DevExpress.XtraGrid.Views.Grid.GridView pView, string pName,
             System.Windows.Forms.BindingSource pSource, System.Drawing.Rectangle pBounds, params DevExpress.XtraGrid.Columns.GridColumn[] pColumns)
         {
-            // The columns come first: a view bound while it has none shows every field of its rows.
-            pView.Columns.AddRange(pColumns);
             pGrid.DataSource = pSource;
             pGrid.Location = pBounds.Location;
             pGrid.Size = pBounds.Size;
             pGrid.MainView = pView;
             pGrid.Name = pName;
             pGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { pView });
+            pView.Columns.AddRange(pColumns);
             pView.GridControl = pGrid;
             pView.Name = pName + "View";
             pView.OptionsView.ShowGroupPanel = false;

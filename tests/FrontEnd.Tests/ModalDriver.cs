@@ -35,8 +35,7 @@ namespace FrontEnd.Tests
 
         public ModalDriver Then<T>(Action<T> pStep) where T : Form
         {
-            expected.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => pStep((T)f)));
-            return this;
+            return Then(typeof(T), f => pStep((T)f));
         }
 
         /// <summary>
