@@ -90,7 +90,7 @@ namespace FrontEnd
                 mStoreBS.DataSource = null;
                 return;
             }
-            var aStores = cInventory.getInvStoreQuantities(aItem.ItemNum);
+            var aStores = cInventory.getInvStoreQuantities(aItem.ItemNum, cCompany.StrategyVar());
             InvStoreQuantity aHere = aStores.FirstOrDefault(q => q.InvGroupId == cCompanyInfo.InvGroupId);
             var aDetail = aHere == null ? new cInventorySearch(aItem) : new cInventorySearch(aItem, aHere);
             var aText = new StringBuilder();

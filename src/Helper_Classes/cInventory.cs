@@ -102,10 +102,17 @@ namespace FrontEnd.Helper_Classes {
         /// <summary>
         /// The item's store records in every store.
         /// </summary>
-        public static EntityList<InvStoreQuantity> getInvStoreQuantities(long? pItemNum) {
+        public static EntityList<InvStoreQuantity> getInvStoreQuantities(long? pItemNum, QueryStrategy pStrategy) {
             RdbQuery q = cInvStoreQuantity.newRdbQuery();
             q.AddClause(InvStoreQuantityDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, pItemNum);
-            return XtraMainForm2.mPersMgr.GetEntities<InvStoreQuantity>(q, QueryStrategy.CacheOnly);
+            return XtraMainForm2.mPersMgr.GetEntities<InvStoreQuantity>(q, pStrategy);
+        }
+
+        /// <summary>
+        /// The item's store records held in the cache, new unsaved ones included.
+        /// </summary>
+        public static EntityList<InvStoreQuantity> getInvStoreQuantities(long? pItemNum) {
+            return getInvStoreQuantities(pItemNum, QueryStrategy.CacheOnly);
         }
 
         /// <summary>

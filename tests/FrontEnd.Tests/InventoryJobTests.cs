@@ -107,7 +107,10 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { "SKU-B" }, xInvView.Search(items, "102").Select(i => i.Sku).ToArray());
             Assert.Equal(3, xInvView.Search(items, "").Count);
 
-            // View Inventory shows the first item's stock in each store.
+            // View Inventory shows the first item's stock in each store, also one this store's start did not load.
+            var other = new PersistenceManager(true);
+            Add(other, new List<Entity>(), (InvStoreQuantity q) => { q.Id = 201; q.CompanyCode = 7; q.ItemNum = 101; q.InvGroupId = 2; q.LocationOHQty = 4; });
+            Assert.True(other.SaveChanges().Ok);
             string[][] stores = null;
             using (var driver = new ModalDriver().Then<xInvView>(f =>
             {
@@ -118,7 +121,27 @@ namespace FrontEnd.Tests
                 xInvView.ShowForm(pm);
                 Assert.Empty(driver.Unexpected);
             }
-            Assert.Equal(new[] { "Main Street", "10", "0", "0", "0", "", "A1" }, stores.Single());
+            Assert.Equal(new[] { "Main Street", "10", "0", "0", "0", "", "A1" }, stores[0]);
+            Assert.Equal(new[] { "Harbour", "4", "0", "0", "0", "", "" }, stores[1]);
+            Assert.Equal(2, stores.Length);
+        }
+
+        [Fact]
+        public void NewItemWhoseNumberIsTakenTakesOnlyItsOwnStoreRecordsToItsNewNumber()
+        {
+            var fresh = new PersistenceManager(true);
+            XtraMainForm2.mPersMgr = fresh;
+            var added = new List<Entity>();
+            Inventory item = Add(fresh, added, (Inventory i) => { i.ItemNum = 101; i.CompanyCode = 7; i.Sku = "SKU-N"; });
+            InvStoreQuantity own = Add(fresh, added, (InvStoreQuantity q) => { q.Id = 301; q.CompanyCode = 7; q.ItemNum = 101; q.InvGroupId = 2; });
+            item.RowError = "Column 'ItemNum' is constrained to be unique.  Value '101' is already present.";
+
+            cPersistenceHelper.HandleDuplicatePrimaryKey(fresh, item);
+
+            Assert.NotEqual(101L, item.ItemNum);
+            Assert.Equal(item.ItemNum, own.ItemNum);
+            Assert.Equal(new[] { own }, cInventory.getInvStoreQuantities(item.ItemNum).ToArray());
+            Assert.Equal(10L, StoredRecord(101).LocationOHQty);
         }
 
         [Fact]
