@@ -42,11 +42,12 @@ namespace FrontEnd
             }
         }
 
-        /// <summary>The company's rows of a kind changed after the cutoff (since the start while it is unset), newest first.</summary>
-        private RdbQuery ChangedSince(Type pType, EntityColumn pModifyDate, DateTime pCutoff, ListSortDirection pOrder = ListSortDirection.Descending)
+        /// <summary>The company's rows of a kind (or those of another scope) changed after the cutoff (since the start while it is unset), newest first.</summary>
+        private RdbQuery ChangedSince(Type pType, EntityColumn pModifyDate, DateTime pCutoff, ListSortDirection pOrder = ListSortDirection.Descending,
+                                      EntityQueryClause pScope = null)
         {
             RdbQuery q = new RdbQuery(pType);
-            q.AddClause(cPersistenceHelper.CompanyCodeClause);
+            q.AddClause(pScope ?? cPersistenceHelper.CompanyCodeClause);
             q.AddClause(pModifyDate, EntityQueryOp.GT, pCutoff != mAsyncCutoffDefault ? pCutoff : GetCutoffTime());
             q.AddOrderBy(pModifyDate, pOrder);
             return q;
@@ -223,10 +224,8 @@ namespace FrontEnd
         {
             mAsyncReceiveToken = "asyncReceive";
             // A receiving header has no company code: it is the workstations' by location, as LoadReceiving reads it.
-            RdbQuery q = new RdbQuery(typeof(ReceivingHeader));
-            q.AddClause("LocationId", EntityQueryOp.In, TerminalSettings.Default.WkstNums);
-            q.AddClause(ReceivingHeaderDataRow.ModifyDateEntityColumn, EntityQueryOp.GT, mAsyncReceiveCutoff != mAsyncCutoffDefault ? mAsyncReceiveCutoff : GetCutoffTime());
-            q.AddOrderBy(ReceivingHeaderDataRow.ModifyDateEntityColumn, ListSortDirection.Descending);
+            RdbQuery q = ChangedSince(typeof(ReceivingHeader), ReceivingHeaderDataRow.ModifyDateEntityColumn, mAsyncReceiveCutoff,
+                                      pScope: new EntityQueryClause("LocationId", EntityQueryOp.In, TerminalSettings.Default.WkstNums));
             q.AddSpan(EntityRelations.ReceivingHeader_ReceivingDetail);
             RunAsync<ReceivingHeader>(asyncPersMgr07, q, mAsyncReceiveToken);
         }
