@@ -24,6 +24,7 @@ namespace FrontEnd
         private static cOverrideResult overrideResult;
         private bool cardSwiped = false;
         private string cardTrack1;
+        private decimal swipedMaxDiscPerc = 0;
         //"
 
         private LabelControl labelNotification;
@@ -59,6 +60,7 @@ namespace FrontEnd
         public static bool ShowForm(PersistenceManager pPersMgr)
         {
             xDiscountOverride frmTemp = new xDiscountOverride(pPersMgr, cOverrideType.Discount);
+            aReturn = false;
             frmTemp.ShowDialog();
             frmTemp.Dispose();
             return aReturn;
@@ -67,6 +69,7 @@ namespace FrontEnd
         public static bool ShowForm_Tax(PersistenceManager pPersMgr)
         {
             xDiscountOverride frmTemp = new xDiscountOverride(pPersMgr, cOverrideType.Tax);
+            aReturn = false;
             frmTemp.ShowDialog();
             frmTemp.Dispose();
             return aReturn;
@@ -105,6 +108,11 @@ namespace FrontEnd
             if (cardSwiped)
             {
                 CustomSettings.Default.DiscReason = memoReason.Text;
+                if (overrideResult != null)
+                {
+                    overrideResult.MaxDiscPerc = swipedMaxDiscPerc;
+                    overrideResult.Result = true;
+                }
                 aReturn = true;
                 this.Close();
                 return;
@@ -184,6 +192,12 @@ namespace FrontEnd
             List<string> tempPermissions = cEmployee.RetrieveUserPermissions(mPersMgr, mUser);
             if (tempPermissions.Contains("FrontEnd - Sales - Override Max Discount") || (mUser.IsSysadmin.HasValue && mUser.IsSysadmin == true))
             {
+                swipedMaxDiscPerc = 0;
+                foreach (EmployeeRole er in mUser.EmployeeRoles)
+                {
+                    decimal aMaxDiscOfRole = cConvert.ToDecimal(er.Role.MaxDiscPerc);
+                    if (aMaxDiscOfRole > swipedMaxDiscPerc) swipedMaxDiscPerc = aMaxDiscOfRole;
+                }
                 cardSwiped = true;
                 mUsername_TE.Text = mUser.UserName;
                 mUsername_TE.Enabled = false;
