@@ -24,9 +24,8 @@ namespace FrontEnd.Helper_Classes.InvClasses
             {
                 // Load batch of records
                 var tempInvSearchItemList = getList(companyCode, invGroupId, skipNum, takeNum);
-                // If a batch fails, the inner getList logs the error and returns what it had,
-                // often an empty list. That ends the loop, and the caller gets only the earlier
-                // batches without seeing an error.
+                // If a batch fails, the inner getList logs the error and rethrows it, so the
+                // caller never receives a partial list as if it were complete.
                 tempListCount = tempInvSearchItemList.Count;
                 if (tempInvSearchItemList.Count > 0)
                 {
@@ -108,9 +107,9 @@ namespace FrontEnd.Helper_Classes.InvClasses
             }
             catch (Exception ex)
             {
-                // Errors are only logged. The method still returns the items built before the
-                // failure.
+                // Errors are logged and then passed on to the caller.
                 cDebug.log_ExMessage(ex, "cInventorySearch getList()");
+                throw;
             }
 
             return invSearchItemList;
