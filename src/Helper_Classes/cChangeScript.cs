@@ -338,12 +338,12 @@ namespace FrontEnd.Helper_Classes
 			{
 				try
 				{
-					// The three scripts from 2018-02-27 and the 2018-03-30 script are cleared on
-					// any non-throwing result. The server's reply is not checked, so a reported
-					// error still marks them as done.
+					// The three scripts from 2018-02-27 and the 2018-03-30 script are cleared only
+					// on a valid reply, so a reported error leaves them pending for the next run.
 					returnTemp = (string) mPersMgr.InvokeServerMethod(new ServerRpcPersistenceDelegate(DB_Upgrade.UpdateSchema),
 						Settings.ChangeScripts.Default.db2018_02_27_TaxCategory);
-					Settings.ChangeScripts.Default.db2018_02_27_TaxCategory = "";
+					if (isValidResponse(returnTemp))
+						Settings.ChangeScripts.Default.db2018_02_27_TaxCategory = "";
 
 					returnValue = returnValue + System.Environment.NewLine + "db2018_02_27_TaxCategory";
 				}
@@ -358,7 +358,8 @@ namespace FrontEnd.Helper_Classes
 				try
 				{
 					returnTemp = (string)mPersMgr.InvokeServerMethod(new ServerRpcPersistenceDelegate(DB_Upgrade.UpdateSchema), Settings.ChangeScripts.Default.db2018_02_27_TaxDepartment);
-					Settings.ChangeScripts.Default.db2018_02_27_TaxDepartment = "";
+					if (isValidResponse(returnTemp))
+						Settings.ChangeScripts.Default.db2018_02_27_TaxDepartment = "";
 
 					returnValue = returnValue + System.Environment.NewLine + "db2018_02_27_TaxDepartment";
 				}
@@ -373,7 +374,8 @@ namespace FrontEnd.Helper_Classes
 				try
 				{
 					returnTemp = (string)mPersMgr.InvokeServerMethod(new ServerRpcPersistenceDelegate(DB_Upgrade.UpdateSchema), Settings.ChangeScripts.Default.db2018_02_27_TaxGroupItems);
-					Settings.ChangeScripts.Default.db2018_02_27_TaxGroupItems = "";
+					if (isValidResponse(returnTemp))
+						Settings.ChangeScripts.Default.db2018_02_27_TaxGroupItems = "";
 
 					returnValue = returnValue + System.Environment.NewLine + "db2018_02_27_TaxGroupItems";
 				}
@@ -388,7 +390,8 @@ namespace FrontEnd.Helper_Classes
 				try
 				{
 					returnTemp = RpcCall(mPersMgr, Settings.ChangeScripts.Default.db2018_03_30_ReceiptHeader);
-					Settings.ChangeScripts.Default.db2018_03_30_ReceiptHeader = "";
+					if (isValidResponse(returnTemp))
+						Settings.ChangeScripts.Default.db2018_03_30_ReceiptHeader = "";
 
 					returnValue = returnValue + System.Environment.NewLine + "db2018_03_30_ReceiptHeader";
 				}
