@@ -51,7 +51,7 @@ namespace FrontEnd.Helper_Classes {
                     Q2.AddClause(RoleDataRow.NameEntityColumn, EntityQueryOp.EQ, aRole.Name);
                     Role aRoleCheck = mPersMgr.GetEntity<Role>(Q2);
 
-                    MaxDiscPerc = ((RoleDataRow)aRoleCheck).MaxDiscPerc.Value;
+                    MaxDiscPerc = ((RoleDataRow)aRoleCheck).MaxDiscPerc.GetValueOrDefault();
                     if (MaxDiscPerc > MaxDiscPerc_Highest)
                         MaxDiscPerc_Highest = MaxDiscPerc;
 
