@@ -230,6 +230,8 @@ namespace FrontEnd.Helper_Classes
             this.LastRcvd = pItem.LastRcvd;
             this.LastSold = pItem.LastSold;
             this.InitialPrice = pItem.InitialPrice;
+            this.MSRP = pItem.MSRP;
+            this.MSRP_Orig = pItem.MSRP;
             // Udf1 to Udf5 are filled only here. A row built by any constructor keeps them null
             // until Update runs.
             this.Udf1 = pItem.Udf1;
