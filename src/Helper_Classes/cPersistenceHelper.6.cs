@@ -34,9 +34,8 @@ namespace FrontEnd.Helper_Classes
             DateTime minTimestamp = referenceTimestamp.AddSeconds(-1);
             DateTime maxTimestamp = referenceTimestamp.AddSeconds(1);
 
-            // Charges are handled in list order. Once a charge falls inside the window, the loop
-            // stops. Charges listed before it are relinked and may get keys; charges after it are
-            // left as they are.
+            // Charges are handled in list order. A charge inside the window only has its TenderID
+            // set; every other charge is relinked and may get a key.
             foreach (ReceiptCharge tItem in calls)
             {
                 DateTime itemTimestamp = cConvert.ToDateTime(tItem.TimeStamp);
@@ -47,7 +46,7 @@ namespace FrontEnd.Helper_Classes
                     // correcting this problem
 
                     tItem.TenderID = aItem.Id;
-                    break;
+                    continue;
                 }
                 cReceiptCharge.FixLink_ReceiptTender(mPersMgr, tItem);
                 // A negative Id marks a charge that has not been saved yet. Giving it a key here
@@ -98,7 +97,7 @@ namespace FrontEnd.Helper_Classes
                     // correcting this problem
 
                     tItem.TenderID = aItem.Id;
-                    break;
+                    continue;
                 }
                 cReceiptCharge.FixLink_ReceiptTender(mPersMgr, tItem);
             }
