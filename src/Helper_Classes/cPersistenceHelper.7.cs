@@ -695,7 +695,9 @@ public partial class cPersistenceHelper
                     Model.Zout vEnt = (Model.Zout)dvr;
                         pPersMgr.RefetchEntity(vEnt, mergeStrategy);
                 }
+                else return wasUsed;
                 #endregion merge strategy
+                wasUsed = true;
             }
             catch(Exception ex2)
             {
