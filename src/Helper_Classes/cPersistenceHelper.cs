@@ -1775,7 +1775,7 @@ namespace FrontEnd.Helper_Classes
                             }
                             else if (tempEntity.RowError.Contains("FK_InvSN_InvStoreQuantity"))
                             {
-                                if (((InvSNDataRow)tempEntity).Customer.Last_FirstName == ", ")
+                                if (((InvStoreQuantityDataRow)((InvSNDataRow)tempEntity).InvStoreQuantity).CompanyCode == null)
                                 {
                                     cEntity.RemoveFromManager_errorCorrect(tempEntity);
                                     entityFixed = true;
@@ -2945,7 +2945,7 @@ namespace FrontEnd.Helper_Classes
                                         {
                                             if (tempReceiptTender.IsNullEntity)
                                             {
-                                                DateTime recGcDateTime = cConvert.ToDateTime(item);
+                                                DateTime recGcDateTime = cConvert.ToDateTime(((ReceiptGiftCardDataRow)item).TransTime);
                                                 if ((lowerTime <= recGcDateTime) && (recGcDateTime <= higherTime)) ((ReceiptGiftCardDataRow)item).ReceiptTenderId = ((ReceiptTenderDataRow)tempEntity).Id;
                                                 else ((ReceiptGiftCardDataRow)item).ReceiptTenderId = null;
                                             }
