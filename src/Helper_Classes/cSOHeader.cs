@@ -23,9 +23,10 @@ namespace FrontEnd.Helper_Classes
 				RdbQuery vQuery = new RdbQuery(typeof(SOHeader));
 				
 				// Fields listed here are left out of the match, so two orders count as duplicates
-				// when every other column, Id included, is equal.
+				// when every other column is equal.
 				List<string> vExcludeList = new List<string>()
 				{
+					"Id",
 					"SONum",
 					"LocationId",
 					"InvGroupId",
