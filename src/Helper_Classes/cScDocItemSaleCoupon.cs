@@ -25,6 +25,7 @@ namespace FrontEnd.Helper_Classes
                 int rtn;
 
                 //Next, compare nulls (nulls go to top)
+                if (pDetail1.Price == null && pDetail2.Price == null) { return 0; }
                 if (pDetail2.Price == null) { return -1; }
                 if (pDetail1.Price == null) { return 1; }
 
