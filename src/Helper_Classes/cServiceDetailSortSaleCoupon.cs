@@ -26,6 +26,7 @@ namespace FrontEnd.Helper_Classes
                 int rtn;
 
                 //Next, compare nulls (nulls go to top)
+                if (pDetail1.Price == null && pDetail2.Price == null) { return 0; }
                 if (pDetail2.Price == null) { return -1; }
                 if (pDetail1.Price == null) { return 1; }
 
@@ -35,6 +36,7 @@ namespace FrontEnd.Helper_Classes
                 //Finally, if the prices are the same, sort by quantity
                 if (rtn == 0)
                 {
+                    if (pDetail1.Quantity == null && pDetail2.Quantity == null) { return 0; }
                     if (pDetail2.Quantity == null) { return -1; }        //Move nulls to the top
                     if (pDetail1.Quantity == null) { return 1; }
 
