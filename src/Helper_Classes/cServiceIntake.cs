@@ -23,7 +23,7 @@ namespace FrontEnd.Helper_Classes
 
             try
             {
-                mServiceIntake = ServiceIntake.Create(XtraMainForm2.mPersMgr, bHeader.Id, objectId, bHeader.CustomerCode.GetValueOrDefault(), SessionViewModel.Active.CompanyCode);
+                mServiceIntake = ServiceIntake.Create(mPersMgr, bHeader.Id, objectId, bHeader.CustomerCode.GetValueOrDefault(), SessionViewModel.Active.CompanyCode);
             }
             catch (Exception e)
             {
@@ -31,7 +31,7 @@ namespace FrontEnd.Helper_Classes
                 {
                     // On an Id uniqueness clash, a WkstDailyTotal is created before the retry and
                     // is removed from the manager afterwards.
-                    var ids = WkstDailyTotal.Create(XtraMainForm2.mPersMgr, SessionViewModel.Active.Employee.CurrentLocationId, SessionViewModel.Active.InvGroupId, SessionViewModel.Active.CompanyCode);
+                    var ids = WkstDailyTotal.Create(mPersMgr, SessionViewModel.Active.Employee.CurrentLocationId, SessionViewModel.Active.InvGroupId, SessionViewModel.Active.CompanyCode);
                     mServiceIntake = CreateIntakeItem(mPersMgr, bHeader, objectId, createAttemptCount);
                     cPersistenceHelper.RemoveEntityFromManager_Basic(ids);
                 }
