@@ -161,6 +161,13 @@ namespace FrontEnd.Helper_Classes
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
             }
 
             return vResult;
@@ -193,6 +200,13 @@ namespace FrontEnd.Helper_Classes
                 {
                     String msg = "Cannot process Gift Cards while in offline mode.";
                     msg += Environment.NewLine + "Please check your Internet connection.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
@@ -235,6 +249,13 @@ namespace FrontEnd.Helper_Classes
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
             }
 
             return vResult;
@@ -267,6 +288,13 @@ namespace FrontEnd.Helper_Classes
                 {
                     String msg = "Cannot process Gift Cards while in offline mode.";
                     msg += Environment.NewLine + "Please check your Internet connection.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
@@ -307,6 +335,13 @@ namespace FrontEnd.Helper_Classes
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
             }
 
             return vResult;
@@ -342,6 +377,13 @@ namespace FrontEnd.Helper_Classes
                 {
                     String msg = "Cannot process Gift Cards while in offline mode.";
                     msg += Environment.NewLine + "Please check your Internet connection.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
@@ -402,6 +444,13 @@ namespace FrontEnd.Helper_Classes
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
             }
 
             return vResult;
@@ -436,6 +485,13 @@ namespace FrontEnd.Helper_Classes
                 {
                     String msg = "Cannot process Gift Cards while in offline mode.";
                     msg += Environment.NewLine + "Please check your Internet connection.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
@@ -474,6 +530,13 @@ namespace FrontEnd.Helper_Classes
                 {
                     String msg = "Cannot process Gift Cards while in offline mode.";
                     msg += Environment.NewLine + "Please check your Internet connection.";
+                    Helper_Classes.xMessageBox.Show(msg);
+                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+                }
+                else
+                {
+                    String msg = "The gift card request could not be completed: " + ex.Message;
+                    msg += Environment.NewLine + "Please check the card balance before trying again.";
                     Helper_Classes.xMessageBox.Show(msg);
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
