@@ -77,8 +77,11 @@ namespace FrontEnd.LoyaltyForms
                     xMessageBox.Show("The specified Loyalty account already exists.");
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                bLoyalty = null;
+                xMessageBox.Show(ex.Message);
+            }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
