@@ -13,8 +13,9 @@ namespace FrontEnd.ModelHelpers {
         public static DocComment createSoDelivery(PersistenceManager pPersMgr, Model.SOHeader docHeader, String comment) {
             if (docHeader != null) {
                 if (docHeader != null) {
-                    DocComment mDocComment = DocComment.Create_So(XtraMainForm2.mPersMgr, cCompanyInfo.CompanyCode, docHeader.Id, ViewModels.SessionViewModel.Active.Employee.EmployeeId, DateTime.Now);
+                    DocComment mDocComment = DocComment.Create_So(pPersMgr, cCompanyInfo.CompanyCode, docHeader.Id, ViewModels.SessionViewModel.Active.Employee.EmployeeId, DateTime.Now);
                     mDocComment.Comment = comment;
+                    return mDocComment;
                 }
             }
 
