@@ -108,7 +108,7 @@ namespace FrontEnd
                 System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient();
                 client.Host = "smtp.gmail.com";
                 client.Port = 587;
-                client.Credentials = new System.Net.NetworkCredential("user@company.example", "SMTP_PASSWORD_PLACEHOLDER");
+                client.Credentials = new System.Net.NetworkCredential("user@company.example", Environment.GetEnvironmentVariable("DALDARIX_SMTP_PASSWORD"));
                 client.EnableSsl = true;
                 //Only send if it's a new erorr.
                 if (wasError)
@@ -183,7 +183,7 @@ namespace FrontEnd
                 System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient();
                 client.Host = "smtp.gmail.com";
                 client.Port = 587;
-                client.Credentials = new System.Net.NetworkCredential("user@company.example", "SMTP_PASSWORD_PLACEHOLDER");
+                client.Credentials = new System.Net.NetworkCredential("user@company.example", Environment.GetEnvironmentVariable("DALDARIX_SMTP_PASSWORD"));
                 client.EnableSsl = true;
                 client.Send(message);
                 // Only reached after Send returns, so the cashier is told a case was opened only
