@@ -67,8 +67,15 @@ namespace FrontEnd.Prompts {
                 empList = new EntityList<Employee>();
                 empList.Add(mEmployee);
                 try {
-                    Helper_Classes.cPersistenceHelper.SaveChanges(mPersMgr, empList);
-                } catch {
+                    // SaveChanges returns a failed save rather than throwing it.
+                    SaveResult aSave = Helper_Classes.cPersistenceHelper.SaveChanges(mPersMgr, empList);
+                    if (aSave == null || !aSave.Ok) {
+                        XtraMessageBox.Show("Password could not be saved.");
+                        return;
+                    }
+                } catch (Exception ex) {
+                    XtraMessageBox.Show("Password could not be saved: " + ex.Message);
+                    return;
                 }
                 this.Close();
             }
