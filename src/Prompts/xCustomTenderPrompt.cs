@@ -47,7 +47,7 @@ namespace FrontEnd.Prompts {
         private void xCustomTenderPrompt_Load(object sender, EventArgs e) {
             ConfigureBindingSources();
             LoadData();
-            if (cCompanyInfo.AllowRtLoyalty | EPSSettings.Default.LoyaltyCard_Online & EPSSettings.Default.LoyaltyCard_Processor != "") 
+            if (allowLoyalty && (cCompanyInfo.AllowRtLoyalty | EPSSettings.Default.LoyaltyCard_Online & EPSSettings.Default.LoyaltyCard_Processor != "")) 
                 BuildLoyaltyButton();
             BuildTenderButtons();
             BuildCancelButton();
