@@ -161,6 +161,15 @@ namespace FrontEnd.Prompts
         /// </summary>
         private void buttonBackspace_Click(object sender, EventArgs e)
         {
+            if (numEnterBox == 1)
+            {
+                if (cost_OpenAmount != null && cost_OpenAmount.Length > 0)
+                {
+                    cost_OpenAmount = cost_OpenAmount.Remove(cost_OpenAmount.Length - 1);
+                    formatTextCost();
+                }
+                return;
+            }
             mFirstTime = false;
             if (mOpenAmount == null)
                 mOpenAmount = "";
@@ -335,6 +344,7 @@ namespace FrontEnd.Prompts
         /// </summary>
         private void ProcessKeyPress(KeyPressEventArgs e)
         {
+            e.Handled = true;
             if (e.KeyChar < '0' || e.KeyChar > '9')
                 return;
             String keyValue = e.KeyChar.ToString();
