@@ -200,6 +200,8 @@ namespace FrontEnd.Prompts
                         {
                             Y = sigPlusNET1.LCDStringHeight(myFont, lineout);
 
+                            // A word too wide for the LCD is written alone on its line and not retried.
+                            if (lvalid == "") { lvalid = lineout; i++; }
                             // print only words that fit
                             sigPlusNET1.LCDWriteString(0, 2, 0, offset, myFont, lvalid);
 
@@ -308,6 +310,8 @@ namespace FrontEnd.Prompts
                         {
                             Y = sigPlusNET1.LCDStringHeight(myFont, lineout);
 
+                            // A word too wide for the LCD is written alone on its line and not retried.
+                            if (lvalid == "") { lvalid = lineout; i++; }
                             // print only words that fit
                             sigPlusNET1.LCDWriteString(0, 2, 0, offset, myFont, lvalid);
 
@@ -370,9 +374,9 @@ namespace FrontEnd.Prompts
                 Image mImage = sigPlusNET1.GetSigImage();
                 string sBase64 = ImageToBase64(mImage, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                // This runs before the point-count check below, so mReturn is rebuilt on every OK
-                // press, even when nothing was drawn.
-                BuildSignatureList(sBase64);
+                // mReturn is rebuilt only when points were drawn, so a blank OK press returns nothing.
+                if (sigPlusNET1.NumberOfTabletPoints() > 0)
+                    BuildSignatureList(sBase64);
 
                 sigPlusNET1.LCDRefresh(1, 210, 3, 14, 14);
 
@@ -558,6 +562,8 @@ namespace FrontEnd.Prompts
                     {
                         Y = sigPlusNET1.LCDStringHeight(myFont, lineout);
 
+                        // A word too wide for the LCD is written alone on its line and not retried.
+                        if (lvalid == "") { lvalid = lineout; i++; }
                         // print only words that fit
                         sigPlusNET1.LCDWriteString(0, 2, 0, offset, myFont, lvalid);
 
