@@ -475,7 +475,7 @@ namespace FrontEnd.Reports
             this.xlQuantityR.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xlQuantityR.SizeF = new System.Drawing.SizeF(85F, 17.00001F);
             this.xlQuantityR.StylePriority.UseTextAlignment = false;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xlQuantityR.Summary = xrSummary1;
             this.xlQuantityR.Text = "xlQuantityR";
             this.xlQuantityR.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
@@ -974,7 +974,7 @@ namespace FrontEnd.Reports
         private DevExpress.XtraReports.UI.XRLabel xlLineCount;
         private DevExpress.XtraReports.UI.XRLabel xrLabel6;
         /// <summary>
-        /// The designer configures this summary with its running scope set to Page, and the label
+        /// The designer configures this summary with its running scope set to Report, and the label
         /// sits in the report footer.
         /// </summary>
         private DevExpress.XtraReports.UI.XRLabel xlQuantityR;
