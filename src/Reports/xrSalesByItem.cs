@@ -52,16 +52,15 @@ namespace FrontEnd.Reports
             mItemNumber.DataBindings.Add("Text", DataSource, "Barcode");
             mDescription.DataBindings.Add("Text", DataSource, "Description");
             mQty.DataBindings.Add("Text", DataSource, "Quantity");
-            mExtPrice.DataBindings.Add("Text", DataSource, "ExtPrice");
+            mExtPrice.DataBindings.Add("Text", DataSource, "ExtPriceAdj");
 
             //Always
             mQtyGroup.DataBindings.Add("Text", DataSource, "Quantity");
-            // The group total sums ExtPriceAdj, while the item line and the grand total sum
-            // ExtPrice.
+            // The group total sums ExtPriceAdj, the same field as the item line and the grand total.
             mExtPriceGroup.DataBindings.Add("Text", DataSource, "ExtPriceAdj");
 
             //Total Section
-            mExtPriceTotal.DataBindings.Add("Text", DataSource, "ExtPrice");
+            mExtPriceTotal.DataBindings.Add("Text", DataSource, "ExtPriceAdj");
 
             // These summaries are set up in the designer. mExtPrice and mExtPriceGroup restart for
             // each group, and mExtPriceTotal runs over the whole report.
@@ -135,6 +134,9 @@ namespace FrontEnd.Reports
             xDate2.Text = TerminalSettings.Default.mDateFilter1end.ToShortDateString();
 
             //Always
+            GroupField g1 = new GroupField("ItemNumber");
+            GroupHeader1.GroupFields.Add(g1);
+
             mItemNumber.DataBindings.Add("Text", DataSource, "ItemNumber");
             mDescription.DataBindings.Add("Text", DataSource, "Description");
             mQty.DataBindings.Add("Text", DataSource, "Quantity");
