@@ -192,9 +192,10 @@ namespace FrontEnd.SalesForms
             CustomerName = pHeader.CustomerName;
             CustomerAddress1 = pHeader.CustomerAddress1;
             CustomerAddress2 = pHeader.CustomerAddress2;
-            // This line is outside the try, so if reading Customer.Addresses throws, the exception
-            // leaves the constructor. Only Company is guarded.
-            CustomerCityStateZip = cAddress.CityStateZip(pHeader.Customer.Addresses);
+            // This line has its own try, so if reading Customer.Addresses throws, the city line
+            // stays null. Company is guarded separately.
+            try { CustomerCityStateZip = cAddress.CityStateZip(pHeader.Customer.Addresses); }
+            catch { }//Some orders don't have a customer.
             try { CustomerCompany = pHeader.Customer.Company; }
             catch { }//Some orders don't have a customer.
             CustomerPhone = pHeader.CustomerPhone;
@@ -214,7 +215,8 @@ namespace FrontEnd.SalesForms
             CustomerName = pHeader.CustomerName;
             CustomerAddress1 = pHeader.CustomerAddress1;
             CustomerAddress2 = pHeader.CustomerAddress2;
-            CustomerCityStateZip = cAddress.CityStateZip(pHeader.Customer.Addresses);
+            try { CustomerCityStateZip = cAddress.CityStateZip(pHeader.Customer.Addresses); }
+            catch { }//Some orders don't have a customer.
             try { CustomerCompany = pHeader.Customer.Company; }
             catch { }//Some orders don't have a customer.
             CustomerPhone = pHeader.CustomerPhone;
@@ -277,11 +279,11 @@ namespace FrontEnd.SalesForms
                 // transfer constructors, so changing that prefix text makes transfers report notes
                 // again.
                 if (DocName.StartsWith("Transfer Order: ")) return false;
-                else if (DocNotes1 != "") return true;
-                else if (DocNotes2 != "") return true;
-                else if (DocNotes3 != "") return true;
-                else if (DocNotes4 != "") return true;
-                else if (DocNotes5 != "") return true;
+                else if (!string.IsNullOrEmpty(DocNotes1)) return true;
+                else if (!string.IsNullOrEmpty(DocNotes2)) return true;
+                else if (!string.IsNullOrEmpty(DocNotes3)) return true;
+                else if (!string.IsNullOrEmpty(DocNotes4)) return true;
+                else if (!string.IsNullOrEmpty(DocNotes5)) return true;
                 else return false;
             }
         }
