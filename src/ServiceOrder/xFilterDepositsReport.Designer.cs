@@ -35,6 +35,7 @@ namespace FrontEnd.ServiceOrder
 
         public static bool ShowForm()
         {
+            mResult = false;
             xFilterDepositsReport mFilterForm = new xFilterDepositsReport();
             DialogResult mDR = mFilterForm.ShowDialog();
             mFilterForm.Dispose();
@@ -90,6 +91,11 @@ namespace FrontEnd.ServiceOrder
 
         private bool SetDate1Filter()
         {
+            if (!(mDateFilter1start.EditValue is DateTime))
+            {
+                MessageBox.Show("Start Date is required");
+                return false;
+            }
             if ((DateTime)mDateFilter1end.EditValue >= (DateTime)mDateFilter1start.EditValue)
             {
                 TerminalSettings.Default.mDateFilter1start = (DateTime)mDateFilter1start.EditValue;
