@@ -22,8 +22,8 @@ namespace FrontEnd.Settings {
             "ECLARE @newId bigint\r\n\tDECLARE @name nvarchar(50) = @pName\r\n\tSELECT @newId = NextId" +
             " FROM NextId WHERE Name = @name;\r\n\tIF @newId IS NULL\r\n\tSELECT @name = \'GLOBAL\'" +
             "\r\n\tIF @newId IS NULL\r\n\tSELECT @newId = NextId FROM NextId WHERE Name = @name;\r\n\tD" +
-            "ECLARE @nextId bigint\r\n\tSELECT @nextId = @newId + 1;\r\n\tUPDATE NextId SET NextId = @" +
-            "nextId WHERE Name = @name;\r\n\tSELECT @pOutput = @newId\r\nEND")]
+            "ECLARE @nextId bigint\r\n\tSELECT @nextId = @newId + 1;\r\n\tUPDATE NextId SET @newId = NextId, NextId = NextId + 1" +
+            " WHERE Name = @name;\r\n\tSELECT @pOutput = @newId\r\nEND")]
         public string procNextIdGet {
             get {
                 return ((string)(this["procNextIdGet"]));
@@ -116,7 +116,7 @@ namespace FrontEnd.Settings {
             " from\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert st" +
             "atements for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tS" +
             "ELECT @invQtyId = Id, @pOnHand = LocationOHQty FROM InvStoreQuantity WHERE ItemNum = @pI" +
-            "temN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocatio" +
+            "temN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocatio" +
             "nId nchar(10)\r\n\t\tEXECUTE dbo.procInvGroupLocationId @pInvGroupId = @pInvGroup, @pOutput" +
             " = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.procInvStoreQtyCreate @pCompanyId = @pCompanyCode, @" +
             "pItemNum = @pItemN, @pInvGroupId= @pInvGroup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHa" +
@@ -149,10 +149,10 @@ namespace FrontEnd.Settings {
             " procedure here\r\n\t@pName nvarchar(50) = null, \r\n\t@pOutput bigint OUTPUT\r\nAS\r\nBEGIN" +
             "\r\n\t-- SET NOCOUNT ON added to prevent extra result sets from\r\n\t-- interfering with S" +
             "ELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert statements for procedure here\r\n" +
-            "\tDECLARE @newId bigint\r\n\tDECLARE @name nvarchar(50)\r\n\tSELECT @newId = NextId FROM NextI" +
+            "\tDECLARE @newId bigint\r\n\tDECLARE @name nvarchar(50) = @pName\r\n\tSELECT @newId = NextId FROM NextI" +
             "d WHERE Name = @name;\r\n\tIF @newId IS NULL\r\n\tSELECT @name = \'GLOBAL\'\r\n\tIF @newId IS NULL" +
             "\r\n\tSELECT @newId = NextId FROM NextId WHERE Name = @name;\r\n\tDECLARE @nextId bigint" +
-            "\r\n\tSELECT @nextId = @newId + 1;\r\n\tUPDATE NextId SET NextId = @nextId WHERE Name = @" +
+            "\r\n\tSELECT @nextId = @newId + 1;\r\n\tUPDATE NextId SET @newId = NextId, NextId = NextId + 1 WHERE Name = @" +
             "name;\r\n\tSELECT @pOutput = @newId\r\nEND")]
         public string procNextIdGetAlter {
             get {
@@ -173,7 +173,7 @@ namespace FrontEnd.Settings {
             " from\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert st" +
             "atements for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tS" +
             "ELECT @invQtyId = Id, @pOnHand = LocationOHQty FROM InvStoreQuantity WHERE ItemNum = @pI" +
-            "temN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocatio" +
+            "temN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocatio" +
             "nId nchar(10)\r\n\t\tEXECUTE dbo.procInvGroupLocationId @pInvGroupId = @pInvGroup, @pOutput" +
             " = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.procInvStoreQtyCreate @pCompanyId = @pCompanyCode, @" +
             "pItemNum = @pItemN, @pInvGroupId= @pInvGroup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHa" +
@@ -238,7 +238,7 @@ namespace FrontEnd.Settings {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("CREATE PROCEDURE procInvStoreQtySetFieldM\r\n\t-- Add the parameters for the stored procedure here\r\n\t@pCompanyCode bigint = 0,\r\n\t@pFieldChanges nvarchar(3000) = \'\',\r\n\t@pItemN bigint = null,\r\n\t@pInvGroup bigint = null\r\nAS\r\nBEGIN\r\n\t-- SET NOCOUNT ON added to prevent extra result sets from\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert statements for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = LocationOHQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGroupLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.procInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvGroup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tDECLARE @sql nvarchar(4000);\r\n\tDECLARE @itemNum nvarchar(50);\r\n\tSELECT @itemNum = CAST(@pItemN AS nvarchar(50));\r\n\tDECLARE @invGroup nvarchar(50);\r\n\tSELECT @invGroup = CAST(@pInvGroup AS nvarchar(50));\r\n\tSET @sql = N\'UPDATE InvStoreQuantity SET \' + @pFieldChanges + \'ModifyDate = GetDate() WHERE ItemNum = \' + @itemNum + \' AND InvGroupId = \' + @invGroup;\r\n\tEXEC sp_executesql @sql;\r\nEND\r\nGO")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CREATE PROCEDURE procInvStoreQtySetFieldM\r\n\t-- Add the parameters for the stored procedure here\r\n\t@pCompanyCode bigint = 0,\r\n\t@pFieldChanges nvarchar(3000) = \'\',\r\n\t@pItemN bigint = null,\r\n\t@pInvGroup bigint = null\r\nAS\r\nBEGIN\r\n\t-- SET NOCOUNT ON added to prevent extra result sets from\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert statements for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = LocationOHQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGroupLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.procInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvGroup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tDECLARE @sql nvarchar(4000);\r\n\tDECLARE @itemNum nvarchar(50);\r\n\tSELECT @itemNum = CAST(@pItemN AS nvarchar(50));\r\n\tDECLARE @invGroup nvarchar(50);\r\n\tSELECT @invGroup = CAST(@pInvGroup AS nvarchar(50));\r\n\tSET @sql = N\'UPDATE InvStoreQuantity SET \' + @pFieldChanges + \'ModifyDate = GetDate() WHERE ItemNum = \' + @itemNum + \' AND InvGroupId = \' + @invGroup;\r\n\tEXEC sp_executesql @sql;\r\nEND\r\nGO")]
         public string procInvStoreQtySetFieldM {
             get {
                 return ((string)(this["procInvStoreQtySetFieldM"]));
@@ -271,7 +271,7 @@ namespace FrontEnd.Settings {
             "s for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tDECLARE " +
             "@defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = LocationOHQty, @defectOld = Defe" +
             "ctiveQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF" +
-            " @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
+            " @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
             "pLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.pr" +
             "ocInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvG" +
             "roup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tEXECUTE dbo.procInv" +
@@ -302,7 +302,7 @@ namespace FrontEnd.Settings {
             "s for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tDECLARE " +
             "@defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = LocationOHQty, @defectOld = Defe" +
             "ctiveQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF" +
-            " @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
+            " @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
             "pLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.pr" +
             "ocInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvG" +
             "roup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tEXECUTE dbo.procInv" +
@@ -325,7 +325,7 @@ namespace FrontEnd.Settings {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("CREATE PROCEDURE procInvStoreQtyTransDefectUpdate \r\n\t-- Add the parameters for the stored procedure here\r\n\t@pCompanyCode bigint = 0,\r\n\t@pValueChange bigint = 0,\r\n\t@pItemN bigint = null,\r\n\t@pInvGroup bigint = null,\r\n\t@locId nchar(10) = \'\',\r\n\t@pUserId bigint = null,\r\n\t@source nvarchar(50) = \'\',\r\n\t@pProgName nvarchar(30) = \'\',\r\n\t@docNum nvarchar(100) = \'\'\r\nAS\r\nBEGIN\r\n\t-- SET NOCOUNT ON added to prevent extra result sets from\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert statements for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tDECLARE @defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = InTransitDefective, @defectOld = DefectiveQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGroupLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.procInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvGroup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tDECLARE @valueNew bigint\r\n\tDECLARE @defectNew bigint\r\n\tSELECT @valueNew = @pOnHand + @pValueChange;\r\n\tSELECT @defectNew = @defectOld + @pValueChange;\r\n\tUPDATE InvStoreQuantity SET InTransitDefective = @valueNew, ModifyDate = GetDate() WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tUPDATE InvStoreQuantity SET DefectiveQty = @defectNew WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\nEND")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CREATE PROCEDURE procInvStoreQtyTransDefectUpdate \r\n\t-- Add the parameters for the stored procedure here\r\n\t@pCompanyCode bigint = 0,\r\n\t@pValueChange bigint = 0,\r\n\t@pItemN bigint = null,\r\n\t@pInvGroup bigint = null,\r\n\t@locId nchar(10) = \'\',\r\n\t@pUserId bigint = null,\r\n\t@source nvarchar(50) = \'\',\r\n\t@pProgName nvarchar(30) = \'\',\r\n\t@docNum nvarchar(100) = \'\'\r\nAS\r\nBEGIN\r\n\t-- SET NOCOUNT ON added to prevent extra result sets from\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert statements for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tDECLARE @defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = InTransitDefective, @defectOld = DefectiveQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGroupLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.procInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvGroup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tDECLARE @valueNew bigint\r\n\tDECLARE @defectNew bigint\r\n\tSELECT @valueNew = @pOnHand + @pValueChange;\r\n\tSELECT @defectNew = @defectOld + @pValueChange;\r\n\tUPDATE InvStoreQuantity SET InTransitDefective = @valueNew, ModifyDate = GetDate() WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tUPDATE InvStoreQuantity SET DefectiveQty = @defectNew WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\nEND")]
         public string procInvStoreQtyTransDefectUpdate {
             get {
                 return ((string)(this["procInvStoreQtyTransDefectUpdate"]));
@@ -346,7 +346,7 @@ namespace FrontEnd.Settings {
             "s for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tDECLARE " +
             "@defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = InTransitDefective, @defectOld =" +
             " DefectiveQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n" +
-            "\tIF @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGr" +
+            "\tIF @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGr" +
             "oupLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.p" +
             "rocInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInv" +
             "Group, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tDECLARE @valueNew bigi" +
@@ -375,7 +375,7 @@ namespace FrontEnd.Settings {
             "s for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tDECLARE " +
             "@defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = LocationOHQty, @defectOld = Defe" +
             "ctiveQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF" +
-            " @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
+            " @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
             "pLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.pr" +
             "ocInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvG" +
             "roup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tEXECUTE dbo.procInv" +
@@ -405,9 +405,9 @@ namespace FrontEnd.Settings {
             "rchar(100) = \'\'\r\nAS\r\nBEGIN\r\n\t-- SET NOCOUNT ON added to prevent extra result sets from" +
             "\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert statem" +
             "ents for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tDECLARE" +
-            " @defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = LocationOHQty, @defectOld = Def" +
-            "ectiveQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF" +
-            " @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
+            " @defectOld bigint\r\n\tSELECT @invQtyId = Id, @pOnHand = LocationOHQty, @defectOld = Dem" +
+            "oQty FROM InvStoreQuantity WHERE ItemNum = @pItemN AND InvGroupId = @pInvGroup;\r\n\tIF" +
+            " @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocationId nchar(10)\r\n\t\tEXECUTE dbo.procInvGrou" +
             "pLocationId @pInvGroupId = @pInvGroup, @pOutput = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.pr" +
             "ocInvStoreQtyCreate @pCompanyId = @pCompanyCode, @pItemNum = @pItemN, @pInvGroupId= @pInvG" +
             "roup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHand = 0\r\n\tEND\r\n\tEXECUTE dbo.procInv" +
@@ -438,7 +438,7 @@ namespace FrontEnd.Settings {
             " from\r\n\t-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert st" +
             "atements for procedure here\r\n\tDECLARE @invQtyId bigint\r\n\tDECLARE @pOnHand bigint\r\n\tS" +
             "ELECT @invQtyId = Id, @pOnHand = LocationOHQty FROM InvStoreQuantity WHERE ItemNum = @pI" +
-            "temN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId = null\r\n\tBEGIN\r\n\t\tDECLARE @pLocatio" +
+            "temN AND InvGroupId = @pInvGroup;\r\n\tIF @invQtyId IS NULL\r\n\tBEGIN\r\n\t\tDECLARE @pLocatio" +
             "nId nchar(10)\r\n\t\tEXECUTE dbo.procInvGroupLocationId @pInvGroupId = @pInvGroup, @pOutput" +
             " = @pLocationId OUTPUT\r\n\t\tEXECUTE dbo.procInvStoreQtyCreate @pCompanyId = @pCompanyCode, @" +
             "pItemNum = @pItemN, @pInvGroupId= @pInvGroup, @pReturn = @invQtyId OUTPUT\r\n\t\tSELECT @pOnHa" +
@@ -515,11 +515,11 @@ namespace FrontEnd.Settings {
             "-- interfering with SELECT statements.\r\n\tSET NOCOUNT ON;\r\n\r\n    -- Insert statements " +
             "for procedure here\r\n\tDECLARE @qtyFul decimal(18, 2)\r\n\tDECLARE @qtyDue decimal(18, 2)" +
             "\r\n\r\n\tDECLARE @count int = 0\r\n\tSELECT @count = COUNT(*) \r\n\tFROM PODetail pd\r\n\tWHERE" +
-            " pd.ID = @detailId\r\n\r\n\tIF @count > 0\r\n\tBEGIN\r\n\t\tSELECT @qtyFul = pd.QtyFullfiled, " +
-            "@qtyDue = pd.InvTaxId\r\n\t\tFROM PODetail pd \r\n\t\tWHERE pd.ID = @detailId\r\n\r\n\t\tSET @qtyFu" +
+            " pd.ID = @id\r\n\r\n\tIF @count > 0\r\n\tBEGIN\r\n\t\tSELECT @qtyFul = pd.QtyFullfiled, " +
+            "@qtyDue = pd.InvTaxId\r\n\t\tFROM PODetail pd \r\n\t\tWHERE pd.ID = @id\r\n\r\n\t\tSET @qtyFu" +
             "l = @qtyFul + @qtyRcvd\r\n\t\tSET @qtyDue = @qtyDue - @qtyRcvd\r\n\r\n\t\tUPDATE PODetail SET Modif" +
             "yDate = GetDate(), QtyReceiveTemp = 0, QtyFullfiled = @qtyFul, InvTaxId = @qtyDue WHERE ID" +
-            " = @detailId\r\n\t\tSET @output = N\'PODetail Updated\'\r\n\tEND\r\n\tELSE \r\n\tBEGIN\r\n\t\tSET @out" +
+            " = @id\r\n\t\tSET @output = N\'PODetail Updated\'\r\n\tEND\r\n\tELSE \r\n\tBEGIN\r\n\t\tSET @out" +
             "put = N\'PODetail Not Found\'\r\n\tEND\r\nEND")]
         public string procPODetailUpdateRcvd {
             get {
