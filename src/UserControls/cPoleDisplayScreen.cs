@@ -44,6 +44,11 @@ namespace FrontEnd.UserControls
             form.Show();
         }
 
+        public static void CloseForm()
+        {
+            if (IsOpen) form.Close();
+        }
+
         public static void Clear_Full()
         {
             if (!IsOpen) return;

@@ -17,7 +17,7 @@ namespace FrontEnd.UserControls
         }
         public static void CloseForm()
         {
-            if (PrintingSettings.Default.PoleDisplayType == cCompanyConstants.PoleDisplayType_Screen) cPoleDisplayScreen.ShowForm();
+            if (PrintingSettings.Default.PoleDisplayType == cCompanyConstants.PoleDisplayType_Screen) cPoleDisplayScreen.CloseForm();
         }
 
         /// <summary>
