@@ -365,11 +365,13 @@ namespace FrontEnd {
                         if (File.Exists(TerminalSettings.Default.LogoFile)) {
                             TraceFns.WriteLineIf(DebugSettings.Default.ReceiptLogo, "Attempting Set Logo File");
                             try {
-                                // The stream is closed right after Image.FromStream, while the
-                                // image is still in use. This path reaches the company-name
+                                // The image is copied into a bitmap before the stream is closed,
+                                // so it no longer depends on the stream. This path reaches the company-name
                                 // fallback only if something here throws.
                                 var fs = File.Open(TerminalSettings.Default.LogoFile, FileMode.Open);
-                                var mLogo = Image.FromStream(fs);
+                                var mSource = Image.FromStream(fs);
+                                var mLogo = new Bitmap(mSource);
+                                mSource.Dispose();
                                 fs.Close();
                                 fs.Dispose();
                                 xLogoFile.Image = mLogo;
