@@ -100,7 +100,7 @@ namespace FrontEnd
             {
                 xAttr.Text = "";
             }
-            // Only 10- and 11-character codes get UPC-A here, and xrBarCode1_PrintOnPage decides
+            // Only 10- and 11-character codes get UPC-A here, and xrBarCode1_BeforePrint decides
             // the final symbology.
             try
             {
@@ -246,7 +246,7 @@ namespace FrontEnd
         /// length 10 gets UPC-A with a computed checksum, length 11 gets UPC-A with no computed
         /// checksum, and any other length gets Code128.
         /// </summary>
-        private void xrBarCode1_PrintOnPage(object sender, DevExpress.XtraReports.UI.PrintOnPageEventArgs e)
+        private void xrBarCode1_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             UPCAGenerator BarCodeSymb = new UPCAGenerator();
             Code128Generator Code128Symb = new Code128Generator();
@@ -432,7 +432,7 @@ namespace FrontEnd
             this.xrBarCode1.Symbology = code128Generator1;
             this.xrBarCode1.Text = "1008";
             this.xrBarCode1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomCenter;
-            this.xrBarCode1.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(this.xrBarCode1_PrintOnPage);
+            this.xrBarCode1.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.xrBarCode1_BeforePrint);
             // 
             // PageHeader
             // 
