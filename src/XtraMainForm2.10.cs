@@ -29,7 +29,7 @@ namespace FrontEnd
 
                 RdbQuery q = new RdbQuery(typeof (ReceiptCharge));
                 q.AddClause(cPersistenceHelper.CompanyCodeClause);
-                q.AddClause(ReceiptChargeDataRow.TimeStampEntityColumn, EntityQueryOp.EQ, mOldReceiptCutoff);
+                q.AddClause(ReceiptChargeDataRow.TimeStampEntityColumn, EntityQueryOp.LE, mOldReceiptCutoff);
                 // Descending time stamp order makes the newest charges arrive in the first pages.
                 q.AddOrderBy(ReceiptChargeDataRow.TimeStampEntityColumn, ListSortDirection.Descending);
                 // Only charges from this terminal's workstation numbers are included. An empty
