@@ -258,7 +258,7 @@ namespace FrontEnd
                     if (cacheFileLoaded || invCacheLoaded)
                     {	// if invCache is loaded, then load just inventory modified after list
                         Inventory inv = cInventory.getSingle_ModifyDateSort(ListSortDirection.Descending, QueryStrategy.CacheOnly);
-                        if (cInventory.isNullEntity(inv))
+                        if (!cInventory.isNullEntity(inv))
                         {
                             invModifyCutoff = inv.ModifyDate;
                             if (invModifyCutoff > mAsyncInvCutoff)
@@ -461,7 +461,7 @@ namespace FrontEnd
                     if (cacheFileLoaded || invCacheLoaded)
                     {	// if invCache is loaded, then load just inventory modified after list
                         Inventory inv = cInventory.getSingle_ModifyDateSort(ListSortDirection.Descending, QueryStrategy.CacheOnly);
-                        if (cInventory.isNullEntity(inv))
+                        if (!cInventory.isNullEntity(inv))
                         {
                             invModifyCutoff = inv.ModifyDate;
                             if (invModifyCutoff > mAsyncInvCutoff)
@@ -527,7 +527,11 @@ namespace FrontEnd
                     long minItemNum1 = inventoryList[cModelHelper.PagedQueryPageSize - 1].ItemNum;
                     count += LoadInventoryPaged1a(queryStrategy, minItemNum1);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    cDebug.log_ExMessage(ex, "LoadInventoryPaged1a Exception");
+                    throw;
+                }
             }
 
             return count;
