@@ -52,7 +52,7 @@ namespace FrontEnd {
             } catch {
             }
 
-            while (true) {
+            {
                 RdbQuery iQuery = new RdbQuery(typeof(Inventory));
                 iQuery.AddClause(cPersistenceHelper.CompanyCodeClause);
                 iQuery.AddClause(InventoryDataRow.IsWebOnlyEntityColumn, EntityQueryOp.EQ, false);
@@ -75,10 +75,14 @@ namespace FrontEnd {
                 pagedQuery.PageSize = cModelHelper.PagedQueryPageSize;
                 pagedQuery.PagesShouldOverlap = false;
 
-                aolList.ReplaceRange(mPersMgr.GetEntities<Inventory>(pagedQuery, QueryStrategy.Normal));
-                entityCount = aolList.Count;
-                // Looping stops once a result comes back smaller than the page size.
-                if (entityCount < pagedQuerySize) break;
+                while (true) {
+                    aolList.ReplaceRange(mPersMgr.GetEntities<Inventory>(pagedQuery, QueryStrategy.Normal));
+                    entityCount = aolList.Count;
+                    // Looping stops once a result comes back smaller than the page size or the
+                    // last page has been read; otherwise the next page is requested.
+                    if (entityCount < pagedQuerySize || pagedQuery.IsLastPage) break;
+                    pagedQuery.NextPage();
+                }
             }
 
             try { 
