@@ -40,9 +40,10 @@ namespace FrontEnd
             Screen[] screenList = Screen.AllScreens;
             frm.FormBorderStyle = FormBorderStyle.None;
             // The progress box is placed at the top-left corner of the second entry in
-            // Screen.AllScreens.
-            frm.Left = screenList[1].Bounds.Left;
-            frm.Top = screenList[1].Bounds.Top;
+            // Screen.AllScreens, or of the first entry when only one is present.
+            Screen lScreen = screenList.Length > 1 ? screenList[1] : screenList[0];
+            frm.Left = lScreen.Bounds.Left;
+            frm.Top = lScreen.Bounds.Top;
             frm.StartPosition = FormStartPosition.Manual;
             frm.Show();
             frm.UpdateProgress(lProcessCount, lTotalCount, "Processing Quantities ");
@@ -235,7 +236,11 @@ namespace FrontEnd
                             // used only when the custom logo is off, has an empty path, is
                             // missing, or fails to load.
                             System.IO.FileStream fs = System.IO.File.Open(TerminalSettings.Default.CompanyLogoFile, System.IO.FileMode.Open);
-                            Image image = Image.FromStream(fs);
+                            Image image;
+                            using (Image loaded = Image.FromStream(fs))
+                            {
+                                image = new Bitmap(loaded);
+                            }
                             fs.Close();
                             fs.Dispose();
                             panelControl1.ContentImage = image;
