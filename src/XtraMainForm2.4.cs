@@ -85,7 +85,7 @@ namespace FrontEnd
                         cDebug.log_ExMessage(ex, "WebShippingMethods");
                     }
 
-                    CustomSettings.Default.WebShippingMethods = methods;
+                    CustomSettings.Default.WebShippingMethods = new List<cWebShippingMethodMethod>(methods);
                 }
 
                 methods.Clear();
@@ -309,7 +309,7 @@ namespace FrontEnd
                 dailyQuery.AddOrderBy(WkstDailyTotalDataRow.DayStartEntityColumn, ListSortDirection.Descending);
 
                 QueryStrategy strategy = eQueryStrategy.GetQueryStrategy((PersistenceManager) mPersMgr);
-                mPersMgr.GetEntity<WkstDailyTotal>(dailyQuery, strategy);
+                el.ReplaceRange(mPersMgr.GetEntities<WkstDailyTotal>(dailyQuery, strategy));
             }
 
             #endregion
@@ -327,7 +327,7 @@ namespace FrontEnd
                 weekQuery.AddOrderBy(WkstWeeklyTotalDataRow.WeekStartEntityColumn, ListSortDirection.Descending);
 
                 QueryStrategy strategy = eQueryStrategy.GetQueryStrategy((PersistenceManager) mPersMgr);
-                mPersMgr.GetEntity<WkstWeeklyTotal>(weekQuery, strategy);
+                el.ReplaceRange(mPersMgr.GetEntities<WkstWeeklyTotal>(weekQuery, strategy));
             }
 
             #endregion
