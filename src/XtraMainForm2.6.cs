@@ -101,6 +101,7 @@ namespace FrontEnd
                             // script has been attempted.
                             if (mVersion.Count > 0)
                             {
+                                mVersion[0].Version = AppSettings.Default.reqDBVersion;
                                 cPersistenceHelper.SaveChanges(mPersMgr, mVersion);
                                 AppSettings.Default.currDBVersion = mVersion[0].Version;
                                 AppSettings.Default.currDBLastUpdate = cConvert.ToDateTime(mVersion[0].TimeStamp);
@@ -261,8 +262,8 @@ namespace FrontEnd
                     var vQ = new RdbQuery(typeof(CompanyLocation));
                     vQ.AddClause("CompanyCode", EntityQueryOp.EQ, vCompanyCode);
                     vQ.AddClause("StoreNum", EntityQueryOp.EQ, vStoreNum);
-                    // As with the store, the Or match finds the workstation by company code, store
-                    // number or location id.
+                    // The Or joins only the last two clauses, so the workstation is found by its
+                    // company code together with its store number or its location id.
                     vQ.AddClause(CompanyLocationDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, vLoc);
                     vQ.AddOperator(EntityBooleanOp.Or);
                     vWkstError.ReplaceRange(mPersMgr.GetEntities<CompanyLocation>(vQ, QueryStrategy.Normal));
@@ -289,6 +290,7 @@ namespace FrontEnd
                                 vWkstError[0].RejectChanges();
                                 vWkstError[0].SetAdded();
                                 vWkstError[0].ValidationKey = validationKey;
+                                vWkstError[0].AddressId = vAddressId;
                             }
                             else if (vWkstError[0].RowState == DataRowState.Unchanged)
                             {
