@@ -86,10 +86,8 @@ namespace FrontEnd
                         if (mInvGroups.Count > 0)
                         {
                             Boolean mResult = false;
-                            // The loop does not break. Each location in the group overwrites
-                            // mResult, so the last location visited decides the outcome. For
-                            // example, if the first location matches and the second does not, the
-                            // second one's time clock check wins.
+                            // The loop stops at the first location that allows the employee, so
+                            // a later location cannot overwrite an earlier match.
                             foreach (CompanyLocation tCL in mInvGroups[0].CompanyLocations)
                             {
                                 if (tCL.LocationId == cEmployee.CurrentLocationId) { mResult = true; }
@@ -120,6 +118,7 @@ namespace FrontEnd
                                             {
                                                 if (tTime.CompanyLocation.InvGroupId == cCompanyInfo.InvGroupId)
                                                     mTCResult = true;
+                                                else if (tTime.CheckOut == null) { mTCResult = false; }
                                             }
                                             else
                                             {
@@ -132,6 +131,7 @@ namespace FrontEnd
                                     }
                                     else { mResult = true; }
                                 }
+                                if (mResult) break;
                             }
 
                             return mResult;
