@@ -83,7 +83,7 @@ namespace FrontEnd
             else
             {
               decimal tSplitRate = aCommData[tIndex].CommissionRate / aHead.ReceiptStaffs.Count;
-              nCommData.TotalCommissions = (aHead.Total * ComputeEmployeeCommissionsRate(tRS, aHead)) / 100;
+              nCommData.TotalCommissions = (aHead.Total * ComputeEmployeeCommissionsRate(tRS, aHead)) / 100 / aHead.ReceiptStaffs.Count;
               nCommData.CommissionRate = tSplitRate;
             }
             if (nCommData.TotalCommissions > decimal.Zero) mCommData.Add(nCommData);
@@ -328,8 +328,8 @@ namespace FrontEnd
         aCategSales = new SalesByCategory();
         aCategSales.CategoryCode = mCategories[xx].CategoryCode;
         aCategSales.Description = mCategories[xx].Description;
-        // DepartmentCode.Value throws when a category has no department.
-        aCategSales.DepartmentCode = mCategories[xx].DepartmentCode.Value;
+        // A category with no department gets the default department code.
+        aCategSales.DepartmentCode = mCategories[xx].DepartmentCode.GetValueOrDefault();
         mCategSales.Add(aCategSales);
       }
     }
