@@ -671,9 +671,9 @@ namespace FrontEnd {
 
                     if (e.Entities.Count > 0) {
                         try {
-                            // The cutoff is read by casting the first entity to Barcodes. If the
+                            // The cutoff is read by casting the first entity to PackagesGroup. If the
                             // cast throws, the catch leaves mAsyncPackageCutoff unchanged.
-                            DateTime dtTemp = cConvert.ToDateTime(((Barcodes)e.Entities[0]).ModifyDate);
+                            DateTime dtTemp = cConvert.ToDateTime(((PackagesGroup)e.Entities[0]).ModifyDate);
                             if (dtTemp > mAsyncPackageCutoff)
                                 mAsyncPackageCutoff = dtTemp;
                         } catch {
@@ -1701,10 +1701,9 @@ namespace FrontEnd {
 
                     if (e.Entities.Count > 0) {
                         try {
-                            // The detail branch reads its cutoff by casting to
-                            // TransferDefectHeader. A failed cast is caught and leaves the cutoff
-                            // unchanged.
-                            DateTime dtTemp = cConvert.ToDateTime(((TransferDefectHeader)e.Entities[0]).ModifyDate);
+                            // The detail branch reads its cutoff from the header of its first
+                            // TransferDetail. A failure is caught and leaves the cutoff unchanged.
+                            DateTime dtTemp = cConvert.ToDateTime(((TransferDetail)e.Entities[0]).TransferHeader.ModifyDate);
                             if (dtTemp > asyncTransferDetailCutoff)
                                 asyncTransferDetailCutoff = dtTemp;
                         } catch {
