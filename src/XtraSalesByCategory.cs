@@ -81,8 +81,8 @@ namespace FrontEnd
             xQuantity.DataBindings.Add("Text", DataSource, "Quantity");
             xExtPrice.DataBindings.Add("Text", DataSource, "ExtPrice");
             // The total labels bind to the same fields as the detail labels. Their XRSummary
-            // objects, set in InitializeComponent, run per page. The tall 9999 page keeps a normal
-            // receipt on one page, so the page sum equals the report sum.
+            // objects, set in InitializeComponent, run over the whole report, so the totals stay
+            // correct even when the rows span more than one page.
             xQuantityTotal.DataBindings.Add("Text", DataSource, "Quantity");
             xExtPriceTotal.DataBindings.Add("Text", DataSource, "ExtPrice"); 
         }
@@ -507,7 +507,7 @@ namespace FrontEnd
             this.xExtPriceTotal.SizeF = new System.Drawing.SizeF(83F, 17F);
             this.xExtPriceTotal.StylePriority.UseFont = false;
             this.xExtPriceTotal.StylePriority.UseTextAlignment = false;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xExtPriceTotal.Summary = xrSummary1;
             this.xExtPriceTotal.Text = "xExtPrice";
             this.xExtPriceTotal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
@@ -520,7 +520,7 @@ namespace FrontEnd
             this.xQuantityTotal.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xQuantityTotal.SizeF = new System.Drawing.SizeF(50F, 17F);
             this.xQuantityTotal.StylePriority.UseFont = false;
-            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xQuantityTotal.Summary = xrSummary2;
             this.xQuantityTotal.Text = "xQuantity";
             // 
