@@ -193,7 +193,7 @@ namespace FrontEnd
             int mIndex = mReturnString.IndexOf("^");
             if (mIndex > 0)
             {
-                mReturnnum = mReturnString.Substring(aIndex, mIndex);
+                mReturnnum = mReturnString.Substring(aIndex, mIndex - aIndex);
             }
 
             mCardInfo.CardNum = mReturnnum;
@@ -222,7 +222,7 @@ namespace FrontEnd
             // brand. If the length check for that prefix then fails, no later prefix is tried.
             if (passedin.StartsWith("4"))
             {
-                if (mLen == 14 | mLen == 17)
+                if (mLen == 13 | mLen == 16)
                 {
                     mCardType = "VISA";
                 }
@@ -230,7 +230,7 @@ namespace FrontEnd
 
             else if (passedin.StartsWith("34") | passedin.StartsWith("37"))
             {
-                if (mLen == 16)
+                if (mLen == 15)
                 {
                     mCardType = "AMEX";
                 }
@@ -238,14 +238,14 @@ namespace FrontEnd
 
             else if (passedin.StartsWith("65") | passedin.StartsWith("6011"))
             {
-                if (mLen == 17)
+                if (mLen == 16)
                 {
                     mCardType = "DISC";
                 }
             }
             else if (passedin.StartsWith("51") | passedin.StartsWith("52") | passedin.StartsWith("53") | passedin.StartsWith("54"))
             {
-                if (mLen == 17)
+                if (mLen == 16)
                 {
                     mCardType = "MC";
                 }
