@@ -135,13 +135,13 @@ namespace FrontEnd
 //-----------------------------------------------
         void PopulateReportData()
         {
-            // mInventory is only cleared here, so it grows with every row in the loop; after the
-            // first item that finds inventory, Count stays above zero and the check below no
-            // longer tests the current item alone.
+            // mInventory is cleared here and again for each row in the loop, so the check below
+            // tests the current item alone.
             mInventory.Clear();
             mInvStoreQty.ApplySort("Description", ListSortDirection.Ascending, false) ;
             foreach (InvStoreQuantity qty in mInvStoreQty)
             {
+                mInventory.Clear();
                 mInventory.AddRange(cInventory.GetInventory(qty.ItemNum));                
                 if (mInventory.Count > 0)
                 {
