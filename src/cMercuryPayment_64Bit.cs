@@ -1364,8 +1364,8 @@ namespace FrontEnd
         {
             // Variables
             string xmlRequest = FrontEnd.Helper_Classes.cXmlHelper.BuildXMLRequest(requestDictionary).ToString();
-            // This stays empty if every attempt fails without throwing, and the empty string is
-            // what gets parsed at the end.
+            // A failure that is not retried on the backup server is rethrown, so a failure never
+            // leaves an empty response to be parsed.
             string xmlResponse = string.Empty;
 
             // Log
@@ -1430,6 +1430,8 @@ namespace FrontEnd
                     }
 
                 }
+                else
+                    throw;
             }
 
             // Log
@@ -1457,7 +1459,7 @@ namespace FrontEnd
         {
             // Variables
             string xmlRequest = FrontEnd.Helper_Classes.cXmlHelper.BuildXMLRequest(requestDictionary).ToString();
-            // This stays empty when a failure is not one of the two unreachable cases.
+            // A failure that is not retried on the backup server is rethrown.
             string xmlResponse = string.Empty;
 
             // Log
@@ -1478,7 +1480,7 @@ namespace FrontEnd
                 binding.CloseTimeout = new TimeSpan(0, 0, 60);
 
                 // Process The Request
-                using (FrontEnd.MercuryPay64Bit.wsSoapClient client = new FrontEnd.MercuryPay64Bit.wsSoapClient())
+                using (FrontEnd.MercuryPay64Bit.wsSoapClient client = new FrontEnd.MercuryPay64Bit.wsSoapClient(binding, endPoint))
                 {
                     // Exceptions from this call are caught below.
                     xmlResponse = client.GiftTransaction(xmlRequest, password);
@@ -1510,13 +1512,15 @@ namespace FrontEnd
                     binding.CloseTimeout = new TimeSpan(0, 0, 60);
 
                     // Process The Request
-                    using (FrontEnd.MercuryPay64Bit.wsSoapClient client = new FrontEnd.MercuryPay64Bit.wsSoapClient())
+                    using (FrontEnd.MercuryPay64Bit.wsSoapClient client = new FrontEnd.MercuryPay64Bit.wsSoapClient(binding, endPoint))
                     {
                         // An exception here propagates to the calling public method.
                         xmlResponse = client.GiftTransaction(xmlRequest, password);
                     }
 
                 }
+                else
+                    throw;
             }
 
             // Log
