@@ -2,6 +2,7 @@ using IdeaBlade.Persistence;
 using Model;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using FrontEnd.Helper_Classes;
 
 namespace FrontEnd
@@ -35,9 +36,9 @@ namespace FrontEnd
             CategoryCode = inputString.Length >= 2 ? inputString[1] : "";
             CatgName = inputString.Length >= 3 ? inputString[2] : "";
             IsTaxed = inputString.Length >= 4 ? cConvert.ToBool(inputString[3]) : true;
-            ExemptBelow = inputString.Length >= 5 ? cConvert.ToDecimal(inputString[4]) : 0;
+            ExemptBelow = inputString.Length >= 5 ? ToDecimalInvariant(inputString[4]) : 0;
             RateName = inputString.Length >= 6 ? inputString[5] : "";
-            RateValue = inputString.Length >= 7 ? cConvert.ToDecimal(inputString[6]) : 0;
+            RateValue = inputString.Length >= 7 ? ToDecimalInvariant(inputString[6]) : 0;
             UseExemption = inputString.Length >= 8 ? cConvert.ToBool(inputString[7]) : false;
         }
         /// <summary>
@@ -105,6 +106,15 @@ namespace FrontEnd
 
         #region functions
 
+        /// <summary>
+        /// Reads a decimal written by build_String in the invariant culture, so a comma decimal
+        /// separator in the current culture does not misread it.
+        /// </summary>
+        static decimal ToDecimalInvariant(string input)
+        {
+            decimal value;
+            return decimal.TryParse(input, NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : cConvert.ToDecimal(input);
+        }
         public static List<cTaxCatgInfo> build_List(string inputString)
         {
             List<cTaxCatgInfo> outputList = new List<cTaxCatgInfo>();
@@ -139,17 +149,18 @@ namespace FrontEnd
             string retVal = "";
             foreach (cTaxCatgInfo row in inputList)
             {
-                // Writes seven fields, so UseExemption is left out and reads back as false.
-                // Booleans come out as "True" and "False" and decimals use the current culture, so
-                // a comma decimal separator breaks the split on ','.
-                string taxString = string.Format("{0},{1},{2},{3},{4},{5},{6}",
+                // Writes eight fields, ending with UseExemption.
+                // Booleans come out as "True" and "False" and decimals use the invariant culture, so
+                // they hold no comma to break the split on ','.
+                string taxString = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7}",
                     row.RateId,
                     row.CategoryCode,
                     row.CatgName,
                     row.IsTaxed,
                     row.ExemptBelow,
                     row.RateName,
-                    row.RateValue
+                    row.RateValue,
+                    row.UseExemption
                     );
                 // Rows are joined with ';'. An empty list gives "".
                 if (retVal != "") retVal += ";";
