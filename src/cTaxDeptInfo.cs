@@ -2,6 +2,7 @@ using IdeaBlade.Persistence;
 using Model;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using FrontEnd.Helper_Classes;
 
 namespace FrontEnd
@@ -36,9 +37,9 @@ namespace FrontEnd
             DepartmentCode = inputString.Length >= 2 ? cConvert.ToInt64(inputString[1]) : 0;
             DeptName = inputString.Length >= 3 ? inputString[2] : "";
             IsTaxed = inputString.Length >= 4 ? cConvert.ToBool(inputString[3]) : true;
-            ExemptBelow = inputString.Length >= 5 ? cConvert.ToDecimal(inputString[4]) : 0;
+            ExemptBelow = inputString.Length >= 5 ? ToDecimalInvariant(inputString[4]) : 0;
             RateName = inputString.Length >= 6 ? inputString[5] : "";
-            RateValue = inputString.Length >= 7 ? cConvert.ToDecimal(inputString[6]) : 0;
+            RateValue = inputString.Length >= 7 ? ToDecimalInvariant(inputString[6]) : 0;
             UseExemption = inputString.Length >= 8 ? cConvert.ToBool(inputString[7]) : false;
         }
         /// <summary>
@@ -102,6 +103,15 @@ namespace FrontEnd
 
         #region functions
 
+        /// <summary>
+        /// Reads a decimal written by build_String in the invariant culture, so a comma decimal
+        /// separator in the current culture does not misread it.
+        /// </summary>
+        static decimal ToDecimalInvariant(string input)
+        {
+            decimal value;
+            return decimal.TryParse(input, NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : cConvert.ToDecimal(input);
+        }
         public static List<cTaxDeptInfo> build_List(string inputString)
         {
             List<cTaxDeptInfo> outputList = new List<cTaxDeptInfo>();
@@ -135,16 +145,17 @@ namespace FrontEnd
             string retVal = "";
             foreach (cTaxDeptInfo row in inputList)
             {
-                // Writes seven fields, so UseExemption reads back as false, and a null
+                // Writes eight fields, decimals in the invariant culture, and a null
                 // DepartmentCode is written as an empty field.
-                string taxString = string.Format("{0},{1},{2},{3},{4},{5},{6}",
+                string taxString = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7}",
                     row.RateId,
                     row.DepartmentCode,
                     row.DeptName,
                     row.IsTaxed,
                     row.ExemptBelow,
                     row.RateName,
-                    row.RateValue
+                    row.RateValue,
+                    row.UseExemption
                     );
                 if (retVal != "") retVal += ";";
                 retVal += taxString;
