@@ -1,6 +1,7 @@
 using Model;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using FrontEnd.Helper_Classes;
 
 namespace FrontEnd
@@ -28,7 +29,7 @@ namespace FrontEnd
         {
             RateId = (input.Length == 0) ? 0 : cConvert.ToInt64(input[0]);
             RateName = (input.Length > 1 ? input[1] : "");
-            RateValue = (input.Length > 2 ? cConvert.ToDecimal(input[2]) : 0);
+            RateValue = (input.Length > 2 ? ToDecimalInvariant(input[2]) : 0);
             PrintSeparate = (input.Length > 3 ? cConvert.ToBool(input[3]) : false);
         }
         public cTaxRateInfo(TaxGroupItems taxItem, decimal rateValue)
@@ -74,6 +75,15 @@ namespace FrontEnd
         /* *************************** */
 
         #region functions
+        /// <summary>
+        /// Reads a decimal written by build_string in the invariant culture, so a comma decimal
+        /// separator in the current culture does not misread it.
+        /// </summary>
+        static decimal ToDecimalInvariant(string input)
+        {
+            decimal value;
+            return decimal.TryParse(input, NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : cConvert.ToDecimal(input);
+        }
         public static List<cTaxRateInfo> build_List(string input)
         {
             List<cTaxRateInfo> taxes = new List<cTaxRateInfo>();
@@ -116,12 +126,12 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// Gives, for example, "5,State,6.25,False". The decimal uses the current culture, and a
-        /// comma in the name or value would shift fields on read.
+        /// Gives, for example, "5,State,6.25,False". The decimal uses the invariant culture, and a
+        /// comma in the name would shift fields on read.
         /// </summary>
         public static string build_string(long rateId, string rateName, decimal rateValue, bool printSeparate = false)
         {
-            return string.Format("{0},{1},{2},{3}",
+            return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}",
                 rateId,
                 rateName,
                 rateValue,
