@@ -480,7 +480,7 @@ namespace FrontEnd
             }
 
             // Re-calculate the page height to account for sub-reports.
-            SetPageHeight();
+            PageHeight = SetPageHeight();
         }
 
         /// <summary>
