@@ -9,8 +9,8 @@ namespace FrontEnd
     public partial class xDateFilterSingle : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Static, so ShowFilters can read it after the form is disposed. It keeps the last
-        /// dialog's value until a button sets it again.
+        /// Static, so ShowFilters can read it after the form is disposed. It is cleared before
+        /// each dialog and stays false unless a button sets it.
         /// </summary>
         private static bool mResult;
 
@@ -49,6 +49,7 @@ namespace FrontEnd
         /// <returns>Return true if clikced Ok</returns>
         public static bool ShowFilters()
         {
+            mResult = false;
             xDateFilterSingle oSetFilters = new xDateFilterSingle();
             DialogResult modres = oSetFilters.ShowDialog();
             oSetFilters.Dispose();
