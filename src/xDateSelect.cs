@@ -7,8 +7,8 @@ namespace FrontEnd
     public partial class xDateSelect : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Static, so ShowForm can read it after Dispose. It keeps the previous result until a
-        /// button sets it again.
+        /// Static, so ShowForm can read it after Dispose. ShowForm clears it before each showing,
+        /// and a button sets it.
         /// </summary>
         private static bool ReturnValue = false;
 
@@ -69,6 +69,7 @@ namespace FrontEnd
         /// <returns></returns>
         public static bool ShowForm()
         {
+            ReturnValue = false;
             xDateSelect oForm = new xDateSelect();
             DialogResult modres = oForm.ShowDialog();
             oForm.Dispose();
