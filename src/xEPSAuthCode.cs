@@ -18,8 +18,8 @@ namespace FrontEnd
 
         private DevExpress.XtraEditors.TextEdit voiceAuthTE;
         /// <summary>
-        /// Static, so it keeps the last button's outcome from one dialog to the next and starts as
-        /// true; ShowForm returns this rather than the DialogResult.
+        /// Static; ShowForm sets it to false before each dialog and the button pressed sets it;
+        /// ShowForm returns this rather than the DialogResult.
         /// </summary>
         private static bool aResult = true;
 
@@ -86,6 +86,7 @@ namespace FrontEnd
 
         public static bool ShowForm()
         {
+            aResult = false;
             xEPSAuthCode xStatusForm = new xEPSAuthCode();
             DialogResult drResult = xStatusForm.ShowDialog();
 
