@@ -30,8 +30,7 @@ namespace FrontEnd
             InitializeComponent();
             this.Text = TerminalSettings.Default.ProgramName; 
             this.labelMaskedCardNum.Text = pResponse.CardNumber;
-            // Codes 1 to 4 map to fixed labels. Any other code leaves the designer default
-            // "Approved" showing.
+            // Codes 1 to 4 map to fixed labels. Any other code is shown as "Error".
             if (pResponse.ResponseCode == "1")
                 this.labelResponse.Text = "Approved";
             else if (pResponse.ResponseCode == "2")
@@ -40,6 +39,8 @@ namespace FrontEnd
                 this.labelResponse.Text = "Error";
             else if (pResponse.ResponseCode == "4")
                 this.labelResponse.Text = "Held for Review";
+            else
+                this.labelResponse.Text = "Error";
             this.labelDate.Text = DateTime.Now.ToShortDateString();
             this.labelTime.Text = DateTime.Now.ToShortTimeString();
             this.labelTransId.Text = pResponse.TransactionID;
@@ -65,6 +66,8 @@ namespace FrontEnd
                     this.labelResponse.Text = "Error";
                 else if (pResponse.Code == "4")
                     this.labelResponse.Text = "Held for Review";
+                else
+                    this.labelResponse.Text = "Error";
             }
             try
             {
