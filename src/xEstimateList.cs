@@ -161,6 +161,7 @@ namespace FrontEnd {
     private void checkShowExpired_CheckedChanged(object sender, System.EventArgs e) {
       LoadData(QueryStrategy.Normal);
       gridView1.RefreshData();
+      SetButtonUsability();
     }
 
     private void dateShowExpired_EditValueChanged(object sender, System.EventArgs e) {
@@ -169,6 +170,7 @@ namespace FrontEnd {
       if (checkShowExpired.Checked) {
         LoadData(QueryStrategy.Normal);
         gridView1.RefreshData();
+        SetButtonUsability();
       }
     }
 
