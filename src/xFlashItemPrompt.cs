@@ -64,7 +64,7 @@ namespace FrontEnd
             // Both descriptions are shown as passed. Only Accept copies any edits back to the
             // result.
             mDescription_TE.Text = pDescription; mDescription2_TE.Text = pDescription2;
-            mPrice_SE.Text = pPrice.ToString();
+            mPrice_SE.Text = pPrice.ToString("0.00");
             textCost.Text = pCost.ToString();
             labelItemNumber.Text = pItemNumber;
 
@@ -245,11 +245,13 @@ namespace FrontEnd
             string a = mPrice_SE.Text;
 
             // Entering the box reseeds the buffer from the displayed text. A displayed "0.00"
-            // becomes an empty buffer, so the first digit shows as 0.0x.
+            // becomes an empty buffer, so the first digit shows as 0.0x. In minus mode the buffer
+            // keeps its leading "-".
             if (a != "0.00")
                 mOpenAmount = a.RemoveNonNumeric();
             else
                 mOpenAmount = "";
+            if (mMinusSign) mOpenAmount = "-" + mOpenAmount;
 
             FormatAmountTB();
             // numEnterBox selects where keypad digits and backspace go: 0 means the price, 1 means
