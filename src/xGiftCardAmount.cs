@@ -240,6 +240,7 @@ namespace FrontEnd
             // object, and a previous caller's result is replaced only once the new dialog actually
             // loads.
             rAmount = new cGiftCardGetAmount();
+            mPaymentAmount = 0;
         }
         #endregion
 
@@ -267,7 +268,7 @@ namespace FrontEnd
                 // The amount is parsed from the display text rather than from mOpenAmount, so the
                 // decimal point inserted by FormatAmountTB is what produces the cents. For
                 // example, "12.34" parses to 12.34.
-                mPaymentAmount = Convert.ToDecimal(mAmountTB.Text);
+                mPaymentAmount = Convert.ToDecimal(mAmountTB.Text, System.Globalization.CultureInfo.InvariantCulture);
 
                 rAmount.Amount = mPaymentAmount;
                 rAmount.Proceed = true;
@@ -400,13 +401,15 @@ namespace FrontEnd
         #endregion
 
         /// <summary>
-        /// Sets only mPaymentAmount to the amount due and closes. rAmount.Amount and
-        /// rAmount.Proceed are not set here.
+        /// Sets mPaymentAmount and rAmount.Amount to the amount due, sets rAmount.Proceed and
+        /// closes.
         /// </summary>
         private void mExactButton_Click(object sender, System.EventArgs e)
         {
             mFirstTime = false;
             mPaymentAmount = mAmountDue;
+            rAmount.Amount = mPaymentAmount;
+            rAmount.Proceed = true;
             this.Close();
         }
 
