@@ -128,10 +128,7 @@ namespace FrontEnd
             checkUseTwoColumns.Checked = false;
             // Setting the other box to false raises its handler again, which returns at once
             // because that box is now unchecked, so the two boxes act as a radio pair without
-            // looping.
-            bInvPiTemplate.ColNumDate = null;
-            // This clears the entity's columns as soon as the box is ticked, before Save.
-            bInvPiTemplate.ColNumTime = null;
+            // looping. The entity's columns are set only when Save is pressed.
         }
 
         private void checkUseTwoColumns_CheckedChanged(object sender, EventArgs e)
@@ -141,7 +138,6 @@ namespace FrontEnd
                 return;
             }
             checkUseOneColumn.Checked = false;
-            bInvPiTemplate.ColNumDateTime = null;
         }
     }
 }
