@@ -36,6 +36,7 @@ namespace FrontEnd
             // This must be created before checkIsPerc.Checked is set below, because the
             // CheckedChanged handler writes IsPerc into it.
             aReturn = new cOpenAmountResult();
+            mPaymentAmount = 0;
 
             this.mFromTillAdjust = aFromTillAdjust;
 
@@ -207,7 +208,7 @@ namespace FrontEnd
 		{
             // The result is parsed from the displayed text, so the value returned is exactly what
             // the box shows, such as "123.45" or "-.05".
-            mPaymentAmount = Convert.ToDouble(this.mAmountTB.Text);
+            mPaymentAmount = Convert.ToDouble(this.mAmountTB.Text, System.Globalization.CultureInfo.InvariantCulture);
             aReturn.Accepted = true;
             aReturn.Amount = (decimal)mPaymentAmount;
 		    this.Close();
@@ -378,7 +379,7 @@ namespace FrontEnd
 		private void mAmountTB_Enter(object sender, System.EventArgs e)
 		{
 			mAmountTB.Text = "0.00";
-			mOpenAmount = "";
+			mOpenAmount = mMinusSign ? "-" : "";
 
 			FormatAmountTB();
 		}
