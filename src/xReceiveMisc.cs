@@ -1125,8 +1125,8 @@ namespace FrontEnd
                 qs = eQueryStrategy.DataSourceThenCache;
             if (pDetail.Cost != null)
                 aNewCost = cConvert.ToDecimal(pDetail.Cost);
-            else if (mFoundItem.Cost != null)
-                aNewCost = cConvert.ToDecimal(mFoundItem.Cost);
+            else if (pInventory.Cost != null)
+                aNewCost = cConvert.ToDecimal(pInventory.Cost);
             else
                 aNewCost = 0;
             string ReceivedMessageFormat =
