@@ -377,7 +377,9 @@ namespace FrontEnd
                 {
                     InvSN vInvSN = mInvSN[i];
                     mInvSN.Remove(vInvSN);
-                    // The entity is detached from the manager as well as the list, so a later save
+                    mInvSNfull.Remove(vInvSN);
+                    mReturnList.Remove(vInvSN);
+                    // The entity is detached from the manager as well as the lists, so a later save
                     // will not persist it.
                     vInvSN.RemoveFromManager();
                     vInvSN = null;
