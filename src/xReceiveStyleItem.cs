@@ -215,16 +215,15 @@ namespace FrontEnd
             // Only edits to the Quantity data field are written back. Other fields fall through
             // unchanged.
             if (e.DataField == fieldQuantity)
-                ChangeCellValueIsCreate(e, cConvert.ToByte(e.Editor.EditValue));
+                ChangeCellValueIsCreate(e, cConvert.ToDecimal(e.Editor.EditValue));
         }
 
         /// <summary>
         /// Writes the edited value into every underlying row behind the cell. When a cell
         /// aggregates several variants, each gets the full value rather than a share: two rows
-        /// under one cell set to 3 each hold 3, and the cell then sums to 6. The value passes
-        /// through a byte, so it can only hold 0 to 255 before it reaches the row.
+        /// under one cell set to 3 each hold 3, and the cell then sums to 6.
         /// </summary>
-        void ChangeCellValueIsCreate(DevExpress.XtraPivotGrid.EditValueChangedEventArgs e, byte newValue)
+        void ChangeCellValueIsCreate(DevExpress.XtraPivotGrid.EditValueChangedEventArgs e, decimal newValue)
         {
             PivotDrillDownDataSource ds = e.CreateDrillDownDataSource();
             for (int i = 0; i < ds.RowCount; i++)
