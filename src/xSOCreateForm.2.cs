@@ -43,6 +43,7 @@ namespace FrontEnd
                     cPersistenceHelper.LogPersistenceOrder();
                     string aMessage = "Problems saving reciept to database.";
                     aMessage += Environment.NewLine + "Contact your system administrator for assistance.";
+                    xMessageBox.Show(aMessage);
                 }
                 else
                 {
@@ -337,9 +338,10 @@ namespace FrontEnd
                 SODetail existingDetail = mSODetail.Find(existingItem);
                 if (!cSODetail.isNullEntity(existingDetail))
                 {
-                    // A merged line only has its Quantity raised here. ExtPrice is not
-                    // recalculated at this point, so the line total relies on a later grid update.
+                    // A merged line has its Quantity raised here, and ExtPrice is recalculated
+                    // from the line's Price and new Quantity.
                     existingDetail.Quantity = cConvert.ToInt64(existingDetail.Quantity) + aQuantity;
+                    existingDetail.ExtPrice = (decimal?)existingDetail.Price * (decimal?)existingDetail.Quantity;
                     createNewRow = false;
                 }
             }
