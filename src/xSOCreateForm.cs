@@ -662,9 +662,10 @@ namespace FrontEnd
                             xSOCreateForm.mPoHeaderSoHeaderPair.Clear();
                         }
 
-                        // The list of changes is taken before relinking. Entities changed only by
+                        // The list of changes is taken again after relinking. Entities changed only by
                         // the relinking still have to appear in allChanges to be saved by this
                         // call.
+                        allChanges = cPersistenceHelper.GetChangedEntities();
                         SaveResult result = cPersistenceHelper.SaveChanges_Basic(allChanges);
                         if (result.EntitiesWithErrors != null)
                         {
