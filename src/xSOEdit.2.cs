@@ -82,9 +82,9 @@ namespace FrontEnd
                             qTenderType.AddClause(TenderTypeDataRow.TenderTypeEntityColumn, EntityQueryOp.EQ, "Store Credit");
                             // The lookup is cache only, so the Store Credit tender type must
                             // already be in the cache. If the list comes back empty, indexing it
-                            // below throws, and the inner catch skips the payment and the credit
-                            // change.
+                            // next throws before any record is made, and the order is not voided.
                             mTenderTypeQuery.ReplaceRange(mPersMgr.GetEntities<TenderType>(qTenderType, QueryStrategy.CacheOnly));
+                            long tenderId = cConvert.ToInt64(mTenderTypeQuery[0].TenderId);
 
                             // Change is the negated deposit total. With deposits of 50 and
                             // existing credit of 20, Change is -50, Payment_Amt is 50 and
@@ -100,7 +100,7 @@ namespace FrontEnd
                             // this order. This offsets the deposits so the order nets to zero
                             // paid.
                             SOPayment payment = Model.SOPayment.Create(XtraMainForm2.mPersMgr, bSOHeader.Id, Change, 0,
-                                "Store Credit", cConvert.ToInt64(mTenderTypeQuery[0].TenderId),
+                                "Store Credit", tenderId,
                                 cCompanyInfo.CurrentWkst().LocationId, SessionViewModel.Active.CompanyCode);
                             payment.PaymentDate = DateTime.Now;
                             mSoPayment.Add(payment);
@@ -110,17 +110,18 @@ namespace FrontEnd
                             // The customer's balance and the audit figures therefore agree.
                             customerQuery.StoreCredit = cConvert.ToDecimal(customerQuery.StoreCredit) + mPendingCreditAmt;
                         }
-                        catch { }
+                        catch { throw; }
                     }
 
-                    // This is set even when there is no customer or the credit step failed.
-                    // Voiding never depends on the credit conversion succeeding.
+                    // This is set even when there is no customer. If the credit step fails, the
+                    // order is left unvoided.
                     bSOHeader.IsVoided = true;
                 }
             }
             catch (Exception x)
             {
                 cDebug.log_SOEdit(x, "Error Voiding SO.");
+                xMessageBox.Show("Error Voiding SO.");
             }
         }
 
@@ -448,6 +449,7 @@ namespace FrontEnd
                 // The order of these steps matters. The void entries are made first and saved,
                 // then the saved order is journaled and printed, and the form closes last.
                 VoidSalesOrder();
+                if (bSOHeader != null && bSOHeader.IsVoided != true) return;
                 SaveAllChanges();
                 // This journals the first header in mSOHeader, not bSOHeader.
                 FrontEnd.Helper_Classes.cPersistenceHelper.WriteSalesOrderToJournal(this.mPersMgr, this.mSOHeader[0], this.mSODetail);
