@@ -48,6 +48,7 @@ namespace FrontEnd
         private void SaveErrorCorrect(IList<Entity> entitiesWithErrors)
         {
             bool isError = false;
+            bool helperCalled = false;
             //Removes extra conversions every save attempt
             foreach (Entity xEntity in entitiesWithErrors)
             {
@@ -112,8 +113,11 @@ namespace FrontEnd
                         { }
                     }
                 }
-                else
-                    isError = cPersistenceHelper.SaveErrorCorrect(mPersMgr, entitiesWithErrors);
+                else if (!helperCalled)
+                {
+                    helperCalled = true;
+                    isError |= cPersistenceHelper.SaveErrorCorrect(mPersMgr, entitiesWithErrors);
+                }
             }
             if (isError == true)
             {
@@ -124,6 +128,7 @@ namespace FrontEnd
                     cPersistenceHelper.LogPersistenceOrder(mPersMgr);
                     string msg = "Problems saving reciept to database.";
                     msg += System.Environment.NewLine + "Contact your system administrator for assistance.";
+                    XtraMessageBox.Show(msg);
                 }
                 else
                     SaveAllChanges();
