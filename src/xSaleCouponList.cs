@@ -20,6 +20,7 @@ namespace FrontEnd
             InitializeComponent();
             mPersMgr = passedin;
             barcodeSearch = saleCouponList;
+            rSaleCoupon = null;
             Text = TerminalSettings.Default.ProgramName;
             Text += " - Sales and Coupons List";
         }
@@ -38,8 +39,8 @@ namespace FrontEnd
 
         /// <summary>
         /// Static, so it is shared by every instance, including the nested dialog opened from
-        /// SearchBarcode. Only Cancel resets it to null, so a dialog closed any other way returns
-        /// whatever the last dialog left here.
+        /// SearchBarcode. Each new dialog and Cancel reset it to null, so a dialog closed without
+        /// a selection returns null.
         /// </summary>
         private static SaleCouponHeader rSaleCoupon = null;
 
