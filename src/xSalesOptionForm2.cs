@@ -44,8 +44,8 @@ namespace FrontEnd
 
         /// <summary>
         /// WinForms raises Load only before a form is first shown. Because the instance is reused,
-        /// everything set here, including the checks on fromSpeedMenu and the reset of aSelected,
-        /// reflects the first call and the settings at that time.
+        /// the static entry points also run this before every call, so everything set here,
+        /// including the checks on fromSpeedMenu and the reset of aSelected, reflects the current call.
         /// </summary>
         private void xSalesOptionForm2_Load(object sender, EventArgs e)
         {
@@ -63,9 +63,8 @@ namespace FrontEnd
 
             CheckPermissions();
 
-            // Nothing in this class sets this tile visible again. Once it is hidden, it stays
-            // hidden for every later call from either menu.
-            if (fromSpeedMenu) tileMarkGiftRec.Visible = false;
+            // The gift receipt tile is hidden from the speed menu and shown from the standard menu.
+            tileMarkGiftRec.Visible = !fromSpeedMenu;
             // The test setting forces the general discount tile on. Otherwise the employee's
             // general-discount right decides.
             if (Settings.TestSettings.Default.ShowGeneralDiscountButton) tileGeneralDiscount.Visible = true;
@@ -86,6 +85,7 @@ namespace FrontEnd
                 salesOptionForm = new xSalesOptionForm2();
 
             fromSpeedMenu = false;
+            salesOptionForm.xSalesOptionForm2_Load(salesOptionForm, EventArgs.Empty);
             // Hide() inside a modal dialog ends ShowDialog without disposing the form, which is
             // what lets the instance be shown again.
             DialogResult rVal = salesOptionForm.ShowDialog();
@@ -100,6 +100,7 @@ namespace FrontEnd
 
             // The flag must be set before ShowDialog so that Load and CheckPermissions can see it.
             fromSpeedMenu = true;
+            salesOptionForm.xSalesOptionForm2_Load(salesOptionForm, EventArgs.Empty);
             DialogResult rVal = salesOptionForm.ShowDialog();
 
             return aSelected;
@@ -169,7 +170,7 @@ namespace FrontEnd
             // sales screen.
             TerminalSettings.Default.autoLogoffOtherFormReset = true;
             // The caller switches layout; this label only reflects useSpeedMenu as it stood when
-            // Load first ran.
+            // the menu was opened.
             aSelected = SalesOptions.SwitchLayout;
             Hide();
         }
