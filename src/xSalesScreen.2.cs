@@ -130,8 +130,8 @@ namespace FrontEnd
                         if (cSaleCouponItem.isNullEntity(vItem) == false)
                         {
                             scRequired.Add(vDetail);
-                            if (vDetail.SaleCouponHeaderId == null) scElligable.Add(vDetail);
-                            if (vDetail.SaleCouponHeaderId != null) scDiscounted.Add(vDetail);
+                            if (vHeader.IsMixAndMatch != true && vDetail.SaleCouponHeaderId == null) scElligable.Add(vDetail);
+                            if (vHeader.IsMixAndMatch != true && vDetail.SaleCouponHeaderId != null) scDiscounted.Add(vDetail);
                         }
 
                         if (vHeader.IsMixAndMatch == true)
@@ -550,6 +550,7 @@ namespace FrontEnd
                     if (hasItem)
                     {
                         // check for further matches
+                        if (vHeader.MinQtyRemaining <= 0)
                         {
                             long vQty = 0;
                             if (vDetail.QtyComboEligible >= vHeader.ComboQtyRemaining)
