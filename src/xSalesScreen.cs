@@ -456,6 +456,12 @@ namespace FrontEnd
         private void NetworkChange_NetworkAvailabilityChanged(object sender, NetworkAvailabilityEventArgs e)
         {
             SessionViewModel.Active.Connected = e.IsAvailable;
+            if (this.InvokeRequired)
+            {
+                if (this.IsHandleCreated && !this.IsDisposed)
+                    this.BeginInvoke(new MethodInvoker(SetConnection));
+                return;
+            }
             SetConnection();
         }
         protected override void WndProc(ref Message msg)
