@@ -270,8 +270,9 @@ namespace FrontEnd
 											}
 										}
 									}
-									catch
+									catch (Exception ex)
 									{
+										TraceFns.WriteLineIf(true, "Update Inventory package item " + vPackItem.ItemNum + ": " + ex);
 									}
 								}
 							}
