@@ -375,11 +375,11 @@ namespace FrontEnd
                         {
                             try
                             {
-                                // A failing tax level is skipped silently, so the total carries
-                                // only the levels that succeeded.
+                                // A failing tax level stops the total rather than leaving that
+                                // level out.
                                 subTot += CalcTaxRateLevel(aTaxGrpItem, mTax, bPerItem);
                             }
-                            catch { }
+                            catch { throw; }
                             mARCalc = false;
                         }//end foreach TaxGroupItems
                     }
@@ -478,7 +478,7 @@ namespace FrontEnd
 
             }
             catch
-            { /* Do Nothing */  }
+            { /* Nothing to total when no sale exists yet */ if (mReceiptDetailBS.Count > 0) throw; }
             cPoleDisplaySwitch.Show_ReceiptDiscAmt(bHeader);
         }
         //returns itemCount for use by textTotalQty
