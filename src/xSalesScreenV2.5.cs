@@ -137,8 +137,7 @@ namespace FrontEnd
                                 // LocationOHQty.
                                 InvStoreQuantity pStoreQty = ((ReceiptDetail)mReceiptDetailBS.Current).GetStoreQtyRecord(mPersMgr, cCompanyInfo.CompanyCode, TerminalSettings.Default.InvGroupId);
                                 // A missing store-quantity record, or one with no company code,
-                                // fails silently with no message. This holds even when selling
-                                // below on-hand is allowed.
+                                // is rejected only when selling below on-hand is not allowed.
                                 if (!cInvStoreQuantity.isNullEntity(pStoreQty))
                                 {
                                     if (pStoreQty.CompanyCode != null)
@@ -151,11 +150,17 @@ namespace FrontEnd
                                             return false;
                                         }
                                     }
-                                    else
+                                    else if (cTerminalSettings.AllowSellBelowOnHand == false)
+                                    {
+                                        xMessageBox.Show("Item not found for this Store.");
                                         return false;
+                                    }
                                 }
-                                else
+                                else if (cTerminalSettings.AllowSellBelowOnHand == false)
+                                {
+                                    xMessageBox.Show("Item not found for this Store.");
                                     return false;
+                                }
 
                             }
                             else if (((ReceiptDetail)mReceiptDetailBS.Current).IsPackage == true)
@@ -408,10 +413,9 @@ namespace FrontEnd
                 //TaxInclusive Recalc, 
                 if ((bool?)bTaxGroup.IsTaxInclusive == true)
                 {
-                    // The divisor is (1 + rate/100) * 10. For a 7% rate that is 1.07 * 10 = 10.7,
-                    // so a taxable pool of 107.00 gives 10.00 of tax.
+                    // The tax is the pool less the pool divided by (1 + rate/100). For a 7% rate,
+                    // a taxable pool of 107.00 gives 7.00 of tax.
                     dMultiplier = 1 + (cConvert.ToDecimal(pRate.Rate) / 100);
-                    dMultiplier = dMultiplier * 10;
 
                     if (cReceiptDetail.isGiftCard(rdRecItemCurrent))
                     {
@@ -421,13 +425,13 @@ namespace FrontEnd
                     else
                         if (bCheckExempt == false)
                         {
-                            dTotalCalculatedTax = dTotalTaxableValue / dMultiplier;
-                            dThisItemTax = dLineItemTaxValue / dMultiplier;
+                            dTotalCalculatedTax = dTotalTaxableValue - dTotalTaxableValue / dMultiplier;
+                            dThisItemTax = dLineItemTaxValue - dLineItemTaxValue / dMultiplier;
                         }
                         else
                         {
-                            dTotalCalculatedTax = dTotalExmptItemTaxAmount / dMultiplier;
-                            dThisItemTax = dLineItemTaxValue / dMultiplier;
+                            dTotalCalculatedTax = dTotalExmptItemTaxAmount - dTotalExmptItemTaxAmount / dMultiplier;
+                            dThisItemTax = dLineItemTaxValue - dLineItemTaxValue / dMultiplier;
                         }
                 }
                 else
@@ -468,14 +472,12 @@ namespace FrontEnd
             decimal dResultFood = dTotalJustFoodTax * (mFoodTaxRate / 100);
 
 
-            // Tax-inclusive groups take the result from the taxable pool whatever pIsPerItem is.
-            // With pIsPerItem the pool was reset after the last line, so this returns 0 when that
-            // last line added anything.
-            if ((bool?)bTaxGroup.IsTaxInclusive == true)
+            // Tax-inclusive groups without pIsPerItem take the result from the taxable pool.
+            // With pIsPerItem the summed line taxes are kept.
+            if ((bool?)bTaxGroup.IsTaxInclusive == true && !pIsPerItem)
             {
                 decimal dTotMulti = 1 + (cConvert.ToDecimal(pRate.Rate) / 100);
-                dTotMulti = dTotMulti * 10;
-                dResult = dTotalTaxableValue / dTotMulti;
+                dResult = dTotalTaxableValue - dTotalTaxableValue / dTotMulti;
             }
             else
                 if (!pIsPerItem)
