@@ -153,6 +153,8 @@ namespace FrontEnd
                         }
                     }
 
+                    tempStaff.CommissionEarned = cConvert.ToDecimal(tCommission);
+                    tempStaff.EmpSpiffAmt = vSpiff;
                 }
 
             }
@@ -180,13 +182,13 @@ namespace FrontEnd
                     commissions[i] = commission;
                 }
 
-                for (int i = 0; i < mTemp.Count; i++)
+                foreach (var item in mReceiptDetail)
                     for (int count = 0; count < commissions.Length; count++)
                     {
                         // Each staff member gets an equal share of every rate. For example, a rate
                         // of 30 with StaffCount 3 adds 10 to each person per row. The rate is read
-                        // from the current detail row of the binding source on every pass.
-                        commissions[count] += FindCommissionRate() / StaffCount;
+                        // for each receipt line in turn.
+                        commissions[count] += FindCommissionRate(item) / StaffCount;
                     }
                 for (int i = 0; i < mTemp.Count; i++)
                 {
@@ -236,7 +238,7 @@ namespace FrontEnd
                     spiffs[i] = 0;
                 }
 
-                for (int i = 0; i < mTemp.Count; i++)
+                for (int i = 0; i < mReceiptDetailBS.Count; i++)
                 {
                     try
                     {
@@ -258,14 +260,14 @@ namespace FrontEnd
                             if ((bool)isSplit == true)
                                 for (int count = 0; count < commissions.Length; count++)
                                 {
-                                    commissions[count] += FindCommissionRate() / StaffCount;
-                                    spiffs[count] += ((cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS.Current).EmpSpiffAmt) / StaffCount));
+                                    commissions[count] += FindCommissionRate((ReceiptDetail)mReceiptDetailBS[i]) / StaffCount;
+                                    spiffs[count] += ((cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS[i]).EmpSpiffAmt) / StaffCount));
                                 }
                         }
                         else
                         {
-                            commissions[0] += FindCommissionRate();
-                            spiffs[0] += cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS.Current).EmpSpiffAmt);
+                            commissions[0] += FindCommissionRate((ReceiptDetail)mReceiptDetailBS[i]);
+                            spiffs[0] += cConvert.ToDecimal(((ReceiptDetail)mReceiptDetailBS[i]).EmpSpiffAmt);
                         }
                     }
                     catch (System.Exception)
@@ -278,6 +280,7 @@ namespace FrontEnd
                 for (int i = 0; i < mTemp.Count; i++)
                 {
                     mTemp[i].CommissionEarned = Convert.ToDecimal(commissions[i]);
+                    mTemp[i].EmpSpiffAmt = spiffs[i];
                 }
             }
             else
@@ -378,12 +381,12 @@ namespace FrontEnd
                     {
                         if ((bool)tempEmployee.IsFlatCommission == true)
                         {
-                            // The flat branch returns FlatCommission as it is, not multiplied by
-                            // the price. It is only reached when UsesCommissionLevels is non-null
+                            // The flat branch applies FlatCommission as a percentage of the
+                            // price. It is only reached when UsesCommissionLevels is non-null
                             // and false, and IsFlatCommission must also be non-null there or the
                             // cast throws.
-                            commission = (double)tempEmployee.FlatCommission;
-                            return (commission);
+                            commission = (double)pDetail.ExtPrice * (double)tempEmployee.FlatCommission;
+                            return (commission / 100);
                         }
                     }
                 }
