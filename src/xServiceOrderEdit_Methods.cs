@@ -344,10 +344,9 @@ namespace FrontEnd
                 {
                     //If IsTaxInclusive, subTotalActual has been calculated to exclude tax.  Need to add one last time to calc
                     taxRate = decimal.One + taxRate;
-                    taxRate = taxRate * 10;
                 }
                 if (isTaxInclusive)
-                    taxAmnt = withTaxTotal / taxRate;
+                    taxAmnt = withTaxTotal - withTaxTotal / taxRate;
                 else
                 {
                     taxAmnt = withTaxTotal * taxRate;
@@ -525,12 +524,12 @@ namespace FrontEnd
                     {
                         long mintQty = cConvert.ToInt64(aDetail.Quantity);
                         // The audit records the sale as a negative change. UOM sub-items instead
-                        // record quantity times the multiplier, and that value stays positive.
+                        // record quantity times the multiplier, also as a negative change.
                         long mintQty_Sale = 0L - mintQty;
                         bool dbUpdateQty = true;
                         if (aDetail.Inventory.IsUOMSubItem == true)
                         {
-                            mintQty_Sale = cConvert.ToInt64(cConvert.ToDecimal(aDetail.Quantity) * cConvert.ToDecimal(aDetail.Inventory.UOMQtyMultiplyer));
+                            mintQty_Sale = 0L - cConvert.ToInt64(cConvert.ToDecimal(aDetail.Quantity) * cConvert.ToDecimal(aDetail.Inventory.UOMQtyMultiplyer));
                         }
                         // Non-inventory items skip reserved, on-hand and cost-layer updates. The
                         // stored procedure path replaces the audit, on-hand and cost steps
