@@ -98,6 +98,7 @@ namespace FrontEnd {
             // tender.
             xSoDepositRefund lForm = new xSoDepositRefund(pPersMgr, pTender);
             lForm.serviceHeader = pHeader;
+            returnTender = null;
             lForm.ShowDialog();
             lForm.Dispose();
             return returnTender;
