@@ -373,16 +373,17 @@ namespace FrontEnd
                 else
                 {
                     // Any price level other than the user level is taken from mFoundItem, which is
-                    // still the menu item at this point.
+                    // set to the chosen item first.
+                    mFoundItem = aItem;
                     attemptedPrice = CheckItemPriceAlt();
                 }
                 // mFoundItem is switched to the chosen style variation before the final price is
                 // taken.
                 mFoundItem = aItem;
                 Model.ReceiptDetail aReceiptDetail = this.CreateReceiptDetail(locationId, receiptNum, aItem.Sku, attemptedPrice, foundQty, 5);
-                // This price replaces the attemptedPrice passed at creation. OrigPrice is copied
-                // afterwards, so it records the replaced value.
-                FrontEnd.Helper_Classes.cReceiptDetail.Set_Price(aReceiptDetail, CheckItemPrice(mFoundItem));
+                // The line price is the attemptedPrice passed at creation. OrigPrice is copied
+                // afterwards, so it records the same value.
+                FrontEnd.Helper_Classes.cReceiptDetail.Set_Price(aReceiptDetail, attemptedPrice);
                 FrontEnd.Helper_Classes.cReceiptDetail.Set_OrigPrice(aReceiptDetail, aReceiptDetail.Price);
 
                 FrontEnd.Helper_Classes.cReceiptDetail.Set_SaleDate(aReceiptDetail, bHeader.ReceiptDateTime);
