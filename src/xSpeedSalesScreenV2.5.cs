@@ -224,9 +224,8 @@ namespace FrontEnd
                                 xMessageBox.Show(_message);
                                 return false;
                             }
-                            // This tests only whether any stock exists, not whether aQty fits. For
-                            // example, 1 on hand lets a scan of 5 pass.
-                            if (invStoreQuantity[0].LocationOHQty <= 0)
+                            // This tests whether aQty fits within the on-hand stock.
+                            if (invStoreQuantity[0].LocationOHQty < aQty)
                             {
                                 TraceFns.WriteLineIf(DebugSettings.Default.SalesScreen, $@"CheckInvQty Time: {cConvert.ToTimeDuration(checkInvQty_StartTime, DateTime.Now)}");
                                 var _message = "Receipt qty can not be greater than on-hand qty.";
@@ -270,7 +269,7 @@ namespace FrontEnd
                                 xMessageBox.Show(_message);
                                 return false;
                             }
-                            if (invStoreQuantity[0].LocationOHQty <= 0)
+                            if (invStoreQuantity[0].LocationOHQty < aQty)
                             {
                                 TraceFns.WriteLineIf(DebugSettings.Default.SalesScreen, $@"CheckInvQty Time: {cConvert.ToTimeDuration(DateTime.Now.Subtract(checkInvQty_StartTime))}");
                                 var _message = "Receipt qty can not be greater than on-hand qty.";
