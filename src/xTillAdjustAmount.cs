@@ -86,9 +86,9 @@ namespace FrontEnd
                 mAmountDue = (double)iCent / 100;
 
 
-                // Seeds the digit string with the due amount in cents, so the first formatting
-                // shows it and later digits append to it.
-                mOpenAmount = iCent.ToString();
+                // Seeds the digit string with the due amount in cents, or with just the sign in
+                // negative mode, so the first formatting shows it and later digits append to it.
+                mOpenAmount = mMinusSign ? "-" : iCent.ToString();
 
                 FormatAmountTB();
             }
@@ -135,6 +135,7 @@ namespace FrontEnd
         public static bool OpenWindow(IdeaBlade.Persistence.PersistenceManager aPersMgr, double AmountDue, bool aFromTillAdjust)
         {
 
+            aResult = false;
             xTillAdjustAmount openAmountWindow = new xTillAdjustAmount(aPersMgr, AmountDue, aFromTillAdjust, false);
             DialogResult result = openAmountWindow.ShowDialog();
             openAmountWindow.Dispose();
@@ -148,6 +149,7 @@ namespace FrontEnd
         public static bool OpenLottery(IdeaBlade.Persistence.PersistenceManager aPersMgr, double AmountDue, bool aFromTillAdjust)
         {
 
+            aResult = false;
             xTillAdjustAmount openAmountWindow = new xTillAdjustAmount(aPersMgr, AmountDue, aFromTillAdjust, false);
             openAmountWindow.mReasonMemo.Text = "Lottery Payout";
             openAmountWindow.mReasonMemo.Enabled = false;
@@ -171,10 +173,10 @@ namespace FrontEnd
             SalesSettings.Default.TillAdjustReason = this.mReasonMemo.Text;
             // Parses the displayed text rather than the digit string, so the saved amount is
             // whatever FormatAmountTB last wrote, including a leading "-" when the sign is set.
-            SalesSettings.Default.TillAdjustAmount = Convert.ToDouble(this.mAmountTB.Text); 
+            SalesSettings.Default.TillAdjustAmount = Convert.ToDouble(this.mAmountTB.Text, System.Globalization.CultureInfo.InvariantCulture); 
             
             aResult = true;
-            mPaymentAmount = Convert.ToDouble(mAmountTB.Text);
+            mPaymentAmount = Convert.ToDouble(mAmountTB.Text, System.Globalization.CultureInfo.InvariantCulture);
             // Starts a persistence checkpoint on the manager passed in by the caller before the
             // form closes.
             cPersistenceHelper.BeginCheckpoint(mPersMgr);
@@ -302,7 +304,7 @@ namespace FrontEnd
         {
 
             mAmountTB.Text = "0.00";
-            mOpenAmount = "";
+            mOpenAmount = mMinusSign ? "-" : "";
             FormatAmountTB();
         }
 
