@@ -194,6 +194,11 @@ namespace FrontEnd
 
             if (mPaymentAmount != 0)
             {
+                if (mTenderTypeBS.Find("TenderType", mTenderLookup) < 0)
+                {
+                    xMessageBox.Show("Tender type not found: " + mTenderLookup);
+                    return;
+                }
                 ApplyPayment();
                 AddPayment();
                 // Reset so a later save does not apply the same amount twice.
