@@ -41,6 +41,7 @@ namespace FrontEnd
         private bool mIsAddNew = false;
         private string mCurrentLocationId;
         private long mEntryId;
+        private bool mSaveFailed = false;
 
         public bool forceClockOutSet = false;
         #endregion
@@ -235,6 +236,7 @@ namespace FrontEnd
         /// </summary>
         private void SaveChanges()
         {
+            mSaveFailed = false;
             EntityList<Entity> saveList = new EntityList<Entity>();
             saveList.Add(bClock);
             // The employee is saved with the entry so that a changed clocked-in flag is stored
@@ -246,10 +248,12 @@ namespace FrontEnd
             {
                 cDebug.log_TimeClock(String.Format("Edit SaveResult: {0}",mSR));
 
-                // Save failures are only logged, and the caller still closes with OK.
+                // Save failures are logged. Offline the entry stays in the cache to be saved later;
+                // a failure while connected is flagged so the caller does not close with OK.
                 if (mSR.Exception != null)
                 {
                     cDebug.log_TimeClock(String.Format("Edit SaveResult Exception: {0}", mSR.Exception));
+                    mSaveFailed = XtraMainForm2.mPersMgr.IsConnected;
                 }
                 
             }
@@ -334,6 +338,11 @@ namespace FrontEnd
             if (bClock.RowState == DataRowState.Added)
                 cPersistenceHelper.WriteTimeClockJournal(XtraMainForm2.mPersMgr, bClock);
             SaveChanges();
+            if (mSaveFailed)
+            {
+                xMessageBox.Show("The entry could not be saved.");
+                return;
+            }
             DialogResult = System.Windows.Forms.DialogResult.OK;
             // A fresh checkpoint means a later Close rolls back only edits made after this save.
             cPersistenceHelper.BeginCheckpoint();
