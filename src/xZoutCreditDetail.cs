@@ -57,17 +57,17 @@ namespace FrontEnd
             // sees it arrive through the list.
             mZout.Add(bZout);
 
-            mVisa_TE.Properties.ReadOnly = mEditable;
-            mDiscover_TE.Properties.ReadOnly = mEditable;
-            mAmex_TE.Properties.ReadOnly = mEditable;
-            mMaster_TE.Properties.ReadOnly = mEditable;
-            mOther_TE.Properties.ReadOnly = mEditable;
+            mVisa_TE.Properties.ReadOnly = !mEditable;
+            mDiscover_TE.Properties.ReadOnly = !mEditable;
+            mAmex_TE.Properties.ReadOnly = !mEditable;
+            mMaster_TE.Properties.ReadOnly = !mEditable;
+            mOther_TE.Properties.ReadOnly = !mEditable;
 
-            textVisaCount.Properties.ReadOnly = mEditable;
-            textDiscoverCount.Properties.ReadOnly = mEditable;
-            textAmexCount.Properties.ReadOnly = mEditable;
-            textMasterCount.Properties.ReadOnly = mEditable;
-            textCreditOtherCount.Properties.ReadOnly = mEditable;
+            textVisaCount.Properties.ReadOnly = !mEditable;
+            textDiscoverCount.Properties.ReadOnly = !mEditable;
+            textAmexCount.Properties.ReadOnly = !mEditable;
+            textMasterCount.Properties.ReadOnly = !mEditable;
+            textCreditOtherCount.Properties.ReadOnly = !mEditable;
 
             //fill credit details
             mVisa_TE.Text = cConvert.ToString(bZout.VisaTotal);
