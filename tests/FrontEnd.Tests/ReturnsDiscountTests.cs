@@ -373,6 +373,50 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void AManagersOverrideIsNotCarriedOverToAnOverrideDialogClosedWithoutOne()
+        {
+            PersistenceManager pm = StartSession();
+            var added = new List<Entity>();
+            Add<Employee>(pm, added, e => { e.EmployeeId = 6; e.UserName = "max"; e.CompanyCode = 7; e.IsSysadmin = true; e.Password = IdeaBlade.Util.CryptoFns.MD5HashUTF16ToString("1234"); });
+            Assert.True(pm.SaveChanges(added).Ok);
+            ReceiptHeader header = ReceiptHeader.Create(pm, "W1", 961, 7, 5);
+            header.SubTotal = 80m;
+
+            Func<Action<xDiscountOverride>, ModalDriver> discount = pOverride => new ModalDriver(typeof(SplashScreen.xLoadingScreen)).Then<xGeneralDiscount>(g =>
+            {
+                ModalDriver.Find<CheckEdit>(g, "checkDollar").Checked = false;
+                ModalDriver.Find<CheckEdit>(g, "checkPerc").Checked = true;
+                ModalDriver.Find<SpinEdit>(g, "spinDiscountAmount").Value = 50m;
+                ModalDriver.Click(g, "buttonContinue");
+            }).Then(pOverride);
+
+            // The manager overrides 50% with name and password.
+            using (var driver = discount(o =>
+            {
+                ModalDriver.Find<Control>(o, "mUsername_TE").Text = "max";
+                ModalDriver.Find<Control>(o, "mPassword_TE").Text = "1234";
+                ModalDriver.Find<Control>(o, "memoReason").Text = "Damaged box";
+                ModalDriver.Click(o, "mOverrideButton");
+            }))
+            {
+                cReceiptHeader.ApplyGeneralDiscount(pm, header);
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+            Assert.Equal(40.00m, header.ReceiptDiscAmt);
+
+            // The next override dialog is closed with the system close key: no override, no discount.
+            header.ReceiptDiscAmt = 0m;
+            using (var driver = discount(o => o.Close()))
+            {
+                cReceiptHeader.ApplyGeneralDiscount(pm, header);
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+            Assert.Equal(0m, header.ReceiptDiscAmt);
+        }
+
+        [Fact]
         public void CouponsQualifyByQuantityDiscountUpToTheirLimitFollowTheirFiltersAndCanBeTakenOff()
         {
             PersistenceManager pm = StartSession();
