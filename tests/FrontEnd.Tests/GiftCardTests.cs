@@ -153,5 +153,22 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { "A1", "A2" }, stored.Select(r => r.AuthorizationCode).OrderBy(a => a));
             Assert.Equal(new[] { 25m, 35m }, stored.Select(r => r.Balance).OrderBy(b => b));
         }
+
+        [Fact]
+        public void AGiftCardSaleThatCannotReachTheServiceTellsTheClerk()
+        {
+            StartSession();
+            // Nothing listens on this port: the connection is refused.
+            ValutecSettings.Default["ServiceUrl"] = "http://127.0.0.1:1/";
+            var shown = new List<string>();
+            using (var driver = new ModalDriver().Then<xMessageBox>(f => { shown.Add(ModalDriver.Find<Control>(f, "mMessageLabel").Text); ModalDriver.Click(f, "mOkButton"); }))
+            {
+                driver.Then<xMessageBox>(f => ModalDriver.Click(f, "mOkButton"));
+                Assert.Null(new cValutec().Sale_GiftCard(Card, "5.00"));
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+            Assert.Contains("could not be completed", shown.Single());
+        }
     }
 }
