@@ -171,6 +171,25 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void SalesByItemPrintsItsLinesDepartmentTotalsAndGrandTotalFromTheSameAdjustedAmounts()
+        {
+            SetDates();
+            TerminalSettings.Default.FilterDepartments = new ArrayList();
+            cSalesByReport.TopCount = 0;
+            cSalesByReport.GroupBy = cReportGroupBy.Department;
+            string printed;
+            try { printed = Printed(() => cSalesByReport.CreateItemReport(pm)); }
+            finally { cSalesByReport.GroupBy = cReportGroupBy.None; }
+            Assert.Contains("Sales by Item Report", printed);
+            // Item lines, the department total and the grand total all sum the adjusted amounts: the
+            // shirt at 22.50 after its discount, and 56.50 in all, the stored sales.
+            string[] lines = printed.Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
+            Assert.EndsWith("22.50", lines[Array.IndexOf(lines, "SHRT item") + 1]);
+            Assert.EndsWith("56.50", lines[Array.IndexOf(lines, "Department Total") + 1]);
+            Assert.EndsWith("56.50", lines.Last());
+        }
+
+        [Fact]
         public void CommissionRowsCarryTheStoredCommissionAndEachStaffShareOfTheSale()
         {
             List<cEmpCommission> rows = cCommission.CommissionData(pm, new List<string> { "W1", "W2" }, DateTime.Today, DateTime.Today.AddDays(1));
