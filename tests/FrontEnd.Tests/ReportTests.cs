@@ -325,6 +325,35 @@ namespace FrontEnd.Tests
             }
         }
 
+        [Fact]
+        public void TheMainWindowsCommissionReportSplitsASharedReceiptsCommissionAmongItsStaff()
+        {
+            SetDates();
+            foreach (Employee employee in pm.GetEntities<Employee>(QueryStrategy.CacheOnly)) { employee.IsFlatCommission = true; employee.FlatCommission = 10; }
+            using (XtraMainForm2 form = new XtraMainForm2())
+            {
+                string printed = Printed(() => typeof(XtraMainForm2).GetMethod("CreateCommissionsReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                Assert.Contains("Commission Report", printed);
+                var rows = (List<cEmpCommission>)typeof(XtraMainForm2).GetField("mCommData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                // 10% of sale 1 (42.50) to ann; 10% of sale 2 (24.00) shared by ann and bob; bob's return earns none.
+                Assert.Equal(new[] { 1.20m, 1.20m, 4.25m }, rows.Select(r => r.TotalCommissions).OrderBy(c => c));
+            }
+        }
+
+        [Fact]
+        public void TheMainWindowPrintsSalesByCategoryWhenACategoryHasNoDepartment()
+        {
+            Add<Categories>(pm, added, c => { c.CategoryCode = "GIFT"; c.Description = "Gift wrap"; c.CompanyCode = 7; });
+            Save();
+            SetDates();
+            using (XtraMainForm2 form = new XtraMainForm2())
+            {
+                string printed = Printed(() => typeof(XtraMainForm2).GetMethod("CreateCategorySalesReportAlt", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                Assert.Contains("Sales By Category", printed);
+                Assert.Contains("Novels", printed);
+            }
+        }
+
         static cReportListTabPage OpenReportsPage(XtraMainForm2 pForm)
         {
             typeof(XtraMainForm2).GetMethod("mReportsBLBI_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pForm, new object[] { null, null });
