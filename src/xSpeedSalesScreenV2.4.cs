@@ -141,9 +141,9 @@ namespace FrontEnd
                         if (!cSaleCouponItem.isNullEntity(vItem))
                         {
                             scRequired.Add(vDetail);
-                            if (vDetail.SaleCouponHeaderId == null)
+                            if (vHeader.IsMixAndMatch != true && vDetail.SaleCouponHeaderId == null)
                                 scElligable.Add(vDetail);
-                            else if (vDetail.SaleCouponHeaderId != null)
+                            else if (vHeader.IsMixAndMatch != true && vDetail.SaleCouponHeaderId != null)
                                 scDiscounted.Add(vDetail);
                         }
                         //switch to filters or standard method if item is null but coupon is combo hard based
@@ -485,9 +485,8 @@ namespace FrontEnd
                             //apply the minimum avl qty left in the current item
                             long qDisc = 0;
                             // Marks the smaller of the line's eligible combo quantity and what the
-                            // combo still needs. With combo filters this happens only after the
-                            // minimum is met (MinQtyRemaining at or below zero); the item-list
-                            // path below does not check that.
+                            // combo still needs. This happens only after the minimum is met
+                            // (MinQtyRemaining at or below zero), as in the item-list path below.
                             if (vDetail.QtyComboEligible >= vHeader.ComboQtyRemaining)
                                 qDisc = cConvert.ToInt64(vHeader.ComboQtyRemaining);
                             else
@@ -517,7 +516,7 @@ namespace FrontEnd
                             }
                         }
                     }
-                    if (foundValid)
+                    if (foundValid && vHeader.MinQtyRemaining <= decimal.Zero)
                     {
                         long qDisc = 0;
                         if (vDetail.QtyComboEligible >= vHeader.ComboQtyRemaining)
