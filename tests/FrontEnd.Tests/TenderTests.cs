@@ -280,16 +280,7 @@ namespace FrontEnd.Tests
         public void ASpeedMenuTileRingsUpItsItemAndTheSaleIsPaid()
         {
             PersistenceManager pm = StartSession();
-            var menu = new List<Entity>();
-            Add<SpeedMenu>(pm, menu, m => { m.SpeedMenuId = 1; m.CompanyCode = 7; });
-            Add<SpeedPage>(pm, menu, p => { p.PageId = 1; p.SpeedMenuId = 1; p.CompanyCode = 7; });
-            Add<SpeedPageItem>(pm, menu, i => { i.Id = 1; i.PageId = 1; i.ItemNum = 102; i.Row = 0; i.Col = 0; i.AffectsInv = true; i.CompanyCode = 7; });
-            InvGroup store = pm.GetEntities<InvGroup>(new RdbQuery(typeof(InvGroup)), QueryStrategy.Normal).Single();
-            store.SpeedMenuId = 1;
-            menu.Add(store);
-            Assert.True(pm.SaveChanges(menu).Ok);
-            // The workstation is set to use its store's menu.
-            TerminalSettings.Default.useSpeedMenu = true;
+            UseSpeedMenu(pm, new List<Entity>(), 102, true);
             var seen = new Dictionary<string, object>();
 
             using (var form = new XtraMainForm2())
@@ -322,6 +313,61 @@ namespace FrontEnd.Tests
             ReceiptHeader stored = new PersistenceManager(true).GetEntities<ReceiptHeader>(new RdbQuery(typeof(ReceiptHeader)), QueryStrategy.Normal).Single();
             Assert.Equal(new[] { 2.70m, 5.00m, 2.30m }, new[] { stored.Total, stored.TenderAmount, stored.ChangeDue });
             Assert.Equal(9, OnHand(102));
+        }
+
+        /// <summary>
+        /// Saves the store's speed menu, one page with one tile for the item, with the entities
+        /// already in the list; the workstation is set to use its store's menu.
+        /// </summary>
+        private static void UseSpeedMenu(PersistenceManager pm, List<Entity> menu, long itemNum, bool affectsInv)
+        {
+            Add<SpeedMenu>(pm, menu, m => { m.SpeedMenuId = 1; m.CompanyCode = 7; });
+            Add<SpeedPage>(pm, menu, p => { p.PageId = 1; p.SpeedMenuId = 1; p.CompanyCode = 7; });
+            Add<SpeedPageItem>(pm, menu, i => { i.Id = 1; i.PageId = 1; i.ItemNum = itemNum; i.Row = 0; i.Col = 0; i.AffectsInv = affectsInv; i.CompanyCode = 7; });
+            InvGroup store = pm.GetEntities<InvGroup>(new RdbQuery(typeof(InvGroup)), QueryStrategy.Normal).Single();
+            store.SpeedMenuId = 1;
+            menu.Add(store);
+            Assert.True(pm.SaveChanges(menu).Ok);
+            TerminalSettings.Default.useSpeedMenu = true;
+        }
+
+        /// <summary>
+        /// A payout tile on the speed menu asks the clerk for the amount paid out; the line carries
+        /// that amount, taken off the sale.
+        /// </summary>
+        [Fact]
+        public void ASpeedMenuPayoutTileTakesTheAmountTheClerkEnters()
+        {
+            PersistenceManager pm = StartSession();
+            var menu = new List<Entity>();
+            Add<Inventory>(pm, menu, it => { it.ItemNum = 104; it.CompanyCode = 7; it.Sku = "SKU104"; it.Description = "Lotto Payout"; it.Price = 1.00m; it.IsTaxable = false; it.IsLottoPayout = true; });
+            UseSpeedMenu(pm, menu, 104, false);
+            var seen = new Dictionary<string, object>();
+
+            using (var form = new XtraMainForm2())
+            using (var driver = new ModalDriver(typeof(xSpeedSalesScreenV2), typeof(SplashScreen.xLoadingScreen)))
+            {
+                typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
+                driver.Then<xSpeedSalesScreenV2>(screen =>
+                {
+                    var tiles = (DevExpress.XtraEditors.TileGroup)typeof(xSpeedSalesScreenV2).GetField("tileGroup2", Private).GetValue(screen);
+                    typeof(DevExpress.XtraEditors.TileItem).GetMethod("RaiseItemClick", Private).Invoke(tiles.Items.Single(t => t.Text == "Lotto Payout"), null);
+                    WaitForScreen(screen);
+                    ReceiptDetail line = ((EntityList<ReceiptDetail>)typeof(xSpeedSalesScreenV2).GetField("mReceiptDetail", Private).GetValue(screen)).Single();
+                    seen["line"] = new[] { line.Price, line.Quantity };
+                    ModalDriver.Click(screen, "mCloseButton");
+                })
+                .Then<xOpenAmountWindow>(window => Amount(window, "50.00"))
+                .Then<xMessageBox>(confirm => ModalDriver.Click(confirm, "mOkButton"));
+
+                typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
+                TerminalSettings.Default.useSpeedMenu = false;
+                TerminalSettings.Default.Save();
+                Assert.True(driver.Pending == 0, string.Join(Environment.NewLine, driver.Unexpected));
+            }
+
+            // 50.00 paid out: one line of -1 at 50.00, not at the item's price of 1.00.
+            Assert.Equal(new decimal?[] { 50.00m, -1m }, (decimal?[])seen["line"]);
         }
 
         /// <summary>
