@@ -376,7 +376,6 @@ namespace FrontEnd
             else if (mTemp.Count == 1)
             {
                 CommissionsForSingleStaffAlt();
-                mTemp[0].CommissionEarned = cConvert.ToDecimal(mSalesTotal);
                 mTemp[0].EmpSpiffAmt = mReceiptDetail.Sum(d => d.EmpSpiffAmt * cConvert.ToDecimal(d.Quantity));
             }
         }
