@@ -371,6 +371,46 @@ namespace FrontEnd.Tests
         }
 
         /// <summary>
+        /// A clerk on a flat 5% commission sells one item alone: the staff row of the sale keeps
+        /// 5% of the sale as the clerk's commission.
+        /// </summary>
+        [Fact]
+        public void TheClerkAloneOnASaleEarnsTheFlatCommissionOnIt()
+        {
+            PersistenceManager pm = StartSession();
+            Employee clerk = SessionViewModel.Active.Employee;
+            clerk.IsFlatCommission = true;
+            clerk.FlatCommission = 5;
+            Assert.True(pm.SaveChanges(new List<Entity> { clerk }).Ok);
+            ReceiptHeader sale = null;
+
+            using (var form = new XtraMainForm2())
+            using (var driver = new ModalDriver(typeof(xSalesScreenV2), typeof(SplashScreen.xLoadingScreen)))
+            {
+                typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
+                driver.Then<xSalesScreenV2>(screen =>
+                {
+                    Scan(screen, "SKU101");
+                    WaitForScreen(screen);
+                    sale = Receipt(screen);
+                    ModalDriver.Click(screen, "mTenderButton");
+                })
+                .Then<xTenderScreen>(tender => { ModalDriver.Click(tender, "mCashButton"); ModalDriver.Click(tender, "mAcceptButton"); })
+                .Then<xCashTenderWindowAlt>(window => Amount(window, "20.00"))
+                .Then<xChangeDue>(change => typeof(Control).GetMethod("OnClick", Private).Invoke(change, new object[] { EventArgs.Empty }))
+                .Then<xSalesScreenV2>(screen => ModalDriver.Click(screen, "mCloseButton"));
+
+                typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
+                Assert.True(driver.Pending == 0, string.Join(Environment.NewLine, driver.Unexpected));
+            }
+
+            // 5% of the 10.00 sale, not the sale itself.
+            ReceiptStaff staff = Stored(sale.ReceiptNum).ReceiptStaffs.Single();
+            Assert.Equal(5L, staff.EmployeeId);
+            Assert.Equal(0.50m, staff.CommissionEarned);
+        }
+
+        /// <summary>
         /// Two stored sales of the day: one is printed again, the other voided by a clerk with the
         /// void right; its stock comes back and it can be voided only once.
         /// </summary>
