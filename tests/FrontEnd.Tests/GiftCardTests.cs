@@ -170,5 +170,23 @@ namespace FrontEnd.Tests
             }
             Assert.Contains("could not be completed", shown.Single());
         }
+
+        /// <summary>
+        /// Through the card terminal (DataCap), whose stand-in declines: the result box shows the
+        /// activation as failed, not as approved, and nothing goes on the receipt.
+        /// </summary>
+        [Fact]
+        public void ADeclinedCardTerminalActivationIsNotShownAsApproved()
+        {
+            PersistenceManager pm = StartSession();
+            EPSSettings.Default["GiftCard_Processor"] = "DataCap";
+            ReceiptHeader header = ReceiptHeader.Create(pm, "W1", 1001, 7, 5);
+            string result = null;
+            ModalDriver driver = new ModalDriver(typeof(global::SplashScreen.xLoadingScreen))
+                .Then<xGiftCardAmount>(f => { ModalDriver.Find<Control>(f, "mAmountTB").Text = "25.00"; ModalDriver.Click(f, "mAcceptButton"); })
+                .Then<xEPSResponseBox>(f => { result = ModalDriver.Find<Control>(f, "labelResponse").Text; ModalDriver.Click(f, "mCloseButton"); });
+            Assert.Null(Run(pm, GiftCardTrans.GiftActivate, header, driver));
+            Assert.Equal("Error", result);
+        }
     }
 }
