@@ -28,6 +28,21 @@ namespace FrontEnd.Tests
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         readonly List<Entity> seed = new List<Entity>();
 
+        /// <summary>
+        /// Opens the customer drop-down of an order window and clicks the pop-up list's first row
+        /// with the mouse; returns the customer box.
+        /// </summary>
+        static Control PickFirstCustomer(Form form)
+        {
+            Control customer = ModalDriver.Find<Control>(form, "mCustomer_LE");
+            customer.Controls.OfType<Button>().First().PerformClick();
+            var drop = (ToolStripDropDown)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("dropDown", Private).GetValue(customer);
+            Control list = ((ToolStripControlHost)drop.Items[0]).Control;
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(m, Private).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            return customer;
+        }
+
         T Add<T>(PersistenceManager pm, Action<T> set) where T : Entity
         {
             return Add(pm, seed, set);
@@ -349,13 +364,7 @@ namespace FrontEnd.Tests
                 .Then<xServiceOrderEdit>(form =>
                 {
                     seen["empty"] = new[] { "mTax_TE", "mTotal_TE", "textTotalDue" }.Select(n => decimal.Parse(Text(form, n))).ToArray();
-                    Control customer = ModalDriver.Find<Control>(form, "mCustomer_LE");
-                    customer.Controls.OfType<Button>().First().PerformClick();
-                    var drop = (ToolStripDropDown)typeof(DevExpress.XtraEditors.PopupBaseEdit).GetField("dropDown", Private).GetValue(customer);
-                    Control list = ((ToolStripControlHost)drop.Items[0]).Control;
-                    // A mouse click on the pop-up list's first row.
-                    foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                        typeof(Control).GetMethod(m, Private).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    Control customer = PickFirstCustomer(form);
                     seen["picked"] = customer.Text + (customer.Focused ? " (focused)" : "");
                     ModalDriver.Click(form, "mItemListButton");
                     ModalDriver.Click(form, "mItemListButton");
@@ -388,6 +397,38 @@ namespace FrontEnd.Tests
             ServiceHeader created = Stored<ServiceHeader>(ServiceHeaderDataRow.IdEntityColumn, ((ServiceHeader)seen["new"]).Id);
             Assert.Equal((long?)11, created.CustomerCode);
             Assert.Equal(new[] { 1.12m, 1.12m }, new[] { created.TaxActual ?? 0, created.TaxEstimate });
+        }
+
+        [Fact]
+        public void AServiceOrderInATaxInclusiveStoreTakesTheTaxOutOfItsPrices()
+        {
+            PersistenceManager pm = StartSession();
+            TaxGroups group = seed.OfType<TaxGroups>().Single();
+            group.IsTaxInclusive = true;
+            Assert.True(pm.SaveChanges(new List<Entity> { group }).Ok);
+            var seen = new Dictionary<string, object>();
+
+            // Create Service Order: the customer from its drop-down, an apple from the item list, then Save.
+            using (var driver = new ModalDriver())
+            {
+                driver.Then<xServiceOrderEdit>(form =>
+                {
+                    PickFirstCustomer(form);
+                    ModalDriver.Click(form, "mItemListButton");
+                    seen["shown"] = new[] { "mSubTotal_TE", "mTax_TE", "mTotal_TE" }.Select(n => decimal.Parse(Text(form, n))).ToArray();
+                    seen["order"] = Field<ServiceHeader>(form, "bHeader");
+                    ModalDriver.Click(form, "mSaveButton");
+                })
+                .Then<xInvListSimple>(pick => { Text(pick, "textDescription", "Apple"); ModalDriver.Click(pick, "mAddButton"); });
+                xServiceOrderEdit.ShowForm(pm, null);
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+
+            // 10.00 holds the 8% tax: 10.00 - 10.00 / 1.08 = 0.74, leaving 9.26; the total stays 10.00.
+            Assert.Equal(new[] { 9.26m, 0.74m, 10.00m }, (decimal[])seen["shown"]);
+            ServiceHeader saved = Stored<ServiceHeader>(ServiceHeaderDataRow.IdEntityColumn, ((ServiceHeader)seen["order"]).Id);
+            Assert.Equal(new[] { 0.74m, 10.00m }, new[] { saved.TaxActual ?? 0, saved.TotalActual ?? 0 });
         }
     }
 }
