@@ -23,8 +23,8 @@ namespace FrontEnd
         private EntityList<Departments> mDepartment;
 
 	    /// <summary>
-	    /// Static, so ShowForm can read it after Dispose. It keeps the previous result until a
-	    /// button sets it again.
+	    /// Static, so ShowForm can read it after Dispose. ShowForm clears it before each showing,
+	    /// and a button sets it.
 	    /// </summary>
 	    private static bool mReturn = false;
 
@@ -56,6 +56,7 @@ namespace FrontEnd
         /// <returns></returns>
         public static bool ShowForm(PersistenceManager pPersMgr)
         {
+            mReturn = false;
             xDepartmentFilter oForm = new xDepartmentFilter(pPersMgr);
             DialogResult modres = oForm.ShowDialog();
             oForm.Dispose();
