@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -296,6 +297,27 @@ namespace FrontEnd.Tests
             Assert.False(later.IsReceived);
             Assert.Equal(7L, StoredRecord(101).LocationOHQty);
             Assert.Equal(new[] { later.TransferNum }, cTransfer.StoreTransfers(pm).Where(t => !t.IsReceived).Select(t => t.TransferNum).ToArray());
+        }
+
+        [Fact]
+        public void SerialRemovedBeforeAcceptCanBeEnteredAgainAndIsReturnedOnce()
+        {
+            using (xReceiveSNs form = new xReceiveSNs(pm, 1L, null, 1, 101L))
+            {
+                form.Show();
+                Action<string> enter = sn =>
+                {
+                    typeof(xReceiveSNs).GetField("newSN", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, sn);
+                    typeof(xReceiveSNs).GetMethod("TestForExistingSerialNumber", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                };
+                enter("SN-1");
+                typeof(xReceiveSNs).GetMethod("mRemoveButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                enter("SN-1");
+            }
+            InvSN serial = xReceiveSNs.mReturnList.Cast<InvSN>().Single();
+            Assert.Equal("SN-1", serial.Sn);
+            Assert.Equal(DataRowState.Added, serial.RowState);
         }
 
         [Fact]
