@@ -153,5 +153,40 @@ namespace FrontEnd.Tests
             Assert.Equal(new[] { "A1", "A2" }, stored.Select(r => r.AuthorizationCode).OrderBy(a => a));
             Assert.Equal(new[] { 25m, 35m }, stored.Select(r => r.Balance).OrderBy(b => b));
         }
+
+        [Fact]
+        public void AGiftCardSaleThatCannotReachTheServiceTellsTheClerk()
+        {
+            StartSession();
+            // Nothing listens on this port: the connection is refused.
+            ValutecSettings.Default["ServiceUrl"] = "http://127.0.0.1:1/";
+            var shown = new List<string>();
+            using (var driver = new ModalDriver().Then<xMessageBox>(f => { shown.Add(ModalDriver.Find<Control>(f, "mMessageLabel").Text); ModalDriver.Click(f, "mOkButton"); }))
+            {
+                driver.Then<xMessageBox>(f => ModalDriver.Click(f, "mOkButton"));
+                Assert.Null(new cValutec().Sale_GiftCard(Card, "5.00"));
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+            Assert.Contains("could not be completed", shown.Single());
+        }
+
+        /// <summary>
+        /// Through the card terminal (DataCap), whose stand-in declines: the result box shows the
+        /// activation as failed, not as approved, and nothing goes on the receipt.
+        /// </summary>
+        [Fact]
+        public void ADeclinedCardTerminalActivationIsNotShownAsApproved()
+        {
+            PersistenceManager pm = StartSession();
+            EPSSettings.Default["GiftCard_Processor"] = "DataCap";
+            ReceiptHeader header = ReceiptHeader.Create(pm, "W1", 1001, 7, 5);
+            string result = null;
+            ModalDriver driver = new ModalDriver(typeof(global::SplashScreen.xLoadingScreen))
+                .Then<xGiftCardAmount>(f => { ModalDriver.Find<Control>(f, "mAmountTB").Text = "25.00"; ModalDriver.Click(f, "mAcceptButton"); })
+                .Then<xEPSResponseBox>(f => { result = ModalDriver.Find<Control>(f, "labelResponse").Text; ModalDriver.Click(f, "mCloseButton"); });
+            Assert.Null(Run(pm, GiftCardTrans.GiftActivate, header, driver));
+            Assert.Equal("Error", result);
+        }
     }
 }

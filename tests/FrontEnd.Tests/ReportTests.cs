@@ -171,6 +171,25 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void SalesByItemPrintsItsLinesDepartmentTotalsAndGrandTotalFromTheSameAdjustedAmounts()
+        {
+            SetDates();
+            TerminalSettings.Default.FilterDepartments = new ArrayList();
+            cSalesByReport.TopCount = 0;
+            cSalesByReport.GroupBy = cReportGroupBy.Department;
+            string printed;
+            try { printed = Printed(() => cSalesByReport.CreateItemReport(pm)); }
+            finally { cSalesByReport.GroupBy = cReportGroupBy.None; }
+            Assert.Contains("Sales by Item Report", printed);
+            // Item lines, the department total and the grand total all sum the adjusted amounts: the
+            // shirt at 22.50 after its discount, and 56.50 in all, the stored sales.
+            string[] lines = printed.Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
+            Assert.EndsWith("22.50", lines[Array.IndexOf(lines, "SHRT item") + 1]);
+            Assert.EndsWith("56.50", lines[Array.IndexOf(lines, "Department Total") + 1]);
+            Assert.EndsWith("56.50", lines.Last());
+        }
+
+        [Fact]
         public void CommissionRowsCarryTheStoredCommissionAndEachStaffShareOfTheSale()
         {
             List<cEmpCommission> rows = cCommission.CommissionData(pm, new List<string> { "W1", "W2" }, DateTime.Today, DateTime.Today.AddDays(1));
@@ -303,6 +322,35 @@ namespace FrontEnd.Tests
                     Assert.EndsWith(" 24", PrintedLine(printed, "Books"));
                     Assert.Contains("56.5", printed);
                 }
+            }
+        }
+
+        [Fact]
+        public void TheMainWindowsCommissionReportSplitsASharedReceiptsCommissionAmongItsStaff()
+        {
+            SetDates();
+            foreach (Employee employee in pm.GetEntities<Employee>(QueryStrategy.CacheOnly)) { employee.IsFlatCommission = true; employee.FlatCommission = 10; }
+            using (XtraMainForm2 form = new XtraMainForm2())
+            {
+                string printed = Printed(() => typeof(XtraMainForm2).GetMethod("CreateCommissionsReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                Assert.Contains("Commission Report", printed);
+                var rows = (List<cEmpCommission>)typeof(XtraMainForm2).GetField("mCommData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                // 10% of sale 1 (42.50) to ann; 10% of sale 2 (24.00) shared by ann and bob; bob's return earns none.
+                Assert.Equal(new[] { 1.20m, 1.20m, 4.25m }, rows.Select(r => r.TotalCommissions).OrderBy(c => c));
+            }
+        }
+
+        [Fact]
+        public void TheMainWindowPrintsSalesByCategoryWhenACategoryHasNoDepartment()
+        {
+            Add<Categories>(pm, added, c => { c.CategoryCode = "GIFT"; c.Description = "Gift wrap"; c.CompanyCode = 7; });
+            Save();
+            SetDates();
+            using (XtraMainForm2 form = new XtraMainForm2())
+            {
+                string printed = Printed(() => typeof(XtraMainForm2).GetMethod("CreateCategorySalesReportAlt", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                Assert.Contains("Sales By Category", printed);
+                Assert.Contains("Novels", printed);
             }
         }
 
