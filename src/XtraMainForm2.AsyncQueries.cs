@@ -12,7 +12,7 @@ namespace FrontEnd
     /// <summary>
     /// The background queries. Each asks for the rows of its kind that changed after the newest
     /// change it has seen (its cutoff) and names itself with a token; ResetAsyncQueryStagger
-    /// (XtraMainForm2.9.cs) moves the answer into the main cache and starts the next query of the
+    /// (XtraMainForm2.AsyncQueryCompletion.cs) moves the answer into the main cache and starts the next query of the
     /// same manager. The older-history queries walk back from the start to the history cutoff.
     /// </summary>
     public partial class XtraMainForm2 : DevExpress.XtraEditors.XtraForm
