@@ -1,4 +1,4 @@
-// Layout taken from the legacy sales screen designer (xSalesScreen.4.cs), which uses the same
+// Layout taken from the legacy sales screen designer (xSalesScreen.Designer.cs), which uses the same
 // control names and captions; the images come from that form's resources.
 namespace FrontEnd
 {
