@@ -15,16 +15,16 @@ namespace FrontEnd.Helper_Classes
             ComTransferQty = (long?)q.ComTransferQty;
             DefectiveQty = (long?)q.DefectiveQty;
             DemoQty = (long?)q.DemoQty;
-            Inactive = (bool?)q.Inactive;
+            Inactive = q.Inactive;
             ItemLoc1 = q.ItemLoc1;
             ItemLoc2 = q.ItemLoc2;
             ItemLoc3 = q.ItemLoc3;
             ItemLoc4 = q.ItemLoc4;
             ItemLoc5 = q.ItemLoc5;
             ItemLoc6 = q.ItemLoc6;
-            LastRcvd = (DateTime?)q.LastRcvd;
+            LastRcvd = q.LastRcvd;
             LastRcvdQty = (long?)q.LastRcvdQty;
-            LocationOHQty = (long?)q.LocationOHQty;
+            LocationOHQty = q.LocationOHQty;
             OnOrderQty = (long?)q.OnOrderQty;
         }
 

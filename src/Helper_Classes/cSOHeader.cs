@@ -107,7 +107,7 @@ namespace FrontEnd.Helper_Classes
                 decimal vTaxAmt = vPrice * vPerc;
                 decimal LineTotal = (vPrice + vTaxAmt) * vLong;
 
-                vTotal += (decimal)LineTotal;
+                vTotal += LineTotal;
             }
 
             return vTotal;
@@ -366,7 +366,7 @@ namespace FrontEnd.Helper_Classes
 						vQuantity = cInvStoreQuantity.CreateNew(pPersMgr, pHeader.LocationId, cConvert.ToInt64(vDetail.ItemNum), cConvert.ToInt64(pHeader.InvGroupId), cConvert.ToInt64(vDetail.Quantity), cConvert.ToInt64(vDetail.CompanyCode));
 					}
 
-					cInvStoreQuantity.ReserveQty(pPersMgr, vQuantity, (decimal?)vDetail.Quantity, pSONum);
+					cInvStoreQuantity.ReserveQty(pPersMgr, vQuantity, vDetail.Quantity, pSONum);
 				}
 			}
 		}

@@ -67,7 +67,7 @@ namespace FrontEnd.Reports
             x = 20 + (cCompanyName.Length / 2);
             text += cCompanyName.PadLeft(x);
             // Address 2
-            cCompanyName = cString.Trim((string)cAddress.CityStateZip(store.Addresses));
+            cCompanyName = cString.Trim(cAddress.CityStateZip(store.Addresses));
             x = 20 + (cCompanyName.Length / 2);
             text += Environment.NewLine + cCompanyName.PadLeft(x);
             // Phone
@@ -122,7 +122,7 @@ namespace FrontEnd.Reports
             x = 20 + (cCompanyName.Length / 2);
             text += Environment.NewLine + cCompanyName.PadLeft(x);
             // Address 2
-            cCompanyName = cString.Trim((string)cAddress.CityStateZip(store.Addresses));
+            cCompanyName = cString.Trim(cAddress.CityStateZip(store.Addresses));
             x = 20 + (cCompanyName.Length / 2);
             text += Environment.NewLine + cCompanyName.PadLeft(x);
             // Phone
@@ -257,7 +257,7 @@ namespace FrontEnd.Reports
             x = 20 + (cCompanyName.Length / 2);
             text += Environment.NewLine + cCompanyName.PadLeft(x);
             // Address 2
-            cCompanyName = cString.Trim((string)cAddress.CityStateZip(store.Addresses));
+            cCompanyName = cString.Trim(cAddress.CityStateZip(store.Addresses));
             x = 20 + (cCompanyName.Length / 2);
             text += Environment.NewLine + cCompanyName.PadLeft(x);
             // Phone
