@@ -29,7 +29,7 @@ namespace FrontEnd.Helper_Classes
         private decimal totalCost;
         private long currentPOCount = 0;
         private bool useReserved = false;
-        private int SaveAttemptsLeft = 5; 
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts; 
         #region create POs
 
         /// <summary>
