@@ -101,11 +101,11 @@ namespace FrontEnd.Helper_Classes
             foreach (SODetail pDetail in vList)
             {
                 decimal vPrice = pDetail.Price ?? 0;
-                decimal vLong = pDetail.QtyDelivered ?? 0;
+                decimal vQtyDelivered = pDetail.QtyDelivered ?? 0;
                 // Applies the order's overall tax share to each unit price: price 10 with Tax 7 on
                 // SubTotal 100 gives 0.7 tax, and 3 delivered add 32.1.
                 decimal vTaxAmt = vPrice * vPerc;
-                decimal LineTotal = (vPrice + vTaxAmt) * vLong;
+                decimal LineTotal = (vPrice + vTaxAmt) * vQtyDelivered;
 
                 vTotal += LineTotal;
             }
