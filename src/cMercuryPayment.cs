@@ -191,7 +191,6 @@ namespace FrontEnd
 
             if (response.CmdStatus == "Approved")
             {
-                //--issue 16254
                 if (pCharge.InvoiceNumber == "")
                     cMercurySettings.InvoiceNumber++;
                 cMercurySettings.Save();
@@ -448,7 +447,6 @@ namespace FrontEnd
             }
             else if (response.CmdStatus == "")
             {
-                //--issue fix textst199
                 var cardCharge = new cCardResponse()
                 {
                     CmdStatus = "",
@@ -680,7 +678,6 @@ namespace FrontEnd
             return rCardCharge;
         }
 
-        //--issue 17717
         public static cCardResponse ProcessGiftSale(decimal pAmount)
         {
             var rCardCharge = new cCardResponse();
