@@ -310,10 +310,10 @@ namespace IdeaBlade.Persistence
             }
             var keyIdx = table.PrimaryKey.Select(k => map.FindIndex(m => m.Value == k)).ToArray();
             var result = new List<Entity>();
-            foreach (var raw1 in raw.Rows)
+            foreach (var rawRow in raw.Rows)
             {
                 var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                foreach (var m in map) values[m.Value.ColumnName] = DbValues.FromDb(raw1[m.Key], m.Value.DataType);
+                foreach (var m in map) values[m.Value.ColumnName] = DbValues.FromDb(rawRow[m.Key], m.Value.DataType);
                 Entity existing = keyIdx.Length > 0 && keyIdx.All(i => i >= 0)
                     ? Find(table, keyIdx.Select(i => values[map[i].Value.ColumnName]).ToArray()) : null;
                 if (existing == null)
