@@ -27,7 +27,7 @@ namespace FrontEnd
             qQty.AddClause("ItemNum", EntityQueryOp.EQ, pItemNum);
             decimal onHand = 0;
             foreach (InvStoreQuantity qty in pPersMgr.GetEntities<InvStoreQuantity>(qQty))
-                onHand += (decimal)(qty.LocationOHQty ?? 0);
+                onHand += qty.LocationOHQty ?? 0;
             if (onHand < 0) onHand = 0;
 
             decimal newQty = onHand + pQuantity;
