@@ -554,7 +554,6 @@ namespace FrontEnd
         try
         {
             TraceFns.WriteLineIf(DebugSettings.Default.OfflineLogon, "Offline Check Credentials");
-            String mUsername = (String)this.mUsername;
             String encryptedPassword = CryptoFns.MD5HashUTF16ToString(mPassword);
 
             TraceFns.WriteLineIf(DebugSettings.Default.OfflineLogon, "Offline UserName: " + mUsername + "-");
