@@ -30,7 +30,7 @@ namespace FrontEnd
             mPersMgr = pPersMgr;
             mStoreQty = pStoreQty;
             mCount = (int)Math.Abs(decimal.Round(pQty));
-            mReturn = pReceiptType == 1;
+            mReturn = pReceiptType == (long)cReceiptHeader.eReceiptType.Return;
             mResult = new EntityList<InvSN>();
         }
 
