@@ -224,7 +224,7 @@ namespace FrontEnd {
     int aPart3 = 0;
     int aPart4 = 0;
     int aPart5 = 0;
-    int SaveAttemptsLeft = 5;
+    int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
 
     //Inventory images
     bool useInventoryImages;

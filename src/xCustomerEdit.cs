@@ -369,7 +369,7 @@ namespace FrontEnd {
         bool bCalcSales = true;
         bool bCalcSales_SO = true;
         DateTime defaultDate = new DateTime(2009, 1, 1);
-        int SaveAttemptsLeft = 5;
+        int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
         bool journalWriteNew = false;
         int createCustomerTries = 10;
         private cEstimateEditReturn aResult = cEstimateEditReturn.Close;

@@ -14,7 +14,7 @@ namespace FrontEnd
 
         PersistenceManager mPersMgr;
         Model.InvPiTemplate bInvPiTemplate;
-        private int SaveAttemptsLeft = 5;
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
 
         public xInvPiTemplateEdit(PersistenceManager pPersMgr, InvPiTemplate pTemplate)
         {

@@ -66,7 +66,7 @@ namespace FrontEnd
         private DateTime mFallback;
         private bool useDefaultLayout;
         private bool ConsolidateReceiptItems;
-        private int SaveAttemptsLeft = 5;
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
 
         public event MainFormTrigger PmReconnect = delegate { };
 
@@ -255,7 +255,7 @@ namespace FrontEnd
 
             colDesc2.Caption = cCompanyInfo.Description2Label;
             // The attempt budget is per form instance. It is set back to 5 on every load.
-            SaveAttemptsLeft = 5; // reset attempts on new form instance
+            SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts; // reset attempts on new form instance
 
             cDebug.log_SOCreateForm("Form Load Time: " + cConvert.ToTimeDuration(start, DateTime.Now));
         }

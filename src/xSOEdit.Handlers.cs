@@ -44,7 +44,7 @@ namespace FrontEnd
         private bool useDefaultLayout = false;
         private bool isSaved = false;
         private bool isEditable = true;
-        private int SaveAttemptsLeft = 5;
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
         private const string optionButtonText = "Options";
 
         public event MainFormTrigger PmReconnect = delegate { };

@@ -210,7 +210,7 @@ namespace FrontEnd
         private int aPart3 = 0;
         private int aPart4 = 0;
         private int aPart5 = 0;
-        private int SaveAttemptsLeft = 5;
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
 
         #endregion
 

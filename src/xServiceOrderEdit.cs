@@ -117,7 +117,7 @@ namespace FrontEnd
         private int aPart5 = 0;
 
         //Miscellaneous Variables
-        private int SaveAttemptsLeft = 5;
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
         private bool orderCompleted = false;
         private bool allowRefresh = false;
 

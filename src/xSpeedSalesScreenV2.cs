@@ -263,7 +263,7 @@ namespace FrontEnd
         /// <summary>
         /// Counts down the remaining save retries, starting from 5.
         /// </summary>
-        private int SaveAttemptsLeft = 5;
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
         private string mBarcodeSku = "";
         private bool mCash = false;
         private bool isNewRow = false;

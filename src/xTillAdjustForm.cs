@@ -17,7 +17,7 @@ namespace FrontEnd
     {
         private const int WM_NCDESTROY = 0x82;
 
-        private int SaveAttemptsLeft = 5;
+        private int SaveAttemptsLeft = cCompanyConstants.MaxSaveAttempts;
 
         IdeaBlade.Persistence.PersistenceManager mPersMgr;
 
