@@ -124,6 +124,17 @@ namespace FrontEnd.Helper_Classes
         }
 
         /// <summary>
+        /// Tells the clerk that a gift card request failed for a reason other than being offline.
+        /// </summary>
+        static void ShowRequestFailed(Exception ex)
+        {
+            String msg = "The gift card request could not be completed: " + ex.Message;
+            msg += Environment.NewLine + "Please check the card balance before trying again.";
+            Helper_Classes.xMessageBox.Show(msg);
+            if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
+        }
+
+        /// <summary>
         /// All the *_Valutec workers follow one pattern. A new service client is made per call. An
         /// authorized response is wrapped, given the card number and appended to the log. A decline
         /// shows the host's ErrorMsg. Null is returned on every path except approval, so callers
@@ -162,12 +173,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -204,12 +210,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -250,12 +251,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -292,12 +288,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -336,12 +327,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -381,12 +367,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -445,12 +426,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -489,12 +465,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
@@ -534,12 +505,7 @@ namespace FrontEnd.Helper_Classes
                     if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
                 }
                 else
-                {
-                    String msg = "The gift card request could not be completed: " + ex.Message;
-                    msg += Environment.NewLine + "Please check the card balance before trying again.";
-                    Helper_Classes.xMessageBox.Show(msg);
-                    if (!XtraMainForm2.cardswipeManual) Helper_Classes.xMessageBox.Show(msg);
-                }
+                    ShowRequestFailed(ex);
             }
 
             return vResult;
