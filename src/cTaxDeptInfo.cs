@@ -37,9 +37,9 @@ namespace FrontEnd
             DepartmentCode = inputString.Length >= 2 ? cConvert.ToInt64(inputString[1]) : 0;
             DeptName = inputString.Length >= 3 ? inputString[2] : "";
             IsTaxed = inputString.Length >= 4 ? cConvert.ToBool(inputString[3]) : true;
-            ExemptBelow = inputString.Length >= 5 ? ToDecimalInvariant(inputString[4]) : 0;
+            ExemptBelow = inputString.Length >= 5 ? cConvert.ToDecimalInvariant(inputString[4]) : 0;
             RateName = inputString.Length >= 6 ? inputString[5] : "";
-            RateValue = inputString.Length >= 7 ? ToDecimalInvariant(inputString[6]) : 0;
+            RateValue = inputString.Length >= 7 ? cConvert.ToDecimalInvariant(inputString[6]) : 0;
             UseExemption = inputString.Length >= 8 ? cConvert.ToBool(inputString[7]) : false;
         }
         /// <summary>
@@ -103,15 +103,6 @@ namespace FrontEnd
 
         #region functions
 
-        /// <summary>
-        /// Reads a decimal written by build_String in the invariant culture, so a comma decimal
-        /// separator in the current culture does not misread it.
-        /// </summary>
-        static decimal ToDecimalInvariant(string input)
-        {
-            decimal value;
-            return decimal.TryParse(input, NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : cConvert.ToDecimal(input);
-        }
         public static List<cTaxDeptInfo> build_List(string inputString)
         {
             List<cTaxDeptInfo> outputList = new List<cTaxDeptInfo>();

@@ -29,7 +29,7 @@ namespace FrontEnd
         {
             RateId = (input.Length == 0) ? 0 : cConvert.ToInt64(input[0]);
             RateName = (input.Length > 1 ? input[1] : "");
-            RateValue = (input.Length > 2 ? ToDecimalInvariant(input[2]) : 0);
+            RateValue = (input.Length > 2 ? cConvert.ToDecimalInvariant(input[2]) : 0);
             PrintSeparate = (input.Length > 3 ? cConvert.ToBool(input[3]) : false);
         }
         public cTaxRateInfo(TaxGroupItems taxItem, decimal rateValue)
@@ -75,15 +75,6 @@ namespace FrontEnd
         /* *************************** */
 
         #region functions
-        /// <summary>
-        /// Reads a decimal written by build_string in the invariant culture, so a comma decimal
-        /// separator in the current culture does not misread it.
-        /// </summary>
-        static decimal ToDecimalInvariant(string input)
-        {
-            decimal value;
-            return decimal.TryParse(input, NumberStyles.Any, CultureInfo.InvariantCulture, out value) ? value : cConvert.ToDecimal(input);
-        }
         public static List<cTaxRateInfo> build_List(string input)
         {
             List<cTaxRateInfo> taxes = new List<cTaxRateInfo>();

@@ -102,6 +102,16 @@ namespace FrontEnd.Helper_Classes
             return ToDecimalOrNull(value) ?? 0m;
         }
 
+        /// <summary>
+        /// A number written in the invariant culture, such as "6.25", whatever the current culture;
+        /// other text is read as ToDecimal reads it.
+        /// </summary>
+        public static decimal ToDecimalInvariant(string value)
+        {
+            decimal d;
+            return decimal.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : ToDecimal(value);
+        }
+
         /// <summary>Rounded half away from zero, e.g. 2.345 to 2 decimals gives 2.35.</summary>
         public static decimal ToDecimal(object value, int decimals)
         {
