@@ -45,23 +45,8 @@ namespace FrontEnd
                     ApplicationDeployment ad = ApplicationDeployment.CurrentDeployment;
                     try
                     {
-                        // Trust for the updated application identity is registered with
-                        // unrestricted permissions and persisted before the update check. A
-                        // TrustNotGrantedException is handled below.
-                        var applicationIdentity = new System.ApplicationIdentity(ad.UpdatedApplicationFullName);
-                        var fullTrust = new System.Security.PermissionSet(System.Security.Permissions.PermissionState.Unrestricted);
-
-                        var appTrust = new System.Security.Policy.ApplicationTrust(applicationIdentity)
-                        {
-                            DefaultGrantSet = new System.Security.Policy.PolicyStatement(fullTrust),
-                            IsApplicationTrustedToRun = true,
-                            Persist = true
-                        };
-
-                        System.Security.Policy.ApplicationSecurityManager.UserApplicationTrusts.Add(appTrust);
-
-                        // Throws DeploymentDownloadException, InvalidDeploymentException or
-                        // InvalidOperationException, each handled below with a false result.
+                        // Throws DeploymentDownloadException, InvalidDeploymentException,
+                        // InvalidOperationException or TrustNotGrantedException, each handled below with a false result.
                         info = ad.CheckForDetailedUpdate();
                         if (info.UpdateAvailable)
                         {

@@ -19,7 +19,6 @@ namespace System.Deployment.Application
 
         public Version CurrentVersion { get; private set; }
         public Uri UpdateLocation { get; private set; }
-        public string UpdatedApplicationFullName { get; private set; }
         public event DeploymentProgressChangedEventHandler UpdateProgressChanged;
         public event AsyncCompletedEventHandler UpdateCompleted;
         public UpdateCheckInfo CheckForDetailedUpdate() { throw new InvalidDeploymentException("Application identity is not set."); }
