@@ -360,11 +360,11 @@ namespace FrontEnd
                 // within 14 days). Each Or and And applies to the two expressions pushed just
                 // before it, so the order of these lines defines the filter.
                 qHeader.AddClause(TransferHeaderDataRow.ReceiveTimeStampEntityColumn, EntityQueryOp.EQ, null);
-                qHeader.AddOperator(EntityBooleanOp.And);
                 // This uses DateTime.Now, not Today, so the 14-day window starts at the current
                 // time of day rather than at midnight.
                 qHeader.AddClause(TransferHeaderDataRow.ReceiveTimeStampEntityColumn, EntityQueryOp.GE, DateTime.Now.AddDays(-14));
                 qHeader.AddOperator(EntityBooleanOp.Or);
+                qHeader.AddOperator(EntityBooleanOp.And);
 
                 QueryStrategy qrystg = eQueryStrategy.GetQueryStrategy(mPersMgr);
 

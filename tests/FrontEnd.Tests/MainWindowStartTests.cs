@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Security.Principal;
 using System.Threading;
@@ -75,6 +76,25 @@ namespace FrontEnd.Tests
             }
             Assert.True(form.IsDisposed);
             Assert.False(SessionViewModel.Active.LoggedIn);
+        }
+
+        [Fact]
+        public void TheStartLoadsOnlyTheTransfersOfItsOwnStore()
+        {
+            var pm = new PersistenceManager(true);
+            var added = new List<Entity>();
+            Add<CompanyLocation>(pm, added, w => { w.LocationId = "W1"; w.CompanyCode = 7; w.InvGroupId = 1; });
+            // Sent to this store and still on its way; received yesterday between two other stores.
+            Add<TransferHeader>(pm, added, t => { t.TransferId = 1; t.CompanyCode = 7; t.InvGroupIdSource = 2; t.InvGroupIdDest = 1; });
+            Add<TransferHeader>(pm, added, t => { t.TransferId = 2; t.CompanyCode = 7; t.InvGroupIdSource = 2; t.InvGroupIdDest = 3; t.ReceiveTimeStamp = DateTime.Now.AddDays(-1); });
+            Assert.True(pm.SaveChanges(added).Ok);
+            SessionViewModel.Active.CompanyCode = 7;
+            SessionViewModel.Active.CurrentStoreNumber = "W1";
+            XtraMainForm2.cacheFileLoaded = false;
+            XtraMainForm2.mPersMgr = new PersistenceManager(true);
+            using (var form = new XtraMainForm2())
+                Call(form, "LoadTransfers");
+            Assert.Equal(new long[] { 1 }, XtraMainForm2.mPersMgr.GetEntities<TransferHeader>(QueryStrategy.CacheOnly).Select(t => t.TransferId));
         }
 
         [Fact]
