@@ -142,14 +142,15 @@ namespace FrontEnd
             {
                 // Writes eight fields, ending with UseExemption.
                 // Booleans come out as "True" and "False" and decimals use the invariant culture, so
-                // they hold no comma to break the split on ','.
+                // they hold no comma to break the split on ','. The names drop their commas and
+                // semicolons for the same reason.
                 string taxString = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7}",
                     row.RateId,
                     row.CategoryCode,
-                    row.CatgName,
+                    row.CatgName?.Replace(",", "").Replace(";", ""),
                     row.IsTaxed,
                     row.ExemptBelow,
-                    row.RateName,
+                    row.RateName?.Replace(",", "").Replace(";", ""),
                     row.RateValue,
                     row.UseExemption
                     );

@@ -136,15 +136,15 @@ namespace FrontEnd
             string retVal = "";
             foreach (cTaxDeptInfo row in inputList)
             {
-                // Writes eight fields, decimals in the invariant culture, and a null
-                // DepartmentCode is written as an empty field.
+                // Writes eight fields, decimals in the invariant culture, names without their
+                // commas and semicolons, and a null DepartmentCode is written as an empty field.
                 string taxString = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7}",
                     row.RateId,
                     row.DepartmentCode,
-                    row.DeptName,
+                    row.DeptName?.Replace(",", "").Replace(";", ""),
                     row.IsTaxed,
                     row.ExemptBelow,
-                    row.RateName,
+                    row.RateName?.Replace(",", "").Replace(";", ""),
                     row.RateValue,
                     row.UseExemption
                     );

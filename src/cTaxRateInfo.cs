@@ -117,14 +117,14 @@ namespace FrontEnd
         }
 
         /// <summary>
-        /// Gives, for example, "5,State,6.25,False". The decimal uses the invariant culture, and a
-        /// comma in the name would shift fields on read.
+        /// Gives, for example, "5,State,6.25,False". The decimal uses the invariant culture, and the
+        /// name drops its commas and semicolons, which would split its fields or rows on read.
         /// </summary>
         public static string build_string(long rateId, string rateName, decimal rateValue, bool printSeparate = false)
         {
             return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}",
                 rateId,
-                rateName,
+                rateName?.Replace(",", "").Replace(";", ""),
                 rateValue,
                 printSeparate);
         }

@@ -84,6 +84,15 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void TaxRowsWrittenWithACommaInANameReadBackTheirRatesAndFlags()
+        {
+            var row = new cTaxCatgInfo(3, "FD", "Food, Drinks", false, 5m, "City, County", 6.25m, true);
+            cTaxCatgInfo back = cTaxCatgInfo.build_List(cTaxCatgInfo.build_String(new List<cTaxCatgInfo> { row }))[0];
+            Assert.Equal(new object[] { "FD", "Food Drinks", false, 5m, "City County", 6.25m, true },
+                new object[] { back.CategoryCode, back.CatgName, back.IsTaxed, back.ExemptBelow, back.RateName, back.RateValue, back.UseExemption });
+        }
+
+        [Fact]
         public void AddressLabelJoinsOnlyTheFilledParts()
         {
             var a = new cCustomerAddressItem { Address1 = "12 Main St", Address2 = " ", City = "Springfield", State = "IL", Zip = "62701" };
