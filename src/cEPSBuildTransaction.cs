@@ -11,9 +11,9 @@ namespace FrontEnd
    public class cEPSBuildTransaction
     {
         /// <summary>
-        /// Holds the card from the last BuildQuery or BuildReturn call. Every BuildVoid overload
-        /// reads Amount from here, not from the charge it is given, so the void amount depends on
-        /// which card was built last.
+        /// Holds the card from the last BuildQuery or BuildReturn call. The gift card and service
+        /// charge voids read Amount from here, as those charges carry no amount, so their void
+        /// amount depends on which card was built last.
         /// </summary>
         cCardInfo mCardInfo = new cCardInfo();
         /// <summary>
@@ -63,7 +63,7 @@ namespace FrontEnd
             mTransString = mTransString + "&x_tran_key=" + Settings.EPSSettings.Default.x_tran_key;
             mTransString = mTransString + "&x_method=CC";
             mTransString = mTransString + "&x_type=VOID";
-            mTransString = mTransString + "&x_amount=" + mCardInfo.Amount;
+            mTransString = mTransString + "&x_amount=" + passedin.Amount.ToString("0.00");
             mTransString = mTransString + "&x_delim_data=" + Settings.EPSSettings.Default.x_delim_data;
             mTransString = mTransString + "&x_delim_char=" + Settings.EPSSettings.Default.x_delim_char;
             mTransString = mTransString + "&x_market_type=" + Settings.EPSSettings.Default.x_market_type;

@@ -491,6 +491,17 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void ACardChargeIsVoidedForItsOwnAmountAfterAnotherCardWasCharged()
+        {
+            var builder = new cEPSBuildTransaction();
+            builder.BuildQuery(new cCardInfo { TransType = "AUTH_CAPTURE", Amount = "99.00", CardNum = "4111111111111111", ExpDate = "1228" });
+            ReceiptCharge charge = StartSession().CreateEntity<ReceiptCharge>();
+            charge.Amount = 25.50m;
+            charge.TransNum = "2149186775";
+            Assert.Contains("&x_amount=25.50&", builder.BuildVoid(charge));
+        }
+
+        [Fact]
         public void TheDrawerCodeIsSentUpToItsFirstEmptyPart()
         {
             PrintingSettings s = PrintingSettings.Default;
