@@ -428,8 +428,7 @@ namespace FrontEnd.Helper_Classes
 					}
 
 					// Starts at the detail's full quantity and is reduced by each linked
-					// reservation released below; the result is not applied to vQuantity before
-					// the next detail.
+					// reservation released below; what remains is released from vQuantity.
 					long newForQty = cConvert.ToInt64(vDetail.Quantity);
 
 					if (vPODetails.Count > 0)
@@ -467,6 +466,9 @@ namespace FrontEnd.Helper_Classes
 							}
 						}
 					}
+
+					if (newForQty > 0)
+						cInvStoreQuantity.ReserveQty_Cancel(pPersMgr, vQuantity, newForQty, pSONum);
 				}
 			}
 		}

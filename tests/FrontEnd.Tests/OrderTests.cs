@@ -178,6 +178,21 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void ReleasingASalesOrdersReservationsTakesItsQuantityOffTheReservedStock()
+        {
+            PersistenceManager pm = StartSession();
+            InvStoreQuantity apples = seed.OfType<InvStoreQuantity>().Single(q => q.ItemNum == 101);
+            apples.RsvdQty = 3;
+            SOHeader order = SOHeader.Create(pm, 1, "W1", 1, 7, 5);
+            order.UseReserved = true;
+            SODetail line = SODetail.Create(pm, 101, 2, 7);
+            line.SOId = order.Id;
+
+            cSOHeader.ReserveQty_Cancel(pm, order, new EntityList<SODetail> { line });
+            Assert.Equal(1m, apples.RsvdQty);
+        }
+
+        [Fact]
         public void ASalesOrderWithTwoItemsAndADepositIsSavedThenCompletedIntoAReceipt()
         {
             PersistenceManager pm = StartSession();
