@@ -53,6 +53,10 @@ namespace FrontEnd.Helper_Classes {
             return GetInvStoreQuantity_ItemStore(pItemNum, pInvGroupId, pStrategy).FirstOrDefault(r => !isNullEntity(r));
         }
 
+        public static InvStoreQuantity GetInvStoreQuantity_ItemStoreSingle(PersistenceManager pPersMgr, long? pItemNum, long? pInvGroupId, QueryStrategy pStrategy) {
+            return pPersMgr.GetEntities<InvStoreQuantity>(ItemStoreQuery(pItemNum, pInvGroupId), pStrategy).FirstOrDefault(r => !isNullEntity(r));
+        }
+
         public static InvStoreQuantity GetInvStoreQuantity_ItemStoreSingle(long? pItemNum, long? pInvGroupId) {
             return GetInvStoreQuantity_ItemStoreSingle(pItemNum, pInvGroupId, cCompany.StrategyVar());
         }

@@ -480,10 +480,10 @@ namespace FrontEnd.SalesForms {
                 ItemLoc4Label = "";
                 ItemLoc5Label = "";
                 ItemLoc6Label = "";
-                // The lookup reads the local cache only, so the quantity record must already be
+                // The lookup reads pPersMgr's cache only, so the quantity record must already be
                 // loaded for the item and store. Otherwise data is null and every label stays
                 // blank.
-                InvStoreQuantity data = cInvStoreQuantity.GetInvStoreQuantity_ItemStoreSingle(pItemNum, pInvGroupId, QueryStrategy.CacheOnly);
+                InvStoreQuantity data = cInvStoreQuantity.GetInvStoreQuantity_ItemStoreSingle(pPersMgr, pItemNum, pInvGroupId, QueryStrategy.CacheOnly);
                 if (data != null) {
                     ItemLoc1 = cConvert.ToString(data.ItemLoc1);
                     // A caption appears only next to a non-empty location. For example, "B12" with

@@ -193,6 +193,19 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void APickTicketLineBuiltWithAnOrdersOwnManagerShowsTheItemLocationHeldThere()
+        {
+            StartSession();
+            var other = new PersistenceManager(true);
+            other.GetEntities<InvStoreQuantity>(QueryStrategy.Normal).Single(q => q.ItemNum == 101).ItemLoc1 = "B12";
+            SOHeader order = SOHeader.Create(other, 1, "W1", 1, 7, 5);
+            SODetail line = SODetail.Create(other, 101, 1, 7);
+            line.SOId = order.Id;
+
+            Assert.Equal("B12", new SalesForms.cPickTicketData(other, line).ItemLoc1);
+        }
+
+        [Fact]
         public void ASalesOrderWithTwoItemsAndADepositIsSavedThenCompletedIntoAReceipt()
         {
             PersistenceManager pm = StartSession();
