@@ -196,12 +196,13 @@ namespace FrontEnd.Web_Reports
         }
 
         /// <summary>
-        /// pDetail and its Inventory must not be null. Descriptions, size and attribute come from
-        /// the linked inventory record, not from the order line itself.
+        /// pDetail and its Inventory must not be null. SKU, descriptions, size and attribute come
+        /// from the linked inventory record, not from the order line itself.
         /// </summary>
         public cPickTicketDetail(WebOrderDetail pDetail)
         {
             itemnum = pDetail.ItemNum;
+            sku = pDetail.Inventory.Sku;
             description = pDetail.Inventory.Description;
             description2 = pDetail.Inventory.Description2;
             size = pDetail.Inventory.Size;

@@ -206,6 +206,15 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void AWebOrderPickTicketLineCarriesItsItemsSku()
+        {
+            PersistenceManager pm = StartSession();
+            WebOrderDetail line = Add<WebOrderDetail>(pm, d => { d.Id = 1; d.CompanyCode = 7; d.ItemNum = 101; d.Quantity = 2; });
+
+            Assert.Equal("A100", new Web_Reports.cPickTicketDetail(line).Sku);
+        }
+
+        [Fact]
         public void ASalesOrderWithTwoItemsAndADepositIsSavedThenCompletedIntoAReceipt()
         {
             PersistenceManager pm = StartSession();
