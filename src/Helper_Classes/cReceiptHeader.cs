@@ -125,16 +125,14 @@ namespace FrontEnd.Helper_Classes {
                     try {
                         Inventory aInventory = aData.Inventory;
 
-                        // A non-discountable item resets to its original price and stops the loop.
-                        // Items after it keep their previous discount, and items before it keep
-                        // the new one.
+                        // A non-discountable item resets to its original price; the lines after it
+                        // still take the new discount.
                         if (aInventory.Nondiscount == true) {
                             cReceiptDetail.Set_Price(aData, aData.OrigPrice);
                             cReceiptDetail.Set_DiscPerc(aData, 0);
                             cReceiptDetail.Set_SaleCouponHeaderId(aData, null);
                             string message = "Item: " + aData.Barcode.Trim() + " cannot be discounted.";
                             xMessageBox.Show(message);
-                            break;
                         }
                         else {
                             cReceiptDetail.Set_DiscReason(aData, FrontEnd.Settings.CustomSettings.Default.DiscReason);
@@ -161,9 +159,8 @@ namespace FrontEnd.Helper_Classes {
                         cReceiptDetail.Set_SaleCouponHeaderId(aData, null);
                     }
 
-                    // Every line visited has its extended price recomputed and is echoed to the
-                    // pole display, including the non-discountable line just before the loop
-                    // stops.
+                    // Every line has its extended price recomputed and is echoed to the pole
+                    // display, the non-discountable ones included.
                     cReceiptDetail.ComputeExtPrice(aData);
                     cPoleDisplaySwitch.Show_DescAndPrice2(aData);
                 }

@@ -373,6 +373,28 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void AReceiptDiscountPassesOverANonDiscountableItemAndDiscountsTheLinesAfterIt()
+        {
+            PersistenceManager pm = StartSession();
+            ReceiptHeader header = ReceiptHeader.Create(pm, "W1", 962, 7, 5);
+            cInventory.getSingle(102L).Nondiscount = true;
+            // The banana was 20% off before it became non-discountable.
+            var lines = new EntityList<ReceiptDetail> { Line(pm, header, 102, 1), Line(pm, header, 101, 1) };
+            cReceiptDetail.Set_DiscPerc(lines[0], 20m);
+            cReceiptDetail.PriceFromDiscPerc(lines[0]);
+            cReceiptDetail.ComputeExtPrice(lines[0]);
+
+            using (var driver = new ModalDriver(typeof(SplashScreen.xLoadingScreen)).Then<xMessageBox>(m => ModalDriver.Click(m, "mOkButton")))
+            {
+                cReceiptHeader.ApplyReceiptDiscount(pm, header, lines, 10m);
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+            // The banana is back at 2.50; the apple after it is 10% off.
+            Assert.Equal(new[] { 2.50m, 2.50m, 9.00m, 9.00m }, lines.SelectMany(d => new[] { cConvert.ToDecimal(d.Price), cConvert.ToDecimal(d.ExtPrice) }).ToArray());
+        }
+
+        [Fact]
         public void AManagersOverrideIsNotCarriedOverToAnOverrideDialogClosedWithoutOne()
         {
             PersistenceManager pm = StartSession();
