@@ -481,7 +481,10 @@ namespace FrontEnd
 							else
 							{
 								//USE POS-DEFAULT LOCATION AND INVGROUP TO UPDATE BACK OFFICE
-								CreateNewInvQtyDefective(itemNum, qtyOrd, InventoryUpdateByStoredProc);
+								// The new record counts the item as demo, not defective.
+								InvStoreQuantity vDemoQtyRecord = CreateNewInvQtyDefective(itemNum, qtyOrd, InventoryUpdateByStoredProc);
+								vDemoQtyRecord.DemoQty = vDemoQtyRecord.DefectiveQty;
+								vDemoQtyRecord.DefectiveQty = 0;
 							}
 						}
 						else if (cReceiptHeader.isType_Sale(bHeader))
