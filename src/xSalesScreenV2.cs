@@ -209,6 +209,9 @@ namespace FrontEnd
             {
                 double commission = 0;
                 decimal spiff = 0;
+                // FindCommissionRate reads the staff binding source's current row, so it is put
+                // on this staff member to use his own rates.
+                mReceiptStaffBS.Position = mReceiptStaffBS.IndexOf(vtemp);
                 
                 foreach (var item in mReceiptDetail)
                 {

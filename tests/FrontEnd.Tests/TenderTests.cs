@@ -411,6 +411,48 @@ namespace FrontEnd.Tests
         }
 
         /// <summary>
+        /// A second sales person added to a sale shares it with the clerk: each earns his own flat
+        /// rate on his half.
+        /// </summary>
+        [Fact]
+        public void TwoStaffSharingASaleEachEarnTheirOwnRateOnTheirHalf()
+        {
+            PersistenceManager pm = StartSession();
+            Employee clerk = SessionViewModel.Active.Employee;
+            clerk.IsFlatCommission = true; clerk.FlatCommission = 5; clerk.UsesCommissionLevels = false;
+            var staff = new List<Entity> { clerk };
+            Add<Employee>(pm, staff, e => { e.EmployeeId = 6; e.UserName = "bob"; e.CompanyCode = 7; e.IsFlatCommission = true; e.FlatCommission = 10; e.UsesCommissionLevels = false; });
+            Assert.True(pm.SaveChanges(staff).Ok);
+            ReceiptHeader sale = null;
+
+            using (var form = new XtraMainForm2())
+            using (var driver = new ModalDriver(typeof(xSalesScreenV2), typeof(SplashScreen.xLoadingScreen)))
+            {
+                typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
+                driver.Then<xSalesScreenV2>(screen =>
+                {
+                    Scan(screen, "SKU101");
+                    WaitForScreen(screen);
+                    sale = Receipt(screen);
+                    typeof(xSalesScreenV2).GetMethod("scOptions_ItemClick", Private).Invoke(screen, new object[] { screen, null });
+                    ModalDriver.Click(screen, "mTenderButton");
+                })
+                .Then<xSalesOptionForm2>(f => typeof(xSalesOptionForm2).GetMethod("tileSalesPerson_ItemClick", Private).Invoke(f, new object[] { null, null }))
+                .Then<Prompts.xSelectPrompt>(prompt => ModalDriver.Click(prompt, "buttonSelect"))
+                .Then<xTenderScreen>(tender => { ModalDriver.Click(tender, "mCashButton"); ModalDriver.Click(tender, "mAcceptButton"); })
+                .Then<xCashTenderWindowAlt>(window => Amount(window, "20.00"))
+                .Then<xChangeDue>(change => typeof(Control).GetMethod("OnClick", Private).Invoke(change, new object[] { EventArgs.Empty }))
+                .Then<xSalesScreenV2>(screen => ModalDriver.Click(screen, "mCloseButton"));
+
+                typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
+                Assert.True(driver.Pending == 0, string.Join(Environment.NewLine, driver.Unexpected));
+            }
+
+            // Of the 10.00 sale, 5% of 5.00 for the clerk and 10% of 5.00 for the other.
+            Assert.Equal(new decimal?[] { 0.25m, 0.50m }, Stored(sale.ReceiptNum).ReceiptStaffs.OrderBy(s => s.EmployeeId).Select(s => s.CommissionEarned).ToArray());
+        }
+
+        /// <summary>
         /// Two stored sales of the day: one is printed again, the other voided by a clerk with the
         /// void right; its stock comes back and it can be voided only once.
         /// </summary>
