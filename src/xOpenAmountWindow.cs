@@ -57,13 +57,14 @@ namespace FrontEnd
             this.checkIsPerc.Checked = isPerc;
 
             // Outside till adjust, the amount due is prefilled as whole cents. For example, 12.50
-            // becomes 1250, so mOpenAmount is "1250" and the box shows "12.50". A non-positive
-            // amount leaves tmp at 0, which prefills "0" and shows "0.00".
+            // becomes 1250, so mOpenAmount is "1250" and the box shows "12.50"; -12.50 becomes
+            // "-1250" and shows "-12.50". A zero amount leaves tmp at 0, which prefills "0" and
+            // shows "0.00".
             if (!aFromTillAdjust)
             {
                 decimal AmountToAdd = 0.00m;
                 int tmp = 0;
-                if (AmountDue > 0)
+                if (AmountDue != 0)
                 {
                     tmp = cConvert.ToInt(((decimal)AmountDue + AmountToAdd) * 100);
                 }

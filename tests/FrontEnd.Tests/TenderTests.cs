@@ -519,6 +519,19 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void ExactOnARefundGivesTheWholeRefund()
+        {
+            StartSession();
+            double amount;
+            using (var driver = new ModalDriver().Then<xOpenAmountWindow>(window => ModalDriver.Click(window, "mExactButton")))
+            {
+                amount = xOpenAmountWindow.OpenWindow(-12.50, false);
+                Assert.Empty(driver.Unexpected);
+            }
+            Assert.Equal(-12.50, amount);
+        }
+
+        [Fact]
         public void ACardIsReadFromItsStripeOrAsKeyed()
         {
             var swiped = new cCardInfo();
