@@ -242,10 +242,7 @@ namespace FrontEnd.Helper_Classes
             this.Inactive = pItem.Inactive;
             this.IsKit = pItem.IsKit;
             this.IsPackage = pItem.IsPackage;
-            // Both quantities go back to 0, so a quantity passed to a constructor is lost after
-            // Update.
-            this.OhQty = 0;
-            this.OrderQty = 0;
+            // OhQty and OrderQty are kept: they come from the store's record, not from the item.
             this.CreateDate = pItem.CreateDate;
             this.InitialPriceLocked = pItem.InitialPriceLocked;
             this.IsTaxable = pItem.IsTaxable;
@@ -296,7 +293,7 @@ namespace FrontEnd.Helper_Classes
         public bool? IsKit { get; set; }
         public bool? IsPackage { get; set; }
         /// <summary>
-        /// Every path shown sets OhQty to 0. Store stock arrives in OrderQty instead.
+        /// Every constructor sets OhQty to 0. Store stock arrives in OrderQty instead.
         /// </summary>
         public decimal OhQty { get; set; }
         public decimal OrderQty { get; set; }

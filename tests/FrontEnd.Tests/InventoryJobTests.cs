@@ -128,6 +128,16 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
+        public void AnItemRowRefreshedAfterAnEditKeepsItsStoreQuantity()
+        {
+            Inventory mug = cInventory.getSingle(101L);
+            var row = new cInventorySearch(mug, StoredRecord(101));
+            mug.Description = "Large blue mug";
+            row.Update(mug);
+            Assert.Equal(new object[] { "Large blue mug", 10m }, new object[] { row.Description, row.OrderQty });
+        }
+
+        [Fact]
         public void NewItemWhoseNumberIsTakenTakesOnlyItsOwnStoreRecordsToItsNewNumber()
         {
             var fresh = new PersistenceManager(true);
