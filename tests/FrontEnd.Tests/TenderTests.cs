@@ -382,27 +382,7 @@ namespace FrontEnd.Tests
             clerk.IsFlatCommission = true;
             clerk.FlatCommission = 5;
             Assert.True(pm.SaveChanges(new List<Entity> { clerk }).Ok);
-            ReceiptHeader sale = null;
-
-            using (var form = new XtraMainForm2())
-            using (var driver = new ModalDriver(typeof(xSalesScreenV2), typeof(SplashScreen.xLoadingScreen)))
-            {
-                typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
-                driver.Then<xSalesScreenV2>(screen =>
-                {
-                    Scan(screen, "SKU101");
-                    WaitForScreen(screen);
-                    sale = Receipt(screen);
-                    ModalDriver.Click(screen, "mTenderButton");
-                })
-                .Then<xTenderScreen>(tender => { ModalDriver.Click(tender, "mCashButton"); ModalDriver.Click(tender, "mAcceptButton"); })
-                .Then<xCashTenderWindowAlt>(window => Amount(window, "20.00"))
-                .Then<xChangeDue>(change => typeof(Control).GetMethod("OnClick", Private).Invoke(change, new object[] { EventArgs.Empty }))
-                .Then<xSalesScreenV2>(screen => ModalDriver.Click(screen, "mCloseButton"));
-
-                typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
-                Assert.True(driver.Pending == 0, string.Join(Environment.NewLine, driver.Unexpected));
-            }
+            ReceiptHeader sale = SellOneForCash(screen => { }, driver => driver);
 
             // 5% of the 10.00 sale, not the sale itself.
             ReceiptStaff staff = Stored(sale.ReceiptNum).ReceiptStaffs.Single();
@@ -423,22 +403,35 @@ namespace FrontEnd.Tests
             var staff = new List<Entity> { clerk };
             Add<Employee>(pm, staff, e => { e.EmployeeId = 6; e.UserName = "bob"; e.CompanyCode = 7; e.IsFlatCommission = true; e.FlatCommission = 10; e.UsesCommissionLevels = false; });
             Assert.True(pm.SaveChanges(staff).Ok);
-            ReceiptHeader sale = null;
+            ReceiptHeader sale = SellOneForCash(
+                screen => typeof(xSalesScreenV2).GetMethod("scOptions_ItemClick", Private).Invoke(screen, new object[] { screen, null }),
+                driver => driver
+                    .Then<xSalesOptionForm2>(f => typeof(xSalesOptionForm2).GetMethod("tileSalesPerson_ItemClick", Private).Invoke(f, new object[] { null, null }))
+                    .Then<Prompts.xSelectPrompt>(prompt => ModalDriver.Click(prompt, "buttonSelect")));
 
+            // Of the 10.00 sale, 5% of 5.00 for the clerk and 10% of 5.00 for the other.
+            Assert.Equal(new decimal?[] { 0.25m, 0.50m }, Stored(sale.ReceiptNum).ReceiptStaffs.OrderBy(s => s.EmployeeId).Select(s => s.CommissionEarned).ToArray());
+        }
+
+        /// <summary>
+        /// Sells one SKU101 for 20.00 cash through the main window's Sales button. pOnScreen runs on
+        /// the sales screen before Tender is pressed, and pBeforeTender answers the windows it opens.
+        /// </summary>
+        static ReceiptHeader SellOneForCash(Action<xSalesScreenV2> pOnScreen, Func<ModalDriver, ModalDriver> pBeforeTender)
+        {
+            ReceiptHeader sale = null;
             using (var form = new XtraMainForm2())
             using (var driver = new ModalDriver(typeof(xSalesScreenV2), typeof(SplashScreen.xLoadingScreen)))
             {
                 typeof(XtraMainForm2).GetMethod("StartSession", Private).Invoke(form, null);
-                driver.Then<xSalesScreenV2>(screen =>
+                pBeforeTender(driver.Then<xSalesScreenV2>(screen =>
                 {
                     Scan(screen, "SKU101");
                     WaitForScreen(screen);
                     sale = Receipt(screen);
-                    typeof(xSalesScreenV2).GetMethod("scOptions_ItemClick", Private).Invoke(screen, new object[] { screen, null });
+                    pOnScreen(screen);
                     ModalDriver.Click(screen, "mTenderButton");
-                })
-                .Then<xSalesOptionForm2>(f => typeof(xSalesOptionForm2).GetMethod("tileSalesPerson_ItemClick", Private).Invoke(f, new object[] { null, null }))
-                .Then<Prompts.xSelectPrompt>(prompt => ModalDriver.Click(prompt, "buttonSelect"))
+                }))
                 .Then<xTenderScreen>(tender => { ModalDriver.Click(tender, "mCashButton"); ModalDriver.Click(tender, "mAcceptButton"); })
                 .Then<xCashTenderWindowAlt>(window => Amount(window, "20.00"))
                 .Then<xChangeDue>(change => typeof(Control).GetMethod("OnClick", Private).Invoke(change, new object[] { EventArgs.Empty }))
@@ -447,9 +440,7 @@ namespace FrontEnd.Tests
                 typeof(XtraMainForm2).GetMethod("mSalesBLBI_ItemClick", Private).Invoke(form, new object[] { form, null });
                 Assert.True(driver.Pending == 0, string.Join(Environment.NewLine, driver.Unexpected));
             }
-
-            // Of the 10.00 sale, 5% of 5.00 for the clerk and 10% of 5.00 for the other.
-            Assert.Equal(new decimal?[] { 0.25m, 0.50m }, Stored(sale.ReceiptNum).ReceiptStaffs.OrderBy(s => s.EmployeeId).Select(s => s.CommissionEarned).ToArray());
+            return sale;
         }
 
         /// <summary>
