@@ -147,10 +147,10 @@ namespace FrontEnd
                 string taxString = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7}",
                     row.RateId,
                     row.CategoryCode,
-                    row.CatgName?.Replace(",", "").Replace(";", ""),
+                    cConvert.WithoutSeparators(row.CatgName),
                     row.IsTaxed,
                     row.ExemptBelow,
-                    row.RateName?.Replace(",", "").Replace(";", ""),
+                    cConvert.WithoutSeparators(row.RateName),
                     row.RateValue,
                     row.UseExemption
                     );

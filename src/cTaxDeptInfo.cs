@@ -141,10 +141,10 @@ namespace FrontEnd
                 string taxString = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7}",
                     row.RateId,
                     row.DepartmentCode,
-                    row.DeptName?.Replace(",", "").Replace(";", ""),
+                    cConvert.WithoutSeparators(row.DeptName),
                     row.IsTaxed,
                     row.ExemptBelow,
-                    row.RateName?.Replace(",", "").Replace(";", ""),
+                    cConvert.WithoutSeparators(row.RateName),
                     row.RateValue,
                     row.UseExemption
                     );

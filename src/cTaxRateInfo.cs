@@ -124,7 +124,7 @@ namespace FrontEnd
         {
             return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}",
                 rateId,
-                rateName?.Replace(",", "").Replace(";", ""),
+                cConvert.WithoutSeparators(rateName),
                 rateValue,
                 printSeparate);
         }

@@ -112,6 +112,15 @@ namespace FrontEnd.Helper_Classes
             return decimal.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : ToDecimal(value);
         }
 
+        /// <summary>
+        /// The text without the ',' and ';' that separate the fields and rows of the tax strings,
+        /// e.g. "Food, Drinks" gives "Food Drinks"; null stays null.
+        /// </summary>
+        public static string WithoutSeparators(string value)
+        {
+            return value?.Replace(",", "").Replace(";", "");
+        }
+
         /// <summary>Rounded half away from zero, e.g. 2.345 to 2 decimals gives 2.35.</summary>
         public static decimal ToDecimal(object value, int decimals)
         {
