@@ -50,7 +50,7 @@ namespace FrontEnd.Helper_Classes {
         /// The item's record at the store, or null when it has none.
         /// </summary>
         public static InvStoreQuantity GetInvStoreQuantity_ItemStoreSingle(long? pItemNum, long? pInvGroupId, QueryStrategy pStrategy) {
-            return GetInvStoreQuantity_ItemStore(pItemNum, pInvGroupId, pStrategy).FirstOrDefault(r => !isNullEntity(r));
+            return GetInvStoreQuantity_ItemStoreSingle(XtraMainForm2.mPersMgr, pItemNum, pInvGroupId, pStrategy);
         }
 
         public static InvStoreQuantity GetInvStoreQuantity_ItemStoreSingle(PersistenceManager pPersMgr, long? pItemNum, long? pInvGroupId, QueryStrategy pStrategy) {
